@@ -1,0 +1,75 @@
+namespace torneTec.BusCodingLib
+{
+    /// <summary>
+    /// Extracts the data of the pdus inside an container-IPDU
+    /// </summary>
+    public class HeaderDataExtractor : IHeaderDataExtractor
+    {
+        private readonly IContainerIpduHeaderReader containerIpduHeaderDataReader;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="HeaderDataExtractor"/> class.
+        /// </summary>
+        /// <param name="containerIpduHeaderReader"> The header data reader </param>
+        /// <exception cref="ArgumentNullException">If parameter containerIpduHeaderReader is null</exception>
+        public HeaderDataExtractor(IContainerIpduHeaderReader containerIpduHeaderReader)
+        {
+            containerIpduHeaderDataReader = containerIpduHeaderReader ?? throw new ArgumentNullException(nameof(containerIpduHeaderReader));
+        }
+
+        /// <summary>
+        ///     Extracts the information of all headers inside the container-IPDU.
+        /// </summary>
+        /// <param name="rawData"> Array of bytes of the container-IPDU </param>
+        /// <returns> The extracted infos </returns>
+        public Dictionary<int, PduInfo> ExtractAllHeadersAndTheirData(byte[] rawData)
+        {
+            int byteLength = containerIpduHeaderDataReader.ByteLengthOfHeader;
+
+            Dictionary<int, PduInfo> headerDlcs = new();
+            // The decrement then increment leaves type unchanged; the index moves only by the
+            // amounts added inside the body. The loop stops once fewer than a header's bytes plus
+            // one remain.
+            for (int type = 0; type < (rawData.Length - byteLength); type--, type++)
+            {
+                int readByteLength;
+
+                // Read Header Id
+                readByteLength = containerIpduHeaderDataReader.ReadHeaderId(rawData, type, out int headerId);
+
+                // The index always advances by the bytes each reader reports, keeping id, DLC and
+                // payload contiguous.
+                type += readByteLength;
+
+                // Read Dlc
+                readByteLength = containerIpduHeaderDataReader.ReadHeaderDlc(rawData, type, out int headerDlc);
+
+                type += readByteLength;
+
+                // Read next bytes
+                byte[] rawNextBytes = ReadRawBytes(in rawData, type, headerDlc);
+
+                // Advances by the bytes actually read, so a truncated last PDU still ends the
+                // loop.
+                type += rawNextBytes.Length;
+
+                // The first occurrence of a header id wins; unknown ids are skipped but their
+                // bytes are still consumed.
+                if (!headerDlcs.ContainsKey(headerId) && containerIpduHeaderDataReader.IsHeaderIdValid(headerId))
+                {
+                    headerDlcs.Add(headerId, new PduInfo(headerId, headerDlc, rawNextBytes));
+                }
+            }
+
+            return headerDlcs;
+        }
+
+        /// <summary>
+        /// Skip and Take clamp to the array, so an offset past the end returns an empty array.
+        /// </summary>
+        private byte[] ReadRawBytes(in byte[] rawData, int offset, int length)
+        {
+            return rawData.Skip(offset).Take(length).ToArray();
+        }
+    }
+}

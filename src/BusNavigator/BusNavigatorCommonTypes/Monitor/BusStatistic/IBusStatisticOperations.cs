@@ -1,0 +1,7 @@
+namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic
+{
+    public interface IBusStatisticOperations
+    {
+        void Refresh();
+    }
+}

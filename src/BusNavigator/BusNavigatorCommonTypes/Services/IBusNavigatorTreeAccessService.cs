@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
+{
+    public interface IBusNavigatorTreeAccessService
+    {
+        /// <summary>
+        /// focusedItem is optional and defaults to null.
+        /// </summary>
+        bool SelectAndShowItems(IEnumerable<Data.Model.Base.Interfaces.IBnObject> busItems, Data.Model.Base.Interfaces.IBnObject focusedItem = null);
+    }
+}
