@@ -6,6 +6,7 @@ using System.Text;
 namespace torneTec.BusNavigator.Accessor
 {
     using Automation;
+    using Monitoring.DataService;
     using Monitoring.DataService.Data;
     /// <summary>
     /// Tree helpers over IBnNode: traversal orders, key lookup, key paths and the bus type of a

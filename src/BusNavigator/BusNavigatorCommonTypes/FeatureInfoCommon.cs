@@ -2,6 +2,8 @@ using System;
 using torneTec.BusNavigator.Automation;
 using torneTec.BusNavigator.Automation.Internal;
 using torneTec.BusNavigator.Internal;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
+using torneTec.BusNavigator.Data.Model.Bus.Enums;
 
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes

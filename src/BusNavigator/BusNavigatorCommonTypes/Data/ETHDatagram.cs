@@ -27,6 +27,22 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Data {
 
         public byte[] RawFrame { get; set; }
 
+        /// <summary>
+        /// Frame type from the raw-frame header at the start of RawFrame (None when RawFrame holds no header).
+        /// </summary>
+        public EthernetApiFrameType FrameType =>
+            RawFrame.Length >= Marshal.SizeOf(typeof(EthernetApiRawFrameHeader))
+                ? (EthernetApiFrameType)RawFrame[(int)Marshal.OffsetOf(typeof(EthernetApiRawFrameHeader), nameof(EthernetApiRawFrameHeader.FrameType))]
+                : EthernetApiFrameType.None;
+
+        /// <summary>
+        /// Length of the frame data after the header, as the raw-frame header states it (0 when RawFrame holds no header).
+        /// </summary>
+        public uint DataLength =>
+            RawFrame.Length >= Marshal.SizeOf(typeof(EthernetApiRawFrameHeader))
+                ? System.BitConverter.ToUInt32(RawFrame, (int)Marshal.OffsetOf(typeof(EthernetApiRawFrameHeader), nameof(EthernetApiRawFrameHeader.RawDataLength)))
+                : 0;
+
         public ETHDatagram(byte[] rawFrame, byte controllerId, double rawSyncTimeStamp, double applicationTimestamp, double deltatime, ulong frameCount = 0) {
             RawFrame = rawFrame;
             ControllerId = controllerId;

@@ -23,11 +23,12 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Data
         }
 
         /// <summary>
-        /// Only the frame type is taken from the datagram, so ControllerId stays 0 here.
+        /// Takes the frame type and the controller from the datagram.
         /// </summary>
         public ETH_Identifier(ETHDatagram d)
         {
             FrameType = d.FrameType;
+            ControllerId = d.ControllerId;
         }
          
         public ETH_Identifier() { }

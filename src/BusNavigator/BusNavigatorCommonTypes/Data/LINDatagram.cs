@@ -108,7 +108,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Data
             new DataField(DataFieldGroup.General, typeof(LINType), "Type"),
             new DataField(DataFieldGroup.General, typeof(double), "Monitor Time", "monitorTimestamp"),
             new DataField(DataFieldGroup.General, typeof(double), "Measurement Time", "measurementTimestamp"),
-            new DataField(DataFieldGroup.General, typeof(double), "Offsetted Measurement Time", property: "offsettedMeasurementTimestamp"),
+            new DataField(DataFieldGroup.General, typeof(double), "Offsetted Measurement Time", DataFieldGeneratorOptions.None, "offsettedMeasurementTimestamp"),
             new DataField(DataFieldGroup.General, typeof(double), "Synchronization Time", "synchronizedTimestamp"),                       
             new DataField(DataFieldGroup.General, typeof(string), "Icon Name", DataFieldGeneratorOptions.PropertyGetter),
             new DataField(DataFieldGroup.General, typeof(DateTime), "Date"),

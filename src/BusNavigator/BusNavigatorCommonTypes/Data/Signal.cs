@@ -55,12 +55,12 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Data
         /// </summary>
         public Direction Direction;
 
-        public ResourceService.SignalIconParams? IconParams;
+        public Services.ResourceService.SignalIconParams? IconParams;
         
         /// <summary>
         /// Creates a new signal representation.
         /// </summary>
-        public Signal(string shortName, string value, string unit, string datatype, bool updateBit, byte bitLength, string description, Direction direction, ResourceService.SignalIconParams? iconParams, DisplayColor color)
+        public Signal(string shortName, string value, string unit, string datatype, bool updateBit, byte bitLength, string description, Direction direction, Services.ResourceService.SignalIconParams? iconParams, DisplayColor color)
         {
             ShortName = shortName;
             Value = value;

@@ -1,4 +1,3 @@
-using MF4Access;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Helper
 {

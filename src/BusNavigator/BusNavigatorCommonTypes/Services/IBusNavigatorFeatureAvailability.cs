@@ -2,6 +2,7 @@ using System.Linq;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Helper;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using System.Runtime.InteropServices;
+using torneTec.BusNavigator.Automation.Internal;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
 {
@@ -40,5 +41,35 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
         /// own error only.
         /// </summary>
         void CheckFeatureEnd(bool supressSupportedError, bool supressLicenseError, ref bool supported, ref bool license);
+
+        bool IsScalexioPlatform(object platformObject);
+
+        bool CheckFeatureExperimentalMessages(object platformObject, BusType busType, short rticanmmMajorVersion, short rticanmmMinorVersion);
+
+        bool CheckFeaturePlatformLogging(IBnBusConfiguration cfg, BusType busType);
+
+        bool CheckFeaturePlatformLoggingAtSystemLevel(IBnBusConfiguration cfg, BusType busType);
+
+        bool CheckFeaturePlatformMonitoring(IBnBusConfiguration cfg, BusType busType);
+
+        bool CheckFeaturePlatformMonitoringAtSystemLevel(IBnBusConfiguration cfg, BusType busType);
+
+        bool CheckFeaturePlatformReplay(IBnBusConfiguration cfg, BusType busType);
+
+        bool CheckFeaturePlatformReplayAtSystemLevel(IBnBusConfiguration cfg, BusType busType);
+
+        bool RTMonitoringOptionsSupported();
+
+        bool CheckFeatureAddLogging(IBnBusConfiguration cfg, BusType busType);
+
+        bool CheckFeatureAddMonitor(IBnBusConfiguration cfg, BusType busType);
+
+        bool CheckFeatureAddReplay(IBnBusConfiguration cfg, BusType busType);
+
+        bool CheckFeatureAddFilter(IBnBusConfiguration cfg, BusType busType);
+
+        bool CheckFeatureAddExperimentalMessage(IBnBusConfiguration cfg, BusType busType);
+
+        bool CheckFeatureActivateExperimentalMessage(IBnBusConfiguration cfg, BusType busType);
     }
 }

@@ -7,6 +7,6 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
         /// <summary>
         /// focusedItem is optional and defaults to null.
         /// </summary>
-        bool SelectAndShowItems(IEnumerable<Data.Model.Base.Interfaces.IBnObject> busItems, Data.Model.Base.Interfaces.IBnObject focusedItem = null);
+        bool SelectAndShowItems(IEnumerable<global::torneTec.BusNavigator.Data.Model.Base.Interfaces.IBnObject> busItems, global::torneTec.BusNavigator.Data.Model.Base.Interfaces.IBnObject focusedItem = null);
     }
 }

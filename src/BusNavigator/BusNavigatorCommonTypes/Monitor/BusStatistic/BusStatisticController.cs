@@ -2,7 +2,6 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic;
 
 using System.Collections.Generic;
 using System.Linq;
-using DecoderInterfaces;
 using Extensions;
 using LogFile;
 using Base;

@@ -1,6 +1,6 @@
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 namespace torneTec.BusNavigator.Monitoring.DataService.Data
 {
-    using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
     using System;
     using System.Collections.Generic;
     using Data;
@@ -20,11 +20,11 @@ namespace torneTec.BusNavigator.Monitoring.DataService.Data
                 new DataField(typeof(string), "Name"),
                 new DataField(typeof(string), "Type"),
                 new DataField(typeof(FLX_Identifier), "Identifier"),
-                new DataField(typeof(FLX_InternalIdentifier), "InternalIdentifier", isNoError: false),
+                new DataField(typeof(FLX_InternalIdentifier), "InternalIdentifier", visible: false),
                 new DataField(typeof(DisplayColor), "Color"),
-                new DataField(typeof(Signal[]), "Signals", isNoError: false),
-                new DataField(typeof(int), "SignalCount", isNoError: false),
-                new DataField(typeof(byte), "CycleRepetition", isNoError: false),
+                new DataField(typeof(Signal[]), "Signals", visible: false),
+                new DataField(typeof(int), "SignalCount", visible: false),
+                new DataField(typeof(byte), "CycleRepetition", visible: false),
                 new DataField(typeof(string), "Cluster Name"),
                 new DataField(typeof(string), "Icon Name"),
                 new DataField(typeof(double), "Monitor Time", "monitorTimestamp"),

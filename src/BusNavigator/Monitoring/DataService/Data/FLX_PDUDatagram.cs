@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using torneTec.IOServices.BusNavigator;
 using torneTec.BusNavigator.Monitoring.DataService.Data;
 
 namespace torneTec.BusNavigator.Monitoring.DataService.Data

@@ -1,8 +1,8 @@
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 namespace torneTec.BusNavigator.Monitoring.DataService.Data
 {
     using System;
     using System.Collections.Generic;
-    using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 
     /// <summary>
     /// Represents a single LIN datagram.

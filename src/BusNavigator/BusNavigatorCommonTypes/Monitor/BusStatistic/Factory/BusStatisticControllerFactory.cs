@@ -1,5 +1,4 @@
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Can;
-using torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Flexray;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Lin;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Factory

@@ -1,0 +1,8 @@
+using System;
+
+namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services.ConfigurationService
+{
+    public class ConfigurationEventHandlerArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,5 @@
+// Stands in for the host application's variables (namespace torneTec.BusNavigator.Data.Model.Features.Interfaces).
+namespace torneTec.BusNavigator.Data.Model.Features.Interfaces
+{
+    public interface IVariable { }
+}
