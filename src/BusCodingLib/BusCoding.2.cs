@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.BusCoding;
-using torneTec.BusNavigator.Utils;
-using static torneTec.BusNavigator.BusNavigatorCommonTypes.Defaults;
 
 namespace torneTec.BusCodingLib
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using torneTec.BusCoding;
 
 namespace torneTec.BusCodingLib;
 

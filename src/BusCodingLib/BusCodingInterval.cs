@@ -1,5 +1,4 @@
 using System;
-using torneTec.BusCoding;
 
 namespace torneTec.BusCodingLib;
 /// <summary>

@@ -1,16 +1,10 @@
-using torneTec.BusNavigator.BusNavigatorCommonTypes.BusLabeling;
-using torneTec.BusNavigator.BusNavigatorCommunication;
 using System.Collections.Generic;
-using System.Collections.Immutable;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 namespace torneTec.BusCodingLib
 {
     using torneTec.BusNavigator.BusNavigatorCommonTypes.BusCoding;
-    using torneTec.BusNavigator.BusNavigatorCommonTypes.BusLabeling.BusMessageSets.Visualization;
-    using torneTec.BusNavigator.BusNavigatorCommonTypes.BusMessageSets.Visualization;
-    using torneTec.BusNavigator.BusNavigatorCommunication.Ecu.Messages;
 
     public partial class BusLPDU : IBusLPDU
     {

@@ -7,12 +7,16 @@ namespace torneTec.BusCodingLib
     public partial class BusLPDU : IBusLPDU
     {
         /// <summary>
-        /// The throwException argument is ignored; whether a failed condition throws is decided by
-        /// BusCodingMessages.Assert alone.
+        /// Reports a failed condition through BusCodingMessages.Assert; with throwException it then
+        /// throws BusLPDUException.
         /// </summary>
         private void internalAssert(bool condition, bool throwException, string mess)
         {
             BusCodingMessages.Assert(condition, "[LPDU] " + mess);
+            if (!condition && throwException)
+            {
+                throw new BusLPDUException("[LPDU] " + mess);
+            }
         }
 
         /// <summary>

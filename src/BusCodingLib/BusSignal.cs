@@ -149,7 +149,7 @@ namespace torneTec.BusCodingLib
         /// <param name="sourceBitLen"></param>
         /// <param name="sourceUnit"></param>
         /// <returns></returns>
-        public IBusCoding AddCoding(string name, int canMMSourceDataType, uint sourceBitLen, string sourceUnit)
+        public IBusCoding AddCoding(string name, int canMMSourceDataType, uint sourceBitLen, string sourceUnit = "")
         {
             IBusCoding result = new BusCoding(name, canMMSourceDataType, sourceBitLen, sourceUnit);
             codings.Add(result);

@@ -114,7 +114,7 @@ namespace torneTec.BusCodingLib
         /// <param name="sourceBitLen">The bit length of the coded source value. This is used to calculate the bit range of the source in a PDU.</param>
         /// <param name="sourceUnit">The source unit, the signal will be undergone to be coded within a PDU.</param>
         /// <returns>The added IBusCoding.</returns>
-        IBusCoding AddCoding(string name, int canMMSourceDataType, uint sourceBitLen, string sourceUnit);
+        IBusCoding AddCoding(string name, int canMMSourceDataType, uint sourceBitLen, string sourceUnit = "");
 
         /// <summary>
         /// Adds a coding to the signal.

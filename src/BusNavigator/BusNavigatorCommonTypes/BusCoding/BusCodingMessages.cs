@@ -1,5 +1,5 @@
+using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.BusCoding
 {
@@ -45,20 +45,36 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.BusCoding
 
 
         /// <summary>
-        /// Debug.Assert only runs in DEBUG builds; otherwise this merely takes the lock.
+        /// A failed condition is recorded into Messages like WriteLine; in AssertMode.Assert it
+        /// then throws.
         /// </summary>
-        public static void Assert(bool condition, string message)
+        public static void Assert(bool condition, string message = null)
         {
-            lock (MyLock)
+            if (condition)
             {
-                Debug.Assert(condition, message);
+                return;
+            }
+            string line = "Assert failed: " + message;
+            WriteLine(line);
+            if (AssertMode == BusCodingAssertMode.Assert)
+            {
+                throw new InvalidOperationException(line);
             }
         }
 
+        /// <summary>
+        /// Records the line into Messages.
+        /// </summary>
         public static void WriteLine(string line)
         {
             lock (MyLock)
             {
+                // Every mode records; Console also prints.
+                OutputMessages.Add(line);
+                if (AssertMode == BusCodingAssertMode.Console)
+                {
+                    Console.WriteLine(line);
+                }
             }
         }
     }
