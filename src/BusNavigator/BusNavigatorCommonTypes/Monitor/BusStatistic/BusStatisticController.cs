@@ -68,9 +68,12 @@ internal class BusStatisticController : IBusStatisticController
                 statisticUpdater = new BusStatisticUpdaterLin();
                 break;
             // No viewer is set and the controller stays unconfigured, so AddStatisticFrame keeps
-            // returning false for Ethernet.
+            // returning false for Ethernet and FlexRay.
             case LogFileBusType.Ethernet:
-                // Currently not supported
+            case LogFileBusType.FlexRay:
+                // Currently not supported; the previous bus's viewer and updater are dropped.
+                statisticViewer = null;
+                statisticUpdater = null;
                 return;
         }
 

@@ -12,7 +12,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Can
         {
             TargetTime = targetTime;
             BusInfoPart = busInfoPart;
-            BusStatisticPart = busStatisticPart;
+            BusStatisticPart = busStatisticPart ?? new BusStatisticCanApi();
         }
 
         public double TargetTime { get; }
@@ -22,8 +22,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Can
         public BusStatisticCanApi BusStatisticPart { get; }
 
         /// <summary>
-        /// Missing counts add 0. BusStatisticPart must not be null. The uint sum wraps on overflow
-        /// in an unchecked context.
+        /// Missing counts add 0; an update without frame counts counts none. The uint sum wraps on
+        /// overflow in an unchecked context.
         /// </summary>
         public uint GetTotalFrameCount() =>
             (BusStatisticPart.ErrorFrames ?? 0) +

@@ -50,17 +50,17 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Can
 
         private BusStatisticValueModelCan GetUpdatedModel(BusStatisticValueModelCan currentModel, BusStatisticUpdateModelCan updateModel)
         {
-            // Here BusInfoPart and BusStatisticPart are used without null checks, so a CAN update
-            // needs both of them.
+            // An update without bus status leaves the controller state and error counters without
+            // a value.
             BusStatisticValueModelCan updatedModel = new BusStatisticValueModelCan
             {
                 Timestamp = currentModel.Timestamp.GetUpdate(updateModel.TargetTime),
                 BusloadAverage = currentModel.BusloadAverage.GetUpdate(busloadCalculator.BusloadAverage),
                 BusloadMax = currentModel.BusloadMax.GetUpdate(busloadCalculator.BusloadMax),
                 FramesPerSecond = currentModel.FramesPerSecond.GetUpdate(fpsCalculator.FramesPerSecond),
-                ControllerState = currentModel.ControllerState.GetUpdate((byte)updateModel.BusInfoPart.BusStatus),
-                NumberRxErrors = currentModel.NumberRxErrors.GetUpdate(updateModel.BusInfoPart.NumRxErrors),
-                NumberTxErrors = currentModel.NumberTxErrors.GetUpdate(updateModel.BusInfoPart.NumTxErrors),
+                ControllerState = currentModel.ControllerState.GetUpdate((byte?)updateModel.BusInfoPart?.BusStatus),
+                NumberRxErrors = currentModel.NumberRxErrors.GetUpdate(updateModel.BusInfoPart?.NumRxErrors),
+                NumberTxErrors = currentModel.NumberTxErrors.GetUpdate(updateModel.BusInfoPart?.NumTxErrors),
 
                 ErrorFrames = currentModel.ErrorFrames.GetUpdate(currentModel.ErrorFrames.Value.GetValueOrDefault() + updateModel.BusStatisticPart.ErrorFrames.GetValueOrDefault()),
                 RxStdFrames = currentModel.RxStdFrames.GetUpdate(currentModel.RxStdFrames.Value.GetValueOrDefault() + updateModel.BusStatisticPart.RxStdFrames.GetValueOrDefault()),

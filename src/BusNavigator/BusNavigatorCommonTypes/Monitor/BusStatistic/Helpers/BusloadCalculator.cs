@@ -15,12 +15,11 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Hel
 
         public void Add(double targetTime, double? busload)
         {
-            // The first call only sets the time origin and its sample is dropped, so the results
-            // stay null until at least one interval has closed.
+            // The first call sets the time origin and its sample counts in the first interval; the
+            // results stay null until at least one interval has closed.
             if (double.IsNaN(firstIntervalTimestamp))
             {
                 firstIntervalTimestamp = targetTime;
-                return;
             }
 
             if (!busload.HasValue)

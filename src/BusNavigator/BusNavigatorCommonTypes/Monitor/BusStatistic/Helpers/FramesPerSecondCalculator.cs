@@ -13,12 +13,10 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Hel
 
         public void Add(double targetTime, uint frameIncrement)
         {
-            // The increment passed on the first call is dropped, since that call only fixes the
-            // time origin.
+            // The first call fixes the time origin; its increment counts in the first interval.
             if (double.IsNaN(firstIntervalTimestamp))
             {
                 firstIntervalTimestamp = targetTime;
-                return;
             }
 
             int interval = (int)Math.Floor(targetTime - firstIntervalTimestamp);

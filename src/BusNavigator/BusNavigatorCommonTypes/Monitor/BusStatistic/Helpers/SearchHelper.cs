@@ -3,18 +3,18 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Hel
     internal static class SearchHelper
     {
         /// <summary>
-        /// Returns the exact match or the next larger item; when the key is beyond the end, the
-        /// last item is returned. The list must be sorted by the same comparer.
+        /// Returns the exact match or the next smaller item; a key before the first item returns the
+        /// first, a key beyond the end the last. The list must be sorted by the same comparer.
         /// </summary>
         public static T BinarySearch<T>(List<T> items, T itemToSearch, IComparer<T> comparer)
         {
             int index = items.BinarySearch(itemToSearch, comparer);
             if (index < 0)
             {
-                index = ~index;
+                index = ~index - 1;
             }
 
-            return items[Math.Min(index, items.Count - 1)];
+            return items[Math.Max(0, Math.Min(index, items.Count - 1))];
         }
 
         public static T BinarySearchBoundsFirst<T>(List<T> items, T itemToSearch, IComparer<T> comparer)

@@ -8,13 +8,12 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Lin
     public class BusStatisticUpdateModelLin : IBusStatisticUpdateModel
     {
         /// <summary>
-        /// BusStatisticPart may be null here, but GetTotalFrameCount and the updater dereference it
-        /// without a check.
+        /// A missing BusStatisticPart is taken as a snapshot without data.
         /// </summary>
         public BusStatisticUpdateModelLin(double targetTime, BusStatisticLinApi busStatisticPart = null)
         {
             TargetTime = targetTime;
-            BusStatisticPart = busStatisticPart;
+            BusStatisticPart = busStatisticPart ?? new BusStatisticLinApi();
         }
 
         public double TargetTime { get; }
