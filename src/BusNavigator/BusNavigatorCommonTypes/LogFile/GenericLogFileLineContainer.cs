@@ -7,7 +7,6 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Base;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Can;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Lin;
-using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using torneTec.BusNavigator.Internal;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
@@ -28,9 +27,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         private readonly LogFileBusType busType;
 
         /// <summary>
-        /// Only set for CAN, CANFD and LIN frame lines. Every other kind leaves it null, so
-        /// properties that delegate here must not be reached for event, statistic or anonymous
-        /// lines whose bus type is CAN, CANFD or LIN.
+        /// Only set for CAN, CANFD and LIN frame lines. Every other kind leaves it null, and
+        /// properties that delegate here then return their defaults.
         /// </summary>
         private readonly ILogFileLineContainer canLinContainer;
         private readonly IMonitoringEvent eventContainer;
@@ -88,8 +86,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         {
             // The bus type defaults to CAN even for events that belong to no bus, so every
             // bus-type switch treats an event line as CAN. Members that check ContainsEventData
-            // first return the event's values. Members that don't check it would go to
-            // canLinContainer, which is null here.
+            // first return the event's values. Members that don't check it find canLinContainer
+            // null here and return their defaults.
             this.busType = busType;
             this.eventContainer = monEvent;
         }
@@ -265,10 +263,9 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
 
             this.CANUniqueID = canDatagram.ControllerId;
 
-            // Status frames carry no payload, so their length is forced to 0. Otherwise the DLC is
-            // used as a byte count. For CAN FD that means a DLC above 8 copies only that many
-            // bytes, not the decoded FD length.
-            this.DataLength = (uint)(canDatagram.FrameType == CANFrameType.Status ? 0 : canDatagram.DataLengthCode);
+            // Status frames carry no payload, so their length is forced to 0. Otherwise the DLC
+            // gives the byte count; for CAN FD it is decoded (DLC 9 is 12 bytes).
+            this.DataLength = canDatagram.FrameType == CANFrameType.Status ? 0 : this.IsCanFD ? LogFileConstants.CanFdDataLengths[canDatagram.DataLengthCode] : canDatagram.DataLengthCode;
             // The raw timestamp is in Stopwatch ticks and is stored in seconds. CanDatagram
             // multiplies it back. For example, 2 × Stopwatch.Frequency ticks gives 2.0.
             this.SyncTime = canDatagram.RawSyncTimeStamp / Stopwatch.Frequency;
@@ -360,6 +357,11 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         /// </summary>
         private static readonly ConcurrentDictionary<long, uint> IdentifierFrameCountDict = 
             new ConcurrentDictionary<long, uint>();
+
+        /// <summary>
+        /// The frame count this line got when it was first converted into a datagram
+        /// </summary>
+        private uint? frameCount;
         
         /// <summary>
         /// Converts this object into a CAN datagram
@@ -405,12 +407,14 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                 var canId = new CAN_Identifier(Dir, (uint)this.FrameID, (byte)this.CANUniqueID, 0, idFormat);
                 long frameIdentifier = canId.GetIdentifier();
                 
-                // The update adds 1, or starts at 1 for a new key. The read below is separate, so
-                // another thread can change the count in between.
-                IdentifierFrameCountDict.AddOrUpdate(
+                // The update adds 1, or starts at 1 for a new key; each line is counted once,
+                // however often it is converted.
+                frameCount ??= IdentifierFrameCountDict.AddOrUpdate(
                     frameIdentifier, 
                     1, 
                     (id, count) => count + 1);
+                // The datagram carries the DLC; for CAN FD it is the code of the byte count.
+                var dataLengthCode = (byte)(this.IsCanFD ? Array.FindIndex(LogFileConstants.CanFdDataLengths, length => length >= this.DataLength) : this.DataLength);
                 
                 switch (frameType)
                 {
@@ -419,7 +423,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                                 idFormat, bitRateSwitch,
                                 (byte)this.CANUniqueID,
                                 0,
-                                (byte)this.DataLength,
+                                dataLengthCode,
                                 Dir,
                                 this.SyncTime * Stopwatch.Frequency,
                                 this.ApplicationTime,
@@ -428,7 +432,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                                 new BusStatusInformation(BusStatus.None, null, null, null),
                                 CANFrameType.Data,
                                 this.DeltaTimeLastFrame,
-                                IdentifierFrameCountDict[frameIdentifier]
+                                frameCount.Value
                             );
 
                     case CANFrameType.Status:
@@ -437,7 +441,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                                 idFormat, bitRateSwitch,
                                 (byte)this.CANUniqueID,
                                 0,
-                                (byte)this.DataLength,
+                                dataLengthCode,
                                 Dir,
                                 this.SyncTime * Stopwatch.Frequency,
                                 this.ApplicationTime,
@@ -446,7 +450,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                                 this.CANBusStatus,
                                 CANFrameType.Status,
                                 this.DeltaTimeLastFrame,
-                                IdentifierFrameCountDict[frameIdentifier]
+                                frameCount.Value
                             );
 
                     case CANFrameType.Error:
@@ -455,7 +459,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                                 idFormat, bitRateSwitch,
                                 (byte)this.CANUniqueID,
                                 0,
-                                (byte)this.DataLength,
+                                dataLengthCode,
                                 Dir,
                                 this.SyncTime * Stopwatch.Frequency,
                                 this.ApplicationTime,
@@ -464,7 +468,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                                 new BusStatusInformation(BusStatus.None, null, null, null),
                                 CANFrameType.Error,
                                 this.DeltaTimeLastFrame,
-                                IdentifierFrameCountDict[frameIdentifier]
+                                frameCount.Value
                             );
 
                     default:
@@ -498,7 +502,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                 var linId = new LIN_Identifier(Dir, (byte)FrameID, (byte)CANUniqueID, 0);
                 long frameIdentifier = linId.GetIdentifier();
                 
-                IdentifierFrameCountDict.AddOrUpdate(
+                frameCount ??= IdentifierFrameCountDict.AddOrUpdate(
                     frameIdentifier,
                     1,
                     (id, count) => count + 1);
@@ -561,7 +565,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                             EventIDDetail.None,
                             LINChecksum,
                             checksumModel,
-                            IdentifierFrameCountDict[frameIdentifier]
+                            frameCount.Value
                         );
 
                     case LINFrameType.Status:
@@ -580,7 +584,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                             (EventIDDetail)LINSubEvent,
                             LINChecksum,
                             ChecksumModel.Classic,
-                            IdentifierFrameCountDict[frameIdentifier]
+                            frameCount.Value
                         );
                     default:
                         return null;
@@ -612,8 +616,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
             get
             {
                 // Event lines take their time from the event. Statistic and anonymous lines fall
-                // through to the bus switch; with a CAN or LIN bus type that reads
-                // canLinContainer, which is null for them.
+                // through to the bus switch and get -1, as canLinContainer is null for them.
                 if (ContainsEventData)
                 {
                     return eventContainer.OnlineTimestamp;
@@ -624,7 +627,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return canLinContainer.SyncTime;
+                        return canLinContainer?.SyncTime ?? -1d;
                     case LogFileBusType.Ethernet:
                         return EthDatagram.RawSyncTimeStamp;
                     default:
@@ -665,7 +668,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return canLinContainer.LogFileLineV20;
+                        return canLinContainer?.LogFileLineV20;
                     default:
                         return null;
                 }
@@ -699,7 +702,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return canLinContainer.LogFileLineV30;
+                        return canLinContainer?.LogFileLineV30;
                     default:
                         return null;
                 }
@@ -811,7 +814,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         public object AsDatagram()
         {
             // Event, statistic and anonymous lines use the same bus-type switch as frame lines.
-            // For CAN or LIN they reach canLinContainer, which is null for them.
+            // For CAN or LIN they get a datagram of the default values, as canLinContainer is null.
             object datagram = null;
             switch (busType)
             {
@@ -860,7 +863,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CANFD:
                         // Returns the container's own bus type, which can be CANFD even when the
                         // constructor was given CAN.
-                        return this.canLinContainer.BusType;
+                        return this.canLinContainer?.BusType ?? busType;
                     case LogFileBusType.Ethernet:
                         return LogFileBusType.Ethernet;
                     default:
@@ -913,7 +916,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.ApplicationTime;
+                        return this.canLinContainer?.ApplicationTime ?? -1;
                     case LogFileBusType.Ethernet:
                         return EthDatagram.ApplicationTimestamp;
                     default:
@@ -950,7 +953,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.DeltaTime;
+                        return this.canLinContainer?.DeltaTime ?? -1;
                     case LogFileBusType.Ethernet:
                         return EthDatagram.Deltatime;
                     default:
@@ -985,7 +988,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                 {
                     case LogFileBusType.CAN:
                     case LogFileBusType.CANFD:
-                        return canLinContainer.DeltaTimeLastFrame;
+                        return canLinContainer?.DeltaTimeLastFrame ?? double.NaN;
                     default:
                         // Ethernet and LIN have no last-frame delta. NaN marks the value as not
                         // available, and writes are ignored.
@@ -1015,7 +1018,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.Payload;
+                        return this.canLinContainer?.Payload;
                     case LogFileBusType.Ethernet:
                         // For Ethernet the payload is the whole raw frame, not only the data part.
                         return EthDatagram.RawFrame;
@@ -1033,7 +1036,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.FrameID;
+                        return this.canLinContainer?.FrameID ?? -1;
                     default:
                        // -1 marks "no frame ID", for Ethernet. Writing it throws, unlike the
                        // silently ignored setters below.
@@ -1063,7 +1066,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.DataLength;
+                        return this.canLinContainer?.DataLength ?? 0;
                     case LogFileBusType.Ethernet:
                         return EthDatagram.DataLength;
                     default:
@@ -1093,7 +1096,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.CANUniqueID;
+                        return this.canLinContainer?.CANUniqueID ?? 0;
                     default:
                         return 0;
                 }
@@ -1121,7 +1124,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.DatabaseID;
+                        return this.canLinContainer?.DatabaseID ?? -1;
                     default:
                         return -1;
                 }
@@ -1147,7 +1150,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
             {
                 // Only CAN and CANFD can be FD or fast. LIN always reports false, and writes to it
                 // are ignored.
-                return (busType == LogFileBusType.CAN || busType == LogFileBusType.CANFD) && this.canLinContainer.IsFast;
+                return (busType == LogFileBusType.CAN || busType == LogFileBusType.CANFD) && this.canLinContainer?.IsFast == true;
             }
             set
             {
@@ -1161,7 +1164,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         {
             get
             {
-                return (busType == LogFileBusType.CAN || busType == LogFileBusType.CANFD) && this.canLinContainer.IsCanFD;
+                return (busType == LogFileBusType.CAN || busType == LogFileBusType.CANFD) && this.canLinContainer?.IsCanFD == true;
             }
             set
             {
@@ -1180,7 +1183,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.ExtendedID;
+                        return this.canLinContainer?.ExtendedID ?? false;
                     default:
                         return false;
                 }
@@ -1209,7 +1212,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.CANBusStatus;
+                        return this.canLinContainer?.CANBusStatus ?? new BusStatusInformation(BusStatus.None, null, null, null);
                     default:
                         // Lines that are not CAN or LIN get a fresh "no status" value each time.
                         // Writes are dropped.
@@ -1239,7 +1242,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.LINChecksum;
+                        return this.canLinContainer?.LINChecksum ?? 0;
                     default:
                         return 0;
                 }
@@ -1267,7 +1270,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.LINStatus;
+                        return this.canLinContainer?.LINStatus ?? 0;
                     default:
                         return 0;
                 }
@@ -1295,7 +1298,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.LINEvent;
+                        return this.canLinContainer?.LINEvent ?? 0;
                     default:
                         return 0;
                 }
@@ -1323,7 +1326,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.LINSubEvent;
+                        return this.canLinContainer?.LINSubEvent ?? 0;
                     default:
                         return 0;
                 }
@@ -1352,7 +1355,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.LogFileLine;
+                        return this.canLinContainer?.LogFileLine;
                     default:
                         return null;
                 }
@@ -1368,7 +1371,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                     case LogFileBusType.CANFD:
-                        return this.canLinContainer.DirectionRx;
+                        return this.canLinContainer?.DirectionRx ?? true;
                     default:
                         // Lines with no bus container report Rx by default.
                         return true;
@@ -1455,7 +1458,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                 2d,
                 0.001,
                 new byte[] { 0, 1, 2, 3, 4, 5, 6 },
-                new BusStatusInformation(BusStatus.Error_Passive, null, null, null),
+                new BusStatusInformation(BusStatus.Passive, null, null, null),
                 CANFrameType.Status,
                 0);
             var gdStatus = new GenericLogFileLineContainer(cdStatus);
@@ -1493,8 +1496,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                 new byte[] { 0, 1, 2, 3, 4, 5, 6 },
                 FrameStatus.Ok,
                 LINFrameType.Status,
-                EventID.Sleep_Frame_Received,
-                EventIDDetail.Warning,
+                EventID.Sleep,
+                EventIDDetail.SleepCommandRecieved,
                 22,
                 ChecksumModel.Classic,
                 0

@@ -1,4 +1,3 @@
-using BusNavigator.LogFile;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Properties;
 using System;
 using System.IO;
@@ -228,9 +227,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
             StringBuilder header = new StringBuilder();
             long measurementNumberOfMessagesOffset, measurementTotalDataSizeOffset; // not really needed here
 
-            // The bus type is fixed here, so the field offsets are taken as the same for every bus
-            // type in V2.0.
-            SectionHeaderBuilder.ConstructSectionHeaderV20(LogFileBusType.CAN, header, out measurementNumberOfMessagesOffset, out measurementTotalDataSizeOffset);
+            // The field offsets depend on the length of the bus name.
+            SectionHeaderBuilder.ConstructSectionHeaderV20(cookie.BusType, header, out measurementNumberOfMessagesOffset, out measurementTotalDataSizeOffset);
 
             // This test keys on a header written at stream start rather than on the append flag;
             // both assume a byte order mark precedes a header at position zero.
@@ -270,8 +268,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
             long measurementNumberOfMessagesOffset, measurementTotalDataSizeOffset; // not really needed here
 
 
-            /*logic is same for LIN with extended info as for CAN with detailed info. In V3.0, extended info is a superset of detailed info*/
-            SectionHeaderBuilder.ConstructSectionHeaderV30(LogFileBusType.CAN, header, out measurementNumberOfMessagesOffset, out measurementTotalDataSizeOffset);
+            // The field offsets depend on the length of the bus name.
+            SectionHeaderBuilder.ConstructSectionHeaderV30(cookie.BusType, header, out measurementNumberOfMessagesOffset, out measurementTotalDataSizeOffset);
 
             if (cookie.HeaderStreamPos == 0)
             {

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Diagnostics.CodeAnalysis;
@@ -7,7 +8,8 @@ using System;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Helper.LogFiles;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Properties;
-using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
+using torneTec.BusNavigator.Internal;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
 {
@@ -128,8 +130,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     if (vData.Length == LogFileConstants.LogFileSectionInfoV20V30.Length * 2 && (fLine.StartsWith(LogFileConstants.LogFileSectionInfoV20V30[0])) && isV2ADR)
                     {
                         cookie.Version = LogFileVersion.BNV_20;
-                        // For V2.0 and V3.0 the bus type is normally in field 3. CANFD is
-                        // recognised only through field 1 instead.
+                        // For V2.0 and V3.0 the bus type is in field 3.
                         if (vData[3] == "CAN") // CAN Bus Type
                         {
                             cookie.BusType = LogFileBusType.CAN;
@@ -144,7 +145,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                             break;
                         }
 
-                        if (vData[1].Equals("CANFD") ) // CANFD Bus Type
+                        if (vData[3].Equals("CANFD") ) // CANFD Bus Type
                         {
                             cookie.BusType = LogFileBusType.CANFD;
                             foundHeaderFormat = true;
@@ -175,7 +176,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                             break;
                         }
 
-                        if (vData[1].Equals("CANFD")) // CANFD Bus Type
+                        if (vData[3].Equals("CANFD")) // CANFD Bus Type
                         {
                             cookie.BusType = LogFileBusType.CANFD;
                             foundHeaderFormat = true;
@@ -501,30 +502,9 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
 
                     if (isBaseDefined)
                     {
-                        // The version comment is expected within the two lines after the base
-                        // line. A version that cannot be parsed is recorded as 0.0.0.
-                        for (int i = 0; i < 2; i++)
-                        {
-                            if (!sr.EndOfStream)
-                            {
-                                s = sr.ReadLine()?.Trim();
-                                if (s != null && s.Contains("// version "))
-                                {
-                                    s = s.Replace("// version ", string.Empty);
-                                    try
-                                    {
-                                        cookie.AscFileVersion = new System.Version(s);
-                                    }
-                                    catch (Exception)
-                                    {
-                                        cookie.AscFileVersion = new System.Version(0, 0, 0);
-                                    }
-                                }
-                            }
-                        }
-
                         // The header scan stops at the base line, so the frame search continues
-                        // from the line after the version lines.
+                        // from the line after it; the version comment is taken from the two lines
+                        // after the base line there.
                         break;
                     }
                 }
@@ -556,9 +536,24 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
             var timing = new LogFileFrameTiming();
             var lineContainer = new LogFileLineContainer();
             bool isMessageFound = false;
+            var linesAfterBase = 0;
             while (!sr.EndOfStream)
             {
                 var s = sr.ReadLine();
+                // The version comment is expected within the two lines after the base line. A
+                // version that cannot be parsed is recorded as 0.0.0.
+                if (linesAfterBase++ < 2 && s.Trim().Contains("// version "))
+                {
+                    try
+                    {
+                        cookie.AscFileVersion = new System.Version(s.Trim().Replace("// version ", string.Empty));
+                    }
+                    catch (Exception)
+                    {
+                        cookie.AscFileVersion = new System.Version(0, 0, 0);
+                    }
+                }
+
                 //trims the leading whitspaces to avoid the splitting of "empty" words
                 var trimmedLine = Regex.Replace(s, "[ ]{2,}", " ").Trim();
                 var aTokens = trimmedLine.Split(' ');
@@ -628,21 +623,20 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     // goes on looking for a frame line.
                     if (trimmedLine.Contains("CAN Bus Status"))
                     {
-                        double.TryParse(aTokens[1] , out startTime);
+                        double.TryParse(aTokens[1], NumberStyles.Float, CultureInfo.InvariantCulture, out startTime);
                         isMessageFound = true;
                     }
                     else if (aTokens[1].Equals("CAN") && aTokens[3].Contains("Status:"))
                     {
-                        double.TryParse(aTokens[0] , out startTime);
+                        double.TryParse(aTokens[0], NumberStyles.Float, CultureInfo.InvariantCulture, out startTime);
                         isMessageFound = true;
                     }
                     else if (aTokens[1].Equals("Fr"))
                     {
-                        // Finding FlexRay ends the search, with isMessageFound cleared, so no last
-                        // timestamp is read.
+                        // FlexRay frames cannot be read: the file is reported as not supported.
                         cookie.BusType = LogFileBusType.FlexRay;
-                        isMessageFound = false;
-                        break;
+                        cookie.AddErrorMessage(Resource.LogfileLoadUnrecognizedLogformat, LogFileCookie.LogFileCookieErrorEnum.BUSSYSTEM_MISMATCH);
+                        return false;
                     }
                 }
             }
@@ -664,8 +658,9 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     break;
             }
 
-            // Compute the last time stamp!!
-            sr.BaseStream.Seek(-1, SeekOrigin.End);
+            // Compute the last time stamp!! The window ends at the end of the file, so it holds the
+            // line end of the last line.
+            sr.BaseStream.Seek(0, SeekOrigin.End);
             sr.DiscardBufferedData();
 
             // ASC files are treated as a single section starting at offset 0 that covers the whole

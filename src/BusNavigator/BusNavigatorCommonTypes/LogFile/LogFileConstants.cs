@@ -85,6 +85,11 @@ public class LogFileConstants
     public static readonly int MagicFrameIdForLINEvent = 255;
 
     /// <summary>
+    /// Data byte count of each CAN FD DLC (index = DLC).
+    /// </summary>
+    internal static readonly uint[] CanFdDataLengths = [0, 1, 2, 3, 4, 5, 6, 7, 8, 12, 16, 20, 24, 32, 48, 64];
+
+    /// <summary>
     /// Error and bus status frames use the top two int values as frame IDs so they cannot collide
     /// with ordinary frame IDs.
     /// </summary>

@@ -10,12 +10,11 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Ethernet;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG;
-using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG.Definitions;
+using static torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG.Definitions;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor;
-using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
 using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Properties;
-using torneTec.BusNavigator.Data.Model.Dso;
 using torneTec.BusNavigator.Data.Model.UserObjects.Enums;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile;
@@ -314,7 +313,7 @@ public class LogFileHelper
                 case LogFileBusType.CAN:
                 case LogFileBusType.CANFD:
                     // The target is always overwritten, whatever destCookie.Append said before.
-                    writer = new StreamWriter(destCookie.LogFilePath, false, Encoding.UTF8);
+                    writer = new StreamWriter(destCookie.LogFilePath, false, Encoding.UTF8) { NewLine = "\r\n" };
                     if (!writer.Encoding.Equals(Encoding.UTF8))
                     {
                         return false;
@@ -332,15 +331,10 @@ public class LogFileHelper
                     {
                         if (!item.ContainsEventData && !item.ContainsStatisticData())
                         {
-                            if (removeCanFd)
+                            // With removeCanFd, CAN FD frames are dropped here.
+                            if (removeCanFd && item.IsCanFD)
                             {
-                                var line = (CANDatagram)item.AsDatagram();
-                                // With removeCanFd, only frames with Extended or None id format
-                                // are kept here.
-                                if (line.IdFormat != IdFormat.Extended && line.IdFormat != IdFormat.None)
-                                {
-                                    continue;
-                                }
+                                continue;
                             }
 
                             if (item.FrameID != LogFileConstants.MagicFrameIdForCANBusStatusFrame &&
@@ -449,7 +443,7 @@ public class LogFileHelper
             {
                 case LogFileBusType.CAN:
                 case LogFileBusType.CANFD:
-                    writer = new StreamWriter(destCookie.LogFilePath, false, Encoding.UTF8);
+                    writer = new StreamWriter(destCookie.LogFilePath, false, Encoding.UTF8) { NewLine = "\r\n" };
                     if (!writer.Encoding.Equals(Encoding.UTF8))
                     {
                         return false;
@@ -564,7 +558,7 @@ public class LogFileHelper
             {
                 case LogFileBusType.CAN:
                 case LogFileBusType.CANFD:
-                    writer = new StreamWriter(destCookie.LogFilePath, false, Encoding.UTF8);
+                    writer = new StreamWriter(destCookie.LogFilePath, false, Encoding.UTF8) { NewLine = "\r\n" };
                     if (writer == null || !Equals(writer.Encoding, Encoding.UTF8))
                     {
                         return false;
@@ -580,15 +574,10 @@ public class LogFileHelper
                     {
                         if (!item.ContainsEventData && !item.ContainsStatisticData())
                         {
-                            if (removeCanFd)
+                            // With removeCanFd, CAN FD frames are dropped here.
+                            if (removeCanFd && item.IsCanFD)
                             {
-                                var idFormat = ((CANDatagram)item.AsDatagram()).IdFormat;
-                                // With removeCanFd, frames in Extended and ExtendedFd id formats
-                                // are dropped here.
-                                if (idFormat is IdFormat.Extended or IdFormat.ExtendedFd)
-                                {
-                                    continue;
-                                }
+                                continue;
                             }
 
                             if (item.FrameID != LogFileConstants.MagicFrameIdForCANBusStatusFrame &&
@@ -1055,7 +1044,7 @@ public class LogFileHelper
                     LogFileCookie.LogFileCookieErrorEnum.LOGFILE_IS_READONLY);
             }
 
-            if (append && writeCookie.LastError == LogFileCookie.LogFileCookieErrorEnum.NO_ERROR)
+            if (append && writeCookie.LastError == LogFileCookie.LogFileCookieErrorEnum.NONE)
             {
                 writeCookie = CreateCanAppendToLogfileCookie(logFilePath, append, writeCookie);
             }
@@ -1228,7 +1217,8 @@ public class LogFileHelper
 
         try
         {
-            using (StreamWriter writer = new(writeCookie.LogFilePath, writeCookie.Append, Encoding.UTF8))
+            // CSV section counts take every line end as CR LF, whatever the platform's line end is.
+            using (StreamWriter writer = new(writeCookie.LogFilePath, writeCookie.Append, Encoding.UTF8) { NewLine = "\r\n" })
             {
                 if (writeCookie.Version == LogFileVersion.BNV_10)
                 {
@@ -1244,8 +1234,8 @@ public class LogFileHelper
                 }
 
                 // delta is the frame count stored in the section header. V10 leaves out event and
-                // statistic lines; V20 and V30 leave out only event lines. Null items are skipped
-                // and not counted.
+                // statistic lines; V20 and V30 leave out only event lines from the count. Null items
+                // are skipped and not counted.
                 var delta = 0;
                 if (writeCookie.Version == LogFileVersion.BNV_10)
                 {
@@ -1254,12 +1244,12 @@ public class LogFileHelper
                         token.ThrowIfCancellationRequested();
                         if (item != null)
                         {
+                            // V1.0 has no event or statistic lines: they are left out.
                             if (!item.ContainsEventData && !item.ContainsStatisticData())
                             {
                                 delta++;
+                                writer.WriteLine(item.LogFileLine);
                             }
-
-                            writer.WriteLine(item.LogFileLine);
                         }
                     }
                 }
@@ -1268,7 +1258,8 @@ public class LogFileHelper
                     foreach (var item in frameItems)
                     {
                         token.ThrowIfCancellationRequested();
-                        if (item != null)
+                        // V2.0 has no statistic lines: they are left out.
+                        if (item != null && !item.ContainsStatisticData())
                         {
                             if (!item.ContainsEventData)
                             {
@@ -1425,7 +1416,7 @@ public class LogFileHelper
 
         try
         {
-            using StreamWriter writer = new(writeCookie.LogFilePath, false);
+            using StreamWriter writer = new(writeCookie.LogFilePath, false) { NewLine = "\r\n" };
             HeaderBuilder.AppendHeaderAsc(writer, writeCookie);
             foreach (var item in frameItems)
             {
@@ -1538,7 +1529,12 @@ public class LogFileHelper
             }
             else if (lineType == LogFileLineType.ValidEvent)
             {
-                yield return new GenericLogFileLineContainer(line, cookie.BusType, cookie.Version);
+                // An event line no parser recognises gives an empty container, which is skipped.
+                container = new GenericLogFileLineContainer(line, cookie.BusType, cookie.Version);
+                if (container.ContainsEventData || container.ContainsStatisticData())
+                {
+                    yield return container;
+                }
             }
             else
             {
@@ -1546,8 +1542,7 @@ public class LogFileHelper
             }
         }
 
-        // Only section 0 is checked here, not the section that was iterated.
-        if (cookie.SectionInfos[0].NumFrames == 0UL)
+        if (sectionInfo.NumFrames == 0UL)
         {
             BusNavigatorServiceProvider.GetService<IErrorMessageService>().AddToLogView(2056, Severity.Error);
         }
@@ -1604,7 +1599,16 @@ public class LogFileHelper
                 }
                 else if (lineType == LogFileLineType.ValidEvent)
                 {
-                    container = new GenericLogFileLineContainer(line, cookie.BusType, cookie.Version);
+                    // A malformed event or statistic comment is skipped, like any other comment.
+                    try
+                    {
+                        container = new GenericLogFileLineContainer(line, cookie.BusType, cookie.Version);
+                    }
+                    catch (Exception)
+                    {
+                        continue;
+                    }
+
                     // Event lines are yielded only if the container recognises event or statistic
                     // data in them.
                     if (container.ContainsEventData || container.ContainsStatisticData())
@@ -2539,7 +2543,8 @@ public class LogFileHelper
 
     /// <summary>
     /// Reads one window of the section, starting at posOriginBegin and going forwards or backwards.
-    /// Returns the application time of every valid data line, keyed by stream position. minT/maxT
+    /// Returns the application time of every valid data line, keyed by the stream position of the
+    /// line's start. minT/maxT
     /// and minPos/maxPos are reset and then cover only the parsed lines. If nothing parses they
     /// stay at their MaxValue/MinValue start values.
     /// </summary>
@@ -2583,11 +2588,14 @@ public class LogFileHelper
                 LogFileLineContainer destination = new();
                 if (ParseLine(keyValuePair.Value, cookie, destination, frameTiming) == LogFileLineType.Valid)
                 {
-                    result.Add(keyValuePair.Key, destination.ApplicationTime);
+                    // The key is the position of the '\n' ending the line; the line starts its
+                    // length before it.
+                    var lineStart = keyValuePair.Key - keyValuePair.Value.Length;
+                    result.Add(lineStart, destination.ApplicationTime);
                     minT = Math.Min(minT, destination.ApplicationTime);
                     maxT = Math.Max(maxT, destination.ApplicationTime);
-                    minPos = Math.Min(minPos, keyValuePair.Key);
-                    maxPos = Math.Max(maxPos, keyValuePair.Key);
+                    minPos = Math.Min(minPos, lineStart);
+                    maxPos = Math.Max(maxPos, lineStart);
                 }
             }
         }
@@ -2640,6 +2648,15 @@ public class LogFileHelper
         var timeStamps =
             GetTimeStamps(sr, cookie, sectionIndex, forward, (long)cookie.SectionInfos[sectionIndex].StartPosition + offset,
                 254, ref minT, ref maxT, ref minPos, ref maxPos);
+        // A window without a frame line (a small section, or trailing event and statistic lines)
+        // falls back to a scan of the whole section from its start.
+        var sectionKiloBytes = (int)(cookie.SectionInfos[sectionIndex].NumChars / 1024) + 1;
+        if (timeStamps.Count == 0)
+        {
+            timeStamps = GetTimeStamps(sr, cookie, sectionIndex, true, (long)cookie.SectionInfos[sectionIndex].StartPosition,
+                sectionKiloBytes, ref minT, ref maxT, ref minPos, ref maxPos);
+        }
+
         if (timeStamps.Count == 0)
         {
             cookie.AddErrorMessage(Resource.CouldNotFindTheTimeStamp,
@@ -2663,6 +2680,12 @@ public class LogFileHelper
                 ref maxPos);
             if (timeStamps.Count == 0)
             {
+                timeStamps = GetTimeStamps(sr, cookie, sectionIndex, true, (long)cookie.SectionInfos[sectionIndex].StartPosition,
+                    sectionKiloBytes, ref minT, ref maxT, ref minPos, ref maxPos);
+            }
+
+            if (timeStamps.Count == 0)
+            {
                 cookie.AddErrorMessage(Resource.CouldNotFindTheTimeStamp,
                     LogFileCookie.LogFileCookieErrorEnum.INTERNAL_ERROR);
                 return false;
@@ -2680,6 +2703,11 @@ public class LogFileHelper
             timeStamps = GetTimeStamps(sr, cookie, sectionIndex, true,
                 (long)cookie.SectionInfos[sectionIndex].StartPosition + offset, 254, ref minT, ref maxT, ref minPos,
                 ref maxPos);
+            if (timeStamps.Count == 0)
+            {
+                timeStamps = GetTimeStamps(sr, cookie, sectionIndex, true, (long)cookie.SectionInfos[sectionIndex].StartPosition,
+                    sectionKiloBytes, ref minT, ref maxT, ref minPos, ref maxPos);
+            }
 
             if (timeStamps.Count == 0)
             {
@@ -2703,8 +2731,7 @@ public class LogFileHelper
             }
         }
 
-        // The stream is placed at the key of the chosen line. readLines keys each line by the
-        // position of the '\n' that ends it.
+        // The stream is placed at the start of the chosen line, so it is the next line read.
         sr.BaseStream.Position = pos;
         cookie.SectionInfos[sectionIndex].CurrentPosition = (ulong)pos;
         // Seeking the base stream makes the reader's buffer stale, so it has to be dropped.

@@ -43,7 +43,9 @@ internal class LogFileLineBuilder
             BusStatusInformation canBusStatus,
             bool directionRx,
             uint dataLength,
-            byte[] payload)
+            byte[] payload,
+            bool isCanFd = false,
+            bool isFast = false)
     {
         // The same V30 number format is used for every ASC variant, so the timestamp never
         // switches to hex or decimal with the version.
@@ -59,7 +61,7 @@ internal class LogFileLineBuilder
                 return $"// {timestamp} LINMM Event DSEventId = 0x{linEvent:X2} DSSubEventId = 0x{linSubEvent:X2}";
             }
         }
-        else if (LogFileBusType.CAN == busType)
+        else if (LogFileBusType.CAN == busType || LogFileBusType.CANFD == busType)
         {
             if (frameID == LogFileConstants.MagicFrameIdForCANBusStatusFrame)
             {
@@ -78,8 +80,8 @@ internal class LogFileLineBuilder
             }
             else if (frameID == LogFileConstants.MagicFrameIdForCANErrorFrame)
             {
-                // An error frame line keeps the channel in decimal even in the hex based version.
-                return $"{timestamp} {canUniqueID} ErrorFrame";
+                // The channel follows the version's number base, as the ASC parser reads it.
+                return $"{timestamp} {(version == LogFileVersion.ASC_DEC_BASED_ABS_TIME ? canUniqueID.ToString(CultureInfo.InvariantCulture) : canUniqueID.ToString("X"))} ErrorFrame";
             }
         }
 
@@ -104,6 +106,22 @@ internal class LogFileLineBuilder
         StringBuilder csvLine = new StringBuilder();
 
         csvLine.Append(timestamp + " ");
+
+        // CAN FD layout: "CANFD", channel, direction, id, BRS, ESI, DLC, decimal length, payload,
+        // message duration, bit count and the hex flags (EDL 0x1000, BRS 0x2000), as the parser reads it.
+        if (busType == LogFileBusType.CANFD || (busType == LogFileBusType.CAN && isCanFd))
+        {
+            csvLine.Append("CANFD " + string.Format(formatHex, canUniqueID) + (directionRx ? " Rx " : " Tx "));
+            csvLine.Append(string.Format(formatHex + (extendedID ? "x " : " "), frameID));
+            csvLine.Append($"{(isFast ? 1 : 0)} 0 " + string.Format(formatHex, Array.FindIndex(LogFileConstants.CanFdDataLengths, length => length >= dataLength)) + $" {dataLength} ");
+            for (int currentPayloadIdx = 0; currentPayloadIdx < Math.Min(dataLength, payload.Length); currentPayloadIdx++)
+            {
+                csvLine.Append(string.Format(formatByte + " ", payload[currentPayloadIdx]));
+            }
+
+            csvLine.Append($"0 0 {(isCanFd ? 0x1000 : 0) | (isFast ? 0x2000 : 0):X} 0 0 0 0 0");
+            return csvLine.ToString();
+        }
 
         // The C1 number is only printed for CAN
         if (busType == LogFileBusType.CAN)

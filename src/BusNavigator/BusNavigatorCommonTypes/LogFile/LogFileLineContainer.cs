@@ -96,7 +96,7 @@ public class LogFileLineContainer : ILogFileLineContainer, ICommonLogFileLineDat
 
     /// <inheritdoc />
     public string LogFileLineASC(bool useSyncTime, LogFileVersion version)
-        => LogFileLineBuilder.CreateLogFileLineASC(version, this.BusType, useSyncTime ? this.SyncTime : this.ApplicationTime, this.CANUniqueID, this.LINChecksum, this.LINEvent, this.LINSubEvent, this.ExtendedID, this.FrameID, this.CANBusStatus, this.DirectionRx, this.DataLength, this.Payload);
+        => LogFileLineBuilder.CreateLogFileLineASC(version, this.BusType, useSyncTime ? this.SyncTime : this.ApplicationTime, this.CANUniqueID, this.LINChecksum, this.LINEvent, this.LINSubEvent, this.ExtendedID, this.FrameID, this.CANBusStatus, this.DirectionRx, this.DataLength, this.Payload, this.IsCanFD, this.IsFast);
 
     #endregion Public Properties
 

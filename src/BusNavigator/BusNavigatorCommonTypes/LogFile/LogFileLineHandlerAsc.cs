@@ -64,7 +64,7 @@ internal static class LogFileLineHandlerAsc
                 destination.DirectionRx = true;
                 // Index 1 is read after a check for at least one element; a line of one token
                 // throws.
-                if (splittedBusStatusColumn.Length >= 1 && double.TryParse(splittedBusStatusColumn[1], out var outValue))
+                if (splittedBusStatusColumn.Length >= 1 && double.TryParse(splittedBusStatusColumn[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var outValue))
                 {
                     destination.ApplicationTime = outValue;
                     destination.SyncTime = destination.ApplicationTime;
@@ -98,7 +98,7 @@ internal static class LogFileLineHandlerAsc
                     statusInfo.NumRxErrors = numRxErrors;
                 }
 
-                if (double.TryParse(GetStatusValue(splittedBusStatusColumn, "Busload", 2), out var busLoad))
+                if (double.TryParse(GetStatusValue(splittedBusStatusColumn, "Busload", 2), NumberStyles.Float, CultureInfo.InvariantCulture, out var busLoad))
                 {
                     statusInfo.BusLoad = busLoad;
                 }
@@ -127,9 +127,7 @@ internal static class LogFileLineHandlerAsc
                         {
                             destination.FrameID = LogFileConstants.MagicFrameIdForLINEvent;
                             destination.DirectionRx = true;
-                            // The timestamp is parsed with the current culture, unlike data lines,
-                            // which use the V30 number info.
-                            if (double.TryParse(match.Groups[1].Value, out var timestamp))
+                            if (double.TryParse(match.Groups[1].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out var timestamp))
                             {
                                 destination.ApplicationTime = timestamp;
                             }
@@ -170,7 +168,7 @@ internal static class LogFileLineHandlerAsc
                 // The part after the first "-" holds the counters, such as "TxErr: 000 RxErr:
                 // 000"; the BusStatus and Busload values written after "//" land here too once
                 // "//" is removed.
-                string[] splittedBusStatusColumn = singleLines[1].Split(' ');
+                string[] splittedBusStatusColumn = singleLines[1].Replace(",", string.Empty).Split(' ');
 
                 // The Timestamp and sender id are always the same: "timestamp |channel| Status|chip"
                 string[] splittedFirstColumn = logFileLine.Split(' ');
@@ -179,7 +177,7 @@ internal static class LogFileLineHandlerAsc
                 destination.CANUniqueID = 1;
                 destination.DataLength = 0;
                 destination.DirectionRx = true;
-                if (splittedFirstColumn.Length >= 1 && double.TryParse(splittedFirstColumn[0], out var outValue))
+                if (splittedFirstColumn.Length >= 1 && double.TryParse(splittedFirstColumn[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var outValue))
                 {
                     destination.ApplicationTime = outValue;
                     destination.SyncTime = destination.ApplicationTime;
@@ -187,9 +185,8 @@ internal static class LogFileLineHandlerAsc
                     destination.DeltaTimeLastFrame = 0;
                 }
 
-                // Index 3 is read after checking for three elements; in "2.501223 CAN 1
-                // Status:chip" this yields the token after the channel, not the channel itself.
-                if (splittedFirstColumn.Length >= 3 && byte.TryParse(splittedFirstColumn[3], out var canId))
+                // In "2.501223 CAN 1 Status:chip" the channel is index 2.
+                if (splittedFirstColumn.Length >= 3 && byte.TryParse(splittedFirstColumn[2], out var canId))
                 {
                     destination.CANUniqueID = canId;
                 }
@@ -211,7 +208,7 @@ internal static class LogFileLineHandlerAsc
                     statusInfo.NumRxErrors = numRxErrors;
                 }
 
-                if (double.TryParse(GetStatusValue(splittedBusStatusColumn, "Busload:", 1), out var busLoad))
+                if (double.TryParse(GetStatusValue(splittedBusStatusColumn, "Busload:", 1), NumberStyles.Float, CultureInfo.InvariantCulture, out var busLoad))
                 {
                     statusInfo.BusLoad = busLoad;
                 }
@@ -257,7 +254,8 @@ internal static class LogFileLineHandlerAsc
         }
 
         // CAN FD lines are not checked for "d" because their columns differ from the CAN layout.
-        if (cookie.BusType == LogFileBusType.CAN && lineColumns[4] != "d")
+        bool isCanFdLine = lineColumns[1] == "CANFD";
+        if ((cookie.BusType == LogFileBusType.CAN || cookie.BusType == LogFileBusType.CANFD) && !isCanFdLine && lineColumns[4] != "d")
         {
             return LogFileLineType.ValidEvent;
         }
@@ -283,7 +281,7 @@ internal static class LogFileLineHandlerAsc
 
         destination.DatabaseID = -1;
 
-        if (cookie.BusType == LogFileBusType.CAN)
+        if ((cookie.BusType == LogFileBusType.CAN || cookie.BusType == LogFileBusType.CANFD) && !isCanFdLine)
         {
             // In the decimal version channel and id parse as integers, in the hex version as hex,
             // so "10" means 16 in a hex file.
@@ -314,7 +312,7 @@ internal static class LogFileLineHandlerAsc
 
             return LogFileLineType.Valid;
         }
-        else if (cookie.BusType == LogFileBusType.CANFD)
+        else if (cookie.BusType == LogFileBusType.CAN || cookie.BusType == LogFileBusType.CANFD)
         {
             // 2656.202286 CANFD 1 Rx 20 105a dx 0 8 17 97 c2 23 0b 74 00 00
             destination.CANUniqueID = uint.Parse(lineColumns[2], numStyle, NumberFormatInfo.InvariantInfo);
@@ -352,7 +350,7 @@ internal static class LogFileLineHandlerAsc
             destination.DataLength = ushort.Parse(lineColumns[8 + offset]);
 
             // Check Bit for bool isCanFd
-            if ((Convert.ToUInt32(lineColumns[8 + offset + destination.DataLength + 3], numStyle == NumberStyles.HexNumber ? 16 : 10) & 1000000000000ul) == 0)
+            if ((Convert.ToUInt32(lineColumns[8 + offset + destination.DataLength + 3], 16) & 0x1000) == 0)
             {
                 destination.IsCanFD = false;
             }

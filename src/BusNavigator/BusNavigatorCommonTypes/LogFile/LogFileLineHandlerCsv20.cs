@@ -150,7 +150,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                                 (BusStatus)byte.Parse(statusFrameBytes[0]),
                                 ushort.Parse(statusFrameBytes[1]),
                                 ushort.Parse(statusFrameBytes[2]),
-                                double.Parse(statusFrameBytes[3]));
+                                double.Parse(statusFrameBytes[3], CultureInfo.InvariantCulture));
                         }
                     }
                 }

@@ -3,6 +3,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 using torneTec.BusNavigator.Services;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
+using torneTec.BusNavigator.Internal;
 
 /// <summary>
 /// A class to sort timestamps in log files so time do not seems to jump backwards in replay mode.
@@ -31,6 +33,11 @@ internal class LogFileReplaySorter
     private bool firstTimeFrameDiscard = true;
 
     /// <summary>
+    /// Application time of the last item emitted.
+    /// </summary>
+    private double lastEmittedTime = double.NegativeInfinity;
+
+    /// <summary>
     /// Initializes a new instance of the <see cref="LogFileReplaySorter"/> class.
     /// Constructor.
     /// </summary>
@@ -57,9 +64,9 @@ internal class LogFileReplaySorter
         {
             if (this.TryGetNextItem(out IGenericLogFileLineContainer? fetchedItem))
             {
-                // An item older than the current head can no longer be placed before
+                // An item older than the last emitted one can no longer be placed before
                 // already-emitted output, so it is dropped. Only the first such drop is reported.
-                if (this.enumerator.Current?.ApplicationTime >= this.buffer.First.Value.ApplicationTime)
+                if (this.enumerator.Current?.ApplicationTime >= this.lastEmittedTime)
                 {
                     this.InsertIntoSortedBufferFromBehind(fetchedItem!);
                 }
@@ -79,6 +86,7 @@ internal class LogFileReplaySorter
             // ApplicationTime.
             IGenericLogFileLineContainer result = this.buffer.First.Value;
             this.buffer.RemoveFirst();
+            this.lastEmittedTime = result.ApplicationTime;
             yield return result;
         }
     }
@@ -143,7 +151,8 @@ internal class LogFileReplaySorter
 
             if (node == null)
             {
-                // An item older than every buffered item is dropped silently here.
+                // An item older than every buffered item goes to the front.
+                this.buffer.AddFirst(logFileLine);
                 return;
             }
         }

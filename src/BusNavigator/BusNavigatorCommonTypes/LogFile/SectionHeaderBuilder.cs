@@ -18,7 +18,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         /// <param name="sb">The string builder.</param>
         /// <param name="numMessagesOffset">The current stream position of the NumMessages field.</param>
         /// <param name="numCharsOffset">The current stream postion of the NumChars file</param>
-        public static void ConstructSectionHeaderV10(StringBuilder sb, ref long numMessagesOffset, ref long numCharsOffset)
+        public static void ConstructSectionHeaderV10(StringBuilder sb, out long numMessagesOffset, out long numCharsOffset)
         {
             // The offsets are the character positions of the two hex placeholders, which are
             // patched later. They hold only while the field labels and the separator stay as
@@ -45,10 +45,10 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         /// <param name="sb">The string builder.</param>
         /// <param name="numMessagesOffset">The current stream position of the NumMessages field.</param>
         /// <param name="numCharsOffset">The current stream postion of the NumChars field</param>
-        public static void ConstructSectionHeaderV20(LogFileBusType busType, StringBuilder sb, ref long numMessagesOffset, ref long numCharsOffset)
+        public static void ConstructSectionHeaderV20(LogFileBusType busType, StringBuilder sb, out long numMessagesOffset, out long numCharsOffset)
         {
             // Versions 2.0 and 3.0 differ only in the version text written into the header.
-            ConstructSectionHeaderV20_V30(busType, sb, ref numMessagesOffset, ref numCharsOffset, "20");
+            ConstructSectionHeaderV20_V30(busType, sb, out numMessagesOffset, out numCharsOffset, "20");
         }
 
         /// <summary>
@@ -58,19 +58,17 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
         /// <param name="sb">The string builder.</param>
         /// <param name="numMessagesOffset">The current stream position of the NumMessages field.</param>
         /// <param name="numCharsOffset">The current stream postion of the NumChars field</param>
-        public static void ConstructSectionHeaderV30(LogFileBusType busType, StringBuilder sb, ref long numMessagesOffset, ref long numCharsOffset)
+        public static void ConstructSectionHeaderV30(LogFileBusType busType, StringBuilder sb, out long numMessagesOffset, out long numCharsOffset)
         {
-            ConstructSectionHeaderV20_V30(busType, sb, ref numMessagesOffset, ref numCharsOffset, "30");
+            ConstructSectionHeaderV20_V30(busType, sb, out numMessagesOffset, out numCharsOffset, "30");
         }
 
 
-        private static void ConstructSectionHeaderV20_V30(LogFileBusType busType, StringBuilder sb, ref long numMessagesOffset, ref long numCharsOffset, string versionString)
+        private static void ConstructSectionHeaderV20_V30(LogFileBusType busType, StringBuilder sb, out long numMessagesOffset, out long numCharsOffset, string versionString)
         {
             // These offsets are larger than in V10 because the section info, version and bus type
-            // come first. They assume a two-character version string and a bus type name whose
-            // length fits the layout, so any change to the prefix must move them.
-            numMessagesOffset = 25;
-            numCharsOffset = 53;
+            // come first; they are taken where the placeholders land, as the bus name's length
+            // varies ("CAN", "CANFD").
 
             sb.Length = 0;
             sb.Append(string.Format("{0}{1}{2}{3}", LogFileConstants.LogFileSectionInfoV20V30[0], LogFileConstants.LogFileColSeparator, versionString, LogFileConstants.LogFileColSeparator));
@@ -93,8 +91,10 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     break;
             }
             sb.Append(string.Format("{0}{1}", "NumMessages", LogFileConstants.LogFileColSeparator));
+            numMessagesOffset = sb.Length;
             sb.Append(string.Format("{0}{1}", "0x0000000000000000", LogFileConstants.LogFileColSeparator));
             sb.Append(string.Format("{0}{1}", "NumChars", LogFileConstants.LogFileColSeparator));
+            numCharsOffset = sb.Length;
             sb.Append(string.Format("{0}{1}", "0x0000000000000000", LogFileConstants.LogFileColSeparator));
             AppendUtcTimeAndDateToHeader(sb);
         }

@@ -38,7 +38,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
         /// Warnings are short. If you want show and log details to your message you normally use the <see cref="IBnError"/> interface and the <see cref="CommitMessage"/> 
         /// 
         /// </remarks>
-        DialogResultCode Show(Int32 messageCode, Severity severity, DialogFormat dlgFormat, string[] messageParamenter);
+        DialogResultCode Show(Int32 messageCode, Severity severity, DialogFormat dlgFormat, params string[] messageParamenter);
 
         /// <summary>
         /// Shows an error message in an optional logging view, an optional logging file and in a dialog. The format and button
@@ -51,7 +51,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
         /// <param name="messageParameter">You can provide <c>parameter</c> that will be inserted at well defined positions in the message.</param>
         /// <returns>The result type <see cref="DialogResultCode"/> shows which part of the class produced the
         /// logging error.</returns>
-        DialogResultCode ShowError(Int32 messageCode, DialogFormat dlgFormat, string[] messageParameter);
+        DialogResultCode ShowError(Int32 messageCode, DialogFormat dlgFormat, params string[] messageParameter);
 
         /// <summary>
         /// Shows a warning message in an optional logging view, an optional logging file and in a dialog. The format and button
@@ -64,7 +64,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
         /// <param name="messageParameter">You can provide <c>parameter</c> that will be inserted at well defined positions in the message.
         /// </param>
         /// <returns>The return value is undefined .</returns>
-        DialogResultCode ShowWarning(Int32 messageCode, DialogFormat dlgFormat, string[] messageParameter);
+        DialogResultCode ShowWarning(Int32 messageCode, DialogFormat dlgFormat, params string[] messageParameter);
 
         /// <summary>
         /// Shows a question message in an optional logging view, an optional logging file and in a dialog. The format and button
@@ -77,7 +77,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
         /// <param name="messageParameter">You can provide <c>parameter</c> that will be inserted at well defined positions in the message.
         /// </param>
         /// <returns>The return value is the result of the question to the user.</returns>
-        DialogResultCode ShowQuestion(Int32 messageCode, DialogFormat dlgFormat, string[] messageParameter);
+        DialogResultCode ShowQuestion(Int32 messageCode, DialogFormat dlgFormat, params string[] messageParameter);
 
         /// <summary>
         /// Shows an information message in an optional logging view, an optional logging file and in a dialog. The format and button
@@ -90,7 +90,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
         /// <param name="messageParameter">You can provide <c>parameter</c> that will be inserted at well defined positions in the message.
         /// </param>
         /// <returns>The return value is undefined .</returns>
-        DialogResultCode ShowInformation(Int32 messageCode, DialogFormat dlgFormat, string[] messageParameter);
+        DialogResultCode ShowInformation(Int32 messageCode, DialogFormat dlgFormat, params string[] messageParameter);
 
         /// <summary>
         /// Shows an error message only in an optional logging view.
@@ -107,7 +107,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
         /// <remarks>
         /// Message entries with severity error or warning are marked with an icon. No dialogs are shown, just log statements to an optional logging view.
         /// </remarks>
-        DialogResultCode AddToLogView(Int32 messageCode, Severity severity, string[] messageParameter);
+        DialogResultCode AddToLogView(Int32 messageCode, Severity severity, params string[] messageParameter);
 
         /// <summary>
         /// Shows an error message only in an optional logging file.
@@ -121,7 +121,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Services
         /// </param>
         /// <returns>The result type <see cref="DialogResultCode"/> shows which part of the class produced the
         /// logging error.</returns>
-        DialogResultCode AddToLogFile(Int32 messageCode, Severity severity, string[] messageParameter);
+        DialogResultCode AddToLogFile(Int32 messageCode, Severity severity, params string[] messageParameter);
 
         /// <summary>
         /// Shows help passing the help id and the Window handle of the dialog, where the Help button was pressed.

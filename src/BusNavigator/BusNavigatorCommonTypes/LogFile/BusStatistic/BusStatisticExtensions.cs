@@ -18,11 +18,11 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.BusStatistic
             {
                 case LogFileVersion.ASC_HEX_BASED_ABS_TIME:
                 case LogFileVersion.ASC_DEC_BASED_ABS_TIME:
-                    // The date is supplied as a delegate read by the writer, and it is always
-                    // today's date at midnight.
-                    return BusStatisticWriter.GetLogfileLineAsc(model, () => DateTime.Today);
+                    // The date and time of day are supplied as a delegate read by the writer: the
+                    // moment of writing.
+                    return BusStatisticWriter.GetLogfileLineAsc(model, () => DateTime.Now);
                 case LogFileVersion.BNV_30:
-                    return BusStatisticWriter.GetLogfileLineCsv(model, () => DateTime.Today);
+                    return BusStatisticWriter.GetLogfileLineCsv(model, () => DateTime.Now);
                 default:
                     // A version with no matching case, including any added to LogFileVersion
                     // later, throws rather than writing nothing.
@@ -41,9 +41,9 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.BusStatistic
             {
                 case LogFileVersion.ASC_HEX_BASED_ABS_TIME:
                 case LogFileVersion.ASC_DEC_BASED_ABS_TIME:
-                    return BusStatisticWriter.GetLogfileLineAsc(model, () => DateTime.Today);
+                    return BusStatisticWriter.GetLogfileLineAsc(model, () => DateTime.Now);
                 case LogFileVersion.BNV_30:
-                    return BusStatisticWriter.GetLogfileLineCsv(model, () => DateTime.Today);
+                    return BusStatisticWriter.GetLogfileLineCsv(model, () => DateTime.Now);
                 default:
                     throw new ArgumentOutOfRangeException(nameof(version), version, null);
             }

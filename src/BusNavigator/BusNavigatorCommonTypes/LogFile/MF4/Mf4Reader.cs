@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using torneTec.BusNavigator.Hdp;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 using torneTec.BusNavigator.MF4AccessWrapper.Wrapped.Implementations;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 	/// <summary>

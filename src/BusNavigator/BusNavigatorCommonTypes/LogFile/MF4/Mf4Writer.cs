@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 
-using torneTec.BusNavigator.Hdp;
 
 
 using torneTec.BusNavigator.BusNavigatorCommonTypes; 
-using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
 using torneTec.BusNavigator.MF4AccessWrapper.Wrapped.Implementations;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 

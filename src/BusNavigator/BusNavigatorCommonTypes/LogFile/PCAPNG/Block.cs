@@ -131,8 +131,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             }
             catch (Exception ex)
             {
-                BusNavigatorServiceProvider.GetService<torneTec.BusNavigator.Services.ErrorService.IErrorMessageService>().AddToLogFile(2034, torneTec.BusNavigator.Services.ErrorService.Severity.Error, string.Format("{0}", position), string.Format("{0}", numberOfBytes));
-                BusNavigatorServiceProvider.GetService<torneTec.BusNavigator.Services.ErrorService.IErrorMessageService>().AddToLogFile(2045, torneTec.BusNavigator.Services.ErrorService.Severity.Error, ex.Message);
+                BusNavigatorServiceProvider.GetService<Services.IErrorMessageService>().AddToLogFile(2034, torneTec.BusNavigator.Internal.Severity.Error, string.Format("{0}", position), string.Format("{0}", numberOfBytes));
+                BusNavigatorServiceProvider.GetService<Services.IErrorMessageService>().AddToLogFile(2045, torneTec.BusNavigator.Internal.Severity.Error, ex.Message);
                 return false;
             }
         }

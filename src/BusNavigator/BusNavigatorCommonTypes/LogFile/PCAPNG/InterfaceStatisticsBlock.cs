@@ -1,5 +1,5 @@
 using System.Text;
-using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Properties;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 

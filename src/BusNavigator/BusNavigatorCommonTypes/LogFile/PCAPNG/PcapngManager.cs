@@ -5,8 +5,8 @@ using System.Text;
 using System.Threading;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 using torneTec.BusNavigator.Services.ErrorService;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Properties;
-using torneTec.BusNavigator.BusNavigatorCommonTypes.Interfaces;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
 {

@@ -1,4 +1,3 @@
-using System.Buffers.Binary;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 using Microsoft.Win32;
 using System;
