@@ -12,4 +12,7 @@ namespace torneTec.BusNavigator.Data.Model.Bus.Enums
 
     /// <summary>Secured PDU header; each value is the header length in bytes.</summary>
     public enum SecuredPduHeader { None = 0, OneByte = 1, TwoBytes = 2, ThreeBytes = 3, FourBytes = 4 }
+
+    /// <summary>Direction of a frame in a filter condition; Both matches any direction.</summary>
+    public enum Direction { Rx, Tx, Rx_Tx, None, Both = Rx_Tx }
 }

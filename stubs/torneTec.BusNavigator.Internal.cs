@@ -1,4 +1,5 @@
 // Stands in for the host application's internal interfaces and enums (namespace torneTec.BusNavigator.Internal).
+using System;
 using System.Collections;
 
 namespace torneTec.BusNavigator.Internal
@@ -35,4 +36,34 @@ namespace torneTec.BusNavigator.Internal
     public interface IBnError { }
 
     public enum TriState { Undefined, False, True }
+
+    /// <summary>Kind of a monitoring event. PCAPNG files store the numbers, so they stay fixed.</summary>
+    public enum MonitoringEventType
+    {
+        Unknown = 0,
+        MeasurementStart = 1,
+        MeasurementStop = 2,
+        MonitorCreate = 3,
+        MonitorStart = 4,
+        MonitorStop = 5,
+        SyncStart = 6,
+        SyncStop = 7,
+        /// <summary>Start of a PCAPNG section.</summary>
+        Start = 8,
+        /// <summary>End of a PCAPNG section.</summary>
+        Stop = 9,
+    }
+
+    /// <summary>A monitoring event (measurement, monitor, sync or section start/stop) and its log-file lines.</summary>
+    public interface IMonitoringEvent
+    {
+        MonitoringEventType EventType { get; }
+        double OnlineTimestamp { get; }
+        DateTime OnlineDateTime { get; }
+        double TargetTime { get; }
+        long EventPerfT { get; }
+        string PlatformTypeDescription { get; }
+        string LogFileLineASC { get; }
+        string LogFileLineV20 { get; }
+    }
 }

@@ -265,7 +265,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
 
             // Status frames carry no payload, so their length is forced to 0. Otherwise the DLC
             // gives the byte count; for CAN FD it is decoded (DLC 9 is 12 bytes).
-            this.DataLength = canDatagram.FrameType == CANFrameType.Status ? 0 : this.IsCanFD ? LogFileConstants.CanFdDataLengths[canDatagram.DataLengthCode] : canDatagram.DataLengthCode;
+            this.DataLength = canDatagram.FrameType == CANFrameType.Status ? 0u : this.IsCanFD ? LogFileConstants.CanFdDataLengths[canDatagram.DataLengthCode] : canDatagram.DataLengthCode;
             // The raw timestamp is in Stopwatch ticks and is stored in seconds. CanDatagram
             // multiplies it back. For example, 2 × Stopwatch.Frequency ticks gives 2.0.
             this.SyncTime = canDatagram.RawSyncTimeStamp / Stopwatch.Frequency;
@@ -414,7 +414,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     1, 
                     (id, count) => count + 1);
                 // The datagram carries the DLC; for CAN FD it is the code of the byte count.
-                var dataLengthCode = (byte)(this.IsCanFD ? Array.FindIndex(LogFileConstants.CanFdDataLengths, length => length >= this.DataLength) : this.DataLength);
+                var dataLengthCode = (byte)(this.IsCanFD ? (uint)Array.FindIndex(LogFileConstants.CanFdDataLengths, length => length >= this.DataLength) : this.DataLength);
                 
                 switch (frameType)
                 {

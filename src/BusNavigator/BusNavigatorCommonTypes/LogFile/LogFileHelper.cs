@@ -1680,7 +1680,7 @@ public class LogFileHelper
         var blockType = PcapngBlockType.UnknownBlockType;
         var totalBlockLength = 0;
         var optionsLength = 0;
-        while (Block.Read(reader, out blockType, out totalBlockLength) != 0)
+        while (Block.Read(reader, ref blockType, ref totalBlockLength) != 0)
         {
             // The 8 bytes of block type and total length are already read. optionsLength is the
             // rest of the block, and each field read below is subtracted from it so that the
@@ -1766,7 +1766,7 @@ public class LogFileHelper
                             InterfaceDescriptionBlock block =
                                 (InterfaceDescriptionBlock)pcapngManager.Interfaces[0];
                             var expectEthernetFramesWithFcs = GetFrameType(ref frameType, block);
-                            optionsLength -= Block.ReadPacketData(reader, out packetData,
+                            optionsLength -= Block.ReadPacketData(reader, ref packetData,
                                 capturedPacketLength, expectEthernetFramesWithFcs);
                             if (!Block.AdvanceStream(reader, optionsLength))
                             {
@@ -1834,23 +1834,23 @@ public class LogFileHelper
                         var interfaceId = 0;
                         var syncTimeStampAsDouble = 0.0;
                         byte[] packetData = null;
-                        EnhancedPacketBlock.ReadInterfaceID(reader, out interfaceId);
+                        EnhancedPacketBlock.ReadInterfaceID(reader, ref interfaceId);
                         if (pcapngManager.Interfaces.ContainsKey(interfaceId))
                         {
                             var timeResolution =
                                 ((InterfaceDescriptionBlock)pcapngManager.Interfaces[interfaceId]).TimeResolution;
-                            EnhancedPacketBlock.ReadTimeStamp(reader, out syncTimeStampAsDouble, timeResolution);
+                            EnhancedPacketBlock.ReadTimeStamp(reader, ref syncTimeStampAsDouble, timeResolution);
                             var capturedPacketLength = reader.ReadInt32();
                             _ = reader.ReadInt32();
                             // 20 bytes: interface id (4), timestamp (8), captured length (4) and
                             // original length (4).
                             optionsLength -= 20;
-                            optionsLength -= Block.ReadPacketData(reader, out packetData,
+                            optionsLength -= Block.ReadPacketData(reader, ref packetData,
                                 capturedPacketLength, false);
 
-                            ushort optionCode;
-                            ushort optionLength;
-                            ushort optionPad;
+                            short optionCode = 0;
+                            short optionLength = 0;
+                            short optionPad = 0;
 
                             var frameType = EthernetApiFrameType.Unknown;
                             double rawSyncTimeStamp = 0;
@@ -1864,8 +1864,8 @@ public class LogFileHelper
                             // recognised is skipped by its padded length.
                             var recordJustForTimeSyncFound = false;
                             // the options are not required. Proceed the parsing until there nothing left to parse (return value == 0)
-                            while (Options.ReadOption(reader, out optionsLength, out optionCode, out optionLength,
-                                       out optionPad) != 0)
+                            while (Options.ReadOption(reader, ref optionsLength, ref optionCode, ref optionLength,
+                                       ref optionPad) != 0)
                             {
                                 switch (optionCode)
                                 {
@@ -1893,8 +1893,9 @@ public class LogFileHelper
 
                                         // A custom option whose payload is 4 bytes or less has no
                                         // sub-code value to read, so it is skipped.
-                                        if (Options.ReadCustomOption(reader, out optionsLength, out optionLength,
-                                                out var optionSubCode) <= 4)
+                                        var optionSubCode = 0;
+                                        if (Options.ReadCustomOption(reader, ref optionsLength, ref optionLength,
+                                                ref optionSubCode) <= 4)
                                         {
                                             if (!Block.AdvanceStream(reader, optionLength + optionPad))
                                             {
@@ -2163,16 +2164,16 @@ public class LogFileHelper
                         if (torneTecCustomBlockEventCode == 50025)
                         {
                             var type = MonitoringEventType.Unknown;
-                            ushort optCode;
-                            ushort optLen;
-                            ushort optPad;
+                            short optCode = 0;
+                            short optLen = 0;
+                            short optPad = 0;
                             var applicationTimeStamp = 0.0;
                             var syncTimeStampAsDouble = 0.0;
                             var epochTimestamp = 0L;
 
                             // the options are not required. Proceed the parsing until there nothing left to parse (return value == 0)
-                            while (Options.ReadOption(reader, out optionsLength, out optCode, out optLen,
-                                       out optPad) != 0)
+                            while (Options.ReadOption(reader, ref optionsLength, ref optCode, ref optLen,
+                                       ref optPad) != 0)
                             {
                                 switch (optCode)
                                 {
@@ -2195,8 +2196,9 @@ public class LogFileHelper
                                             continue;
                                         }
 
-                                        if (Options.ReadCustomOption(reader, out optionsLength, out optLen,
-                                                out var optionSubCode) <= 4)
+                                        var optionSubCode = 0;
+                                        if (Options.ReadCustomOption(reader, ref optionsLength, ref optLen,
+                                                ref optionSubCode) <= 4)
                                         {
                                             if (!Block.AdvanceStream(reader, optLen + optPad))
                                             {

@@ -5,6 +5,7 @@ using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 using torneTec.BusNavigator.MF4AccessWrapper.Wrapped.Implementations;
 using torneTec.BusNavigator.Services.ErrorService;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
+using torneTec.BusNavigator.Internal;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 	/// <summary>

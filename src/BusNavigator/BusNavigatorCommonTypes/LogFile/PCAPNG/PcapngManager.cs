@@ -6,6 +6,7 @@ using System.Threading;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 using torneTec.BusNavigator.Services.ErrorService;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
+using torneTec.BusNavigator.Internal;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Properties;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
