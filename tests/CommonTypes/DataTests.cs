@@ -3,6 +3,7 @@ using System.Collections;
 using System.Linq;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Extensions;
 using Xunit;
 using Old = torneTec.BusNavigator.Monitoring.DataService;
 
@@ -128,6 +129,8 @@ namespace BusNavigator.Tests.CommonTypes
             Assert.True(lin.CompareTo(new Old.Data.LIN_Identifier(Old.Data.Direction.Tx, 0x2b, 1)) < 0);
             var can = new Old.Data.CANDatagram(0x10, Old.Data.IdFormat.Extended, 2, 1, Old.Data.Direction.Rx, 0, 0, 0, new byte[1], Old.Data.BusStatus.Active, Old.Data.CANFrameType.Data);
             Assert.Equal((0x10u, (byte)2), (can.id, can.controllerID));
+            Assert.Equal(("XDT", "Bus Warning", "CAN FD XTD"), (Old.Data.IdFormat.Extended.GetDisplayString(), Old.Data.BusStatus.Warning.GetDisplayString(), IdFormat.FDExtended.GetDisplayString()));
+            Assert.Equal("MuxPDU", Old.Data.PDUType.MuxPDU.GetDisplayString());
         }
 
         [Fact]
