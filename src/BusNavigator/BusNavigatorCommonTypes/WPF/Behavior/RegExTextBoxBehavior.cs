@@ -104,7 +104,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Behavior
                 // A selection is replaced by the typed text. The candidate is the text with the
                 // selection removed and the input inserted at SelectionStart. For example, "abcd"
                 // with "bc" selected at start 1 and "x" typed gives "axd".
-                if (TreatSelectedText(out selectedText))
+                if (TreatSelectedText(out selectedText) && selectedText != null)
                 {
                     text = selectedText.Insert(AssociatedObject.SelectionStart, e.Text);
                 }
@@ -153,9 +153,16 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Behavior
                 {
                     if (AssociatedObject.Text.Length > AssociatedObject.SelectionStart)
                     {
-                        AssociatedObject.Text.Remove(AssociatedObject.SelectionStart, 1);
+                        text = AssociatedObject.Text.Remove(AssociatedObject.SelectionStart, 1);
                     }
                 }
+            }
+
+            // The text left after Backspace or Delete must pass too, or the key is handled and
+            // nothing is removed.
+            if (text != null && !ValidateText(text))
+            {
+                e.Handled = true;
             }
 
             // Space is checked separately by inserting one blank at SelectionStart. If that result
@@ -198,7 +205,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Behavior
                 {
                     if (AssociatedObject.SelectionStart >= AssociatedObject.Text.Length)
                     {
-                        textBoxText = AssociatedObject.Text.Insert(0, text);
+                        textBoxText = AssociatedObject.Text + text;
                     }
                     else
                     {

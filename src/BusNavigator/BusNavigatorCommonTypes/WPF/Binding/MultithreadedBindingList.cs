@@ -27,9 +27,9 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Binding
             }
             else
             {
-                // Post queues the event without waiting, so handlers run later on the captured
-                // thread, possibly after further changes.
-                this.synchronizationContext.Post(new SendOrPostCallback(_ => BaseAddingNew(e)), null);
+                // Send waits for the handlers on the captured thread, because AddNew reads the
+                // object a handler supplies right after this returns.
+                this.synchronizationContext.Send(new SendOrPostCallback(_ => BaseAddingNew(e)), null);
             }
         }
 
