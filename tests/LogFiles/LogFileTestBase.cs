@@ -51,7 +51,10 @@ namespace BusNavigator.Tests.LogFiles
 
         protected static LogFileCookie WriteFile(string path, LogFileVersion version, LogFileBusType bus, IEnumerable<IGenericLogFileLineContainer> items, bool append = false)
         {
-            var cookie = LogFileHelper.CreateWriteCookie(path, append, bus, null);
+            // CreateWriteCookie prepares V3.0 (and checks an append against it); V1.0 and V2.0 set the version.
+            var cookie = append && version != LogFileVersion.BNV_30
+                ? new LogFileCookie(path, true, version, version == LogFileVersion.BNV_10 ? LogFileBusType.CAN : bus)
+                : LogFileHelper.CreateWriteCookie(path, append, bus, null);
             cookie.Version = version;
             Xunit.Assert.True(LogFileHelper.Write(cookie, false, items, false, default), string.Join("; ", cookie.ErrorMessages));
             return cookie;
