@@ -720,8 +720,9 @@ namespace torneTec.BusCodingLib
                 {
                     return null;
                 }
-                // Any value at or below the minimum saturates to the target's own minimum, for
-                // example 0 for the unsigned types.
+                // Any value below the minimum saturates to the target's own minimum, for example 0
+                // for the unsigned types. A value equal to a limit rounded to its own type is
+                // saturated in Cast.
                 return MinValue(dataTypeForRange, dataTypeForRange);
             }
             return value;
@@ -807,7 +808,16 @@ namespace torneTec.BusCodingLib
                 )
             {
                 var maxMinRan = MaxMinRangeClip(value, targetDataType, out error);
-                ret = CastInternal(maxMinRan, targetDataType);
+                try
+                {
+                    ret = CastInternal(maxMinRan, targetDataType);
+                }
+                catch (OverflowException)
+                {
+                    // The limit rounded to the value's type, e.g. (double)long.MaxValue = 2^63, is
+                    // equal to the value but lies just outside the target.
+                    ret = Convert.ToDouble(maxMinRan) > 0 ? MaxValue(targetDataType, targetDataType) : MinValue(targetDataType, targetDataType);
+                }
             }
             else
             {

@@ -254,7 +254,7 @@ public class BusCodingCompuInterval : IBusCodingCompuInterval
                 ;
             case BusCodingCompuType.IDENTICAL:
                 {
-                    return BusCoding.Cast(convertedValue, convertedDataType);
+                    return BusCoding.Cast(convertedValue, SourceDataType);
                 }
                 ;
             case BusCodingCompuType.LINEAR:
@@ -281,7 +281,7 @@ public class BusCodingCompuInterval : IBusCodingCompuInterval
                         return null;
                     }
 
-                    return BusCoding.Cast(src, convertedDataType);
+                    return BusCoding.Cast(src, SourceDataType);
                 }
                 ;
             default:

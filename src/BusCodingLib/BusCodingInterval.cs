@@ -105,6 +105,17 @@ public class BusCodingInterval : IBusCodingInterval
     /// <param name="value">queried value be of minimum castable to data type of interval</param>
     public bool IsInInterval(object value)
     {
+        // A number of another type family (e.g. an int against a BYTE interval) is compared as
+        // DOUBLE, with the limits cast to DOUBLE as well.
+        BusCoding.BusCodingDataType valueType = BusCoding.getType(value);
+        if (valueType >= BusCoding.BusCodingDataType.DOUBLE && this.dataType >= BusCoding.BusCodingDataType.DOUBLE &&
+            !BusCoding.MathTypeCompatibility(valueType, this.dataType))
+        {
+            BusCoding.BusCodingDataType doubleType = BusCoding.BusCodingDataType.DOUBLE;
+            return new BusCodingInterval(BusCoding.Cast(this.lowerLimit, doubleType), this.lowerLimitIntervalType,
+                BusCoding.Cast(this.upperLimit, doubleType), this.upperLimitIntervalType, doubleType, this.validity)
+                .IsInInterval(BusCoding.Cast(value, doubleType));
+        }
         // This flag is written by the comparison helpers but not read here; the result depends
         // only on the comparison values.
         bool TypeCastError = false;

@@ -87,7 +87,7 @@ namespace torneTec.BusCodingLib
             AddSignalInternal(signal, true);
         }
 
-        public List<IBusSignal> GetAllSignals()
+        public virtual List<IBusSignal> GetAllSignals()
         {
             return this.allSignals;
         }
@@ -172,6 +172,11 @@ namespace torneTec.BusCodingLib
             this.internalAssert(this.signalNameDict.ContainsKey(signal.Name), true, "Signal not found.");
             this.signalNameDict.Remove(signal.Name);
             this.allSignals.Remove(signal);
+            if (signal == this.updateBitSignal)
+            {
+                this.updateBitSignal = null;
+                return;
+            }
             if (signal.IsTheMultiplexor)
             {
                 this.internalAssert(this.modeManagerSignal != null, true, "No mode manager signal found.");
@@ -244,7 +249,7 @@ namespace torneTec.BusCodingLib
             }
         }
 
-        public void ReadFromPayload(byte[] rawData)
+        public virtual void ReadFromPayload(byte[] rawData)
         {
             try
             {

@@ -29,30 +29,25 @@ namespace torneTec.BusCodingLib
             return headeredBusLpdu;
         }
 
-        public List<IBusSignal> GetAllSignals()
+        public override List<IBusSignal> GetAllSignals()
         {
             return GetSignalsInternal().ToList();
         }
 
-        public void ReadFromPayload(byte[] rawData)
+        public override void ReadFromPayload(byte[] rawData)
         {
             // Without an extractor the payload is ignored and contained PDUs keep their previous
             // state.
             if (headerDataExtractor != null)
             {
                 Dictionary<int, PduInfo> headerPduInfos = headerDataExtractor.ExtractAllHeadersAndTheirData(rawData);
-                bool hasZeroHeader = false;
 
                 foreach (IHeaderedBusLpdu headeredBusLpdu in containedIPdus.Values)
                 {
                     // Convert.ToInt32 throws OverflowException for header ids above int.MaxValue.
                     int lpduHeaderId = Convert.ToInt32(headeredBusLpdu.HeaderId);
-                    if (lpduHeaderId <= 0)
-                    {
-                        // The flag is never reset, so once one PDU has header id 0 every PDU
-                        // processed after it in dictionary order is invalidated.
-                        hasZeroHeader = true;
-                    }
+                    // A PDU with header id 0 is invalidated; the PDUs after it are not affected.
+                    bool hasZeroHeader = lpduHeaderId <= 0;
 
                     PduInfo pduInfo;
                     if (!hasZeroHeader && headerPduInfos.TryGetValue(lpduHeaderId, out pduInfo))

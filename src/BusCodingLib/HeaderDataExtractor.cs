@@ -28,9 +28,9 @@ namespace torneTec.BusCodingLib
 
             Dictionary<int, PduInfo> headerDlcs = new();
             // The decrement then increment leaves type unchanged; the index moves only by the
-            // amounts added inside the body. The loop stops once fewer than a header's bytes plus
-            // one remain.
-            for (int type = 0; type < (rawData.Length - byteLength); type--, type++)
+            // amounts added inside the body. The loop stops once fewer than a header's bytes
+            // remain, so a zero-length PDU whose header ends the container is still read.
+            for (int type = 0; type <= (rawData.Length - byteLength); type--, type++)
             {
                 int readByteLength;
 

@@ -22,7 +22,7 @@ namespace torneTec.BusCodingLib
         /// <value> The start of the authentic PDU. </value>
         public int StartOfAuthenticPdu { get; }
 
-        public void ReadFromPayload(byte[] rawData)
+        public override void ReadFromPayload(byte[] rawData)
         {
             // Set before decoding, so it is true even when the payload is shorter than expected.
             HasData = true;

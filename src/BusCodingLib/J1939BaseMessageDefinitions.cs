@@ -83,9 +83,8 @@ namespace torneTec.BusCodingLib
         }
 
         /// <summary>
-        /// Builds a one-line label such as "PGN: 0xEA00 DA: 0x00 SA: 0xFE". The value printed is
-        /// the raw 18-bit PGN from SplitCanID, so for PDU1 frames it still contains the destination
-        /// byte.
+        /// Builds a one-line label such as "PGN: 0xEA00 DA: 0x00 SA: 0xFE". For PDU1 frames the
+        /// destination byte is cleared from the PGN and shown as DA.
         /// </summary>
         public static string getDescriptionByCanId(uint canID)
         {
@@ -97,6 +96,10 @@ namespace torneTec.BusCodingLib
             byte dbit = 0;
 
             J1939Utility.SplitCanID(canID, ref pgn, ref source, ref specific, ref pduFormat, ref prio, ref dbit);
+            if (pduFormat <= 239)
+            {
+                pgn &= 0x3ff00u;
+            }
 
             string pgnString = string.Format("PGN: 0x{0:X4}", pgn);
 

@@ -35,13 +35,13 @@ namespace torneTec.BusCodingLib
     public IBusLPDU AuthenticLpdu { get; set; }
 
     /// <see cref="ISecuredBusLPDU.GetAllSignals()"/>
-    public List<IBusSignal> GetAllSignals()
+    public override List<IBusSignal> GetAllSignals()
     {
       return this.AuthenticLpdu.GetAllSignals();
     }
 
     /// <inheritdoc/>
-    public new void ReadFromPayload(byte[] rawData)
+    public override void ReadFromPayload(byte[] rawData)
     {
       // The header size in bytes is the enum value; for example, a value of 2 skips 2 bytes and
       // then takes LPDUNumBytes bytes.
@@ -49,8 +49,7 @@ namespace torneTec.BusCodingLib
       {
         rawData = rawData.Skip((int)SecuredHeader).Take((int)this.LPDUNumBytes).ToArray();        
       }
-      // AuthenticLpdu must be set before decoding; the constructors never set it. The new modifier
-      // hides the base method, so a call through a BusLPDU reference will not reach this one.
+      // AuthenticLpdu must be set before decoding; the constructors never set it.
       this.AuthenticLpdu.ReadFromPayload(rawData);
     }
   }

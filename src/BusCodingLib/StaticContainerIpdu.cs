@@ -40,16 +40,12 @@ namespace torneTec.BusCodingLib
             }
         }
 
-        /// <summary>
-        /// This hides the base method rather than overriding it, so a caller holding a BusLPDU
-        /// reference gets the base version.
-        /// </summary>
-        public new List<IBusSignal> GetAllSignals()
+        public override List<IBusSignal> GetAllSignals()
         {
             return GetAllSignalsInternal().ToList();
         }
 
-        public void ReadFromPayload(byte[] rawData)
+        public override void ReadFromPayload(byte[] rawData)
         {
             // Each contained message gets a fresh copy of its own slice. The order follows
             // dictionary enumeration.
