@@ -9,19 +9,12 @@ namespace BusNavigator.Tests.BusCoding
     [Collection("BusCodingMessages")]
     public class ContainerTests
     {
-        private static IBusSignal Sig(string name, byte len)
-        {
-            IBusSignal s = new BusSignal(name, "", 0, len, CANSignalType.Intel_Standard);
-            s.AddCoding("raw", DT.UINT16, len, "").AddIdentical(DT.UINT16);
-            return s;
-        }
-
         private static HeaderedBusLpdu Headered(string name, byte len, uint id)
         {
             var p = new HeaderedBusLpdu(name, len, id);
             if (len > 0)
             {
-                p.AddSignal(Sig(name + "Sig", (byte)(8 * len)));
+                p.AddSignal(RawSignal.Make(name + "Sig", 0, (byte)(8 * len)));
             }
             return p;
         }
@@ -75,9 +68,9 @@ namespace BusNavigator.Tests.BusCoding
         {
             var container = new StaticContainerIpdu("S");
             var o1 = new OffsettedBusLpdu("O1", 0, 2);
-            o1.AddSignal(Sig("O1Sig", 16));
+            o1.AddSignal(RawSignal.Make("O1Sig", 0, 16));
             var o2 = new OffsettedBusLpdu("O2", 3, 1);
-            o2.AddSignal(Sig("O2Sig", 8));
+            o2.AddSignal(RawSignal.Make("O2Sig", 0, 8));
             container.AddContainedIPdu(o1);
             container.AddContainedIPdu(o2);
             BusLPDU asBase = container;
@@ -86,7 +79,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Equal((ushort)0x56, o2.GetSignal(0).GetSignalSourceValue(0));
             Assert.Equal(2, asBase.GetAllSignals().Count);
 
-            var secured = new SecuredBusLPDU("Sec", 2, SecuredPduHeader.TwoBytes) { AuthenticLpdu = new BusLPDU("Auth", 2, new[] { Sig("AuthSig", 16) }) };
+            var secured = new SecuredBusLPDU("Sec", 2, SecuredPduHeader.TwoBytes) { AuthenticLpdu = new BusLPDU("Auth", 2, new[] { RawSignal.Make("AuthSig", 0, 16) }) };
             asBase = secured;
             asBase.ReadFromPayload(new byte[] { 0xAA, 0xBB, 0x34, 0x12, 0xCC });
             Assert.Equal((ushort)0x1234, asBase.GetAllSignals()[0].GetSignalSourceValue(0));

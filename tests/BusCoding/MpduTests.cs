@@ -8,13 +8,6 @@ namespace BusNavigator.Tests.BusCoding
     [Collection("BusCodingMessages")]
     public class MpduTests
     {
-        private static IBusSignal Sig(string name, uint start)
-        {
-            IBusSignal s = new BusSignal(name, "", start, 12, CANSignalType.Intel_Standard);
-            s.AddCoding("raw", DT.UINT16, 12, "").AddIdentical(DT.UINT16);
-            return s;
-        }
-
         // 16-byte frame: a 2-byte signal PDU at frame bit 8 (PDU update bit at frame bit 0) and a mux PDU at
         // frame bit 24 whose 8-bit switch (Motorola, MSB at container bit 23) selects dynamic sub-PDUs
         // 3 or 4; a static sub-PDU rides along. Each sub-PDU holds one 12-bit signal at bit 0.
@@ -23,13 +16,13 @@ namespace BusNavigator.Tests.BusCoding
             IMPDU m = new MPDU(16, "F1");
             IBusSignal upd = new BusSignal("P1Upd", "", 0, 1, CANSignalType.Intel_Standard);
             upd.AddCoding("b", DT.BOOLEAN, 1, "").AddIdentical(DT.BOOLEAN);
-            m.AddPDU("P1", true, 2, new[] { Sig("A", 0) }, upd, 8, false, BitCountingType.SawtoothLSB);
+            m.AddPDU("P1", true, 2, new[] { RawSignal.Make("A", 0, 12) }, upd, 8, false, BitCountingType.SawtoothLSB);
             IMuxPDU mux = m.AddMuxPDU("M", 9, "Switch", 23, 8, true, true, BitCountingType.SawtoothMSB, 24, 72, false, BitCountingType.SawtoothLSB, null);
             var stat = new MPDUSegment("STAT", true, 0, 16, false, BitCountingType.SawtoothLSB);
             var dyn = new MPDUSegment("DYN", true, 24, 16, false, BitCountingType.SawtoothLSB);
-            mux.AddFirstDynamicMuxPDU("D3", 2, 3, new[] { Sig("D3Sig", 0) }, null, new List<IMPDUSegment> { dyn });
-            mux.AddDynamicMuxPDU("D4", 2, 4, new[] { Sig("D4Sig", 0) }, null, false);
-            mux.AddStaticMuxPDU("S", 2, new[] { Sig("SSig", 0) }, null, new List<IMPDUSegment> { stat });
+            mux.AddFirstDynamicMuxPDU("D3", 2, 3, new[] { RawSignal.Make("D3Sig", 0, 12) }, null, new List<IMPDUSegment> { dyn });
+            mux.AddDynamicMuxPDU("D4", 2, 4, new[] { RawSignal.Make("D4Sig", 0, 12) }, null, false);
+            mux.AddStaticMuxPDU("S", 2, new[] { RawSignal.Make("SSig", 0, 12) }, null, new List<IMPDUSegment> { stat });
             return m;
         }
 

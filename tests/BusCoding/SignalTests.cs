@@ -93,4 +93,15 @@ namespace BusNavigator.Tests.BusCoding
             Assert.True(BusSignal.HasOverlappingBits(new List<IBusSignal> { b, withUpdate }, a, 1, 3, report));
         }
     }
+
+    internal static class RawSignal
+    {
+        // An Intel signal with an identical UINT16 coding.
+        public static IBusSignal Make(string name, uint start, byte len)
+        {
+            IBusSignal s = new BusSignal(name, "", start, len, CANSignalType.Intel_Standard);
+            s.AddCoding("raw", DT.UINT16, len, "").AddIdentical(DT.UINT16);
+            return s;
+        }
+    }
 }
