@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using torneTec.BusCodingLib;
 using torneTec.BusNavigator.Data.Model.Bus.Enums;
 using Xunit;
-using DT = torneTec.BusCodingLib.BusCoding.BusCodingDataType;
 
 namespace BusNavigator.Tests.BusCoding
 {

@@ -1,0 +1,44 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using torneTec.BusCodingLib;
+
+// Decodes one J1939 frame: J1939Decode <29-bit CAN id, hex> <payload bytes, hex> ...
+// e.g. J1939Decode 18EA21FE 00 EE 00
+class Program
+{
+    static uint Hex(string s) => uint.Parse(s.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? s.Substring(2) : s, NumberStyles.HexNumber);
+
+    static int Main(string[] args)
+    {
+        if (args.Length < 1)
+        {
+            Console.WriteLine("usage: J1939Decode <29-bit CAN id, hex> <payload bytes, hex> ...");
+            return 2;
+        }
+        uint canId = Hex(args[0]);
+        byte[] payload = args.Skip(1).Select(a => (byte)Hex(a)).ToArray();
+
+        Console.WriteLine(J1939BaseMessageDefinitions.getDescriptionByCanId(canId));
+        IBusLPDU layout = J1939BaseMessageDefinitions.getByCanID(canId);
+        if (layout == null)
+        {
+            Console.WriteLine("No J1939 layout for CAN id 0x{0:X8} (PGN 0x{1:X4}).", canId, J1939Utility.genericPgnFromCanID(canId));
+            return 1;
+        }
+
+        layout.ReadFromPayload(payload);
+        Console.WriteLine("{0}, {1} bytes:", layout.LPDUName, payload.Length);
+        foreach (IBusSignal signal in layout.GetAllSignals())
+        {
+            // Signals of an unselected multiplexed group and signals beyond the payload stay invalid.
+            if (signal.SignalValueValid)
+            {
+                // J1939 parameters are unsigned; the layouts carry no codings, so read the raw bits as UINT64.
+                ulong value = (ulong)signal.GetSignalSourceValue(BusCoding.BusCodingDataType.UINT64, signal.BitLength);
+                Console.WriteLine("  {0,-32} {1} (0x{1:X})", signal.Name, value);
+            }
+        }
+        return 0;
+    }
+}
