@@ -34,7 +34,7 @@ namespace BusNavigator.Tests.LogFiles
         protected string Sample(string name, [CallerFilePath] string here = "")
         {
             var path = Path.Combine(Dir, name);
-            File.Copy(Path.Combine(Path.GetDirectoryName(here), "Samples", name), path);
+            File.Copy(Path.Combine(Path.GetDirectoryName(here), "Samples", name), path, true);
             return path;
         }
 
