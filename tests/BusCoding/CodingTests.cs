@@ -9,6 +9,7 @@ using V = torneTec.BusCodingLib.BusCodingInterval.BusCodingValidity;
 
 namespace BusNavigator.Tests.BusCoding
 {
+    [Collection("BusCodingMessages")]
     public class CodingTests
     {
         // A 12-bit raw speed with linear, text, constant and polynomial intervals.

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace BusNavigator.Tests.BusCoding
 {
+    [Collection("BusCodingMessages")]
     public class LongMessageTests
     {
         private const uint Uid = 7;

@@ -51,6 +51,8 @@ namespace BusNavigator.Tests.BusCoding
         [Fact]
         public void RemoveUpdateBitAndConfigurationErrors()
         {
+            var mode = BusCodingMessages.AssertMode;
+            BusCodingMessages.AssertMode = BusCodingMessages.BusCodingAssertMode.Log;
             _ = BusCodingMessages.Messages;
             IBusLPDU l = Build();
             IBusSignal u = l.NewSignal("Upd", "", 30, 1, CANSignalType.Intel_Standard);
@@ -66,6 +68,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Empty(dup.GetAllSignals());
             Assert.Throws<BusLPDUException>(() => l.WriteToPayload(new byte[1]));
             Assert.Equal(3, BusCodingMessages.Messages.Count);
+            BusCodingMessages.AssertMode = mode;
         }
     }
 }

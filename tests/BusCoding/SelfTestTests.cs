@@ -27,7 +27,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.All(messages, m => Assert.True(m.Contains("byte size mismatch") || m.Contains("outside the payload of 1 bytes"), m));
         }
 
-        // A failing case is recorded (self-tests run in MessageBox mode), and throws in Assert mode.
+        // A failing case is recorded (self-tests run in MessageBox mode), dropped when Quiet, and throws in Assert mode.
         [Fact]
         public void FailedAssertIsRecordedAndThrowsInAssertMode()
         {
@@ -40,6 +40,9 @@ namespace BusNavigator.Tests.BusCoding
                 BusCodingMessages.Assert(false, "case 1");
                 BusCodingMessages.WriteLine("warning");
                 Assert.Equal(new[] { "Assert failed: case 1", "warning" }, BusCodingMessages.Messages);
+                Assert.Empty(BusCodingMessages.Messages);
+                BusCodingMessages.AssertMode = BusCodingMessages.BusCodingAssertMode.Quiet;
+                BusCodingMessages.Assert(false, "dropped");
                 Assert.Empty(BusCodingMessages.Messages);
                 BusCodingMessages.AssertMode = BusCodingMessages.BusCodingAssertMode.Assert;
                 Assert.Throws<InvalidOperationException>(() => BusCodingMessages.Assert(false));

@@ -7,6 +7,7 @@ using DT = torneTec.BusCodingLib.BusCoding.BusCodingDataType;
 
 namespace BusNavigator.Tests.BusCoding
 {
+    [Collection("BusCodingMessages")]
     public class SignalTests
     {
         private static readonly byte[] Intel = { 0x50, 0x2A, 0, 0, 0, 0, 0, 0 };

@@ -45,8 +45,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.BusCoding
 
 
         /// <summary>
-        /// A failed condition is recorded into Messages like WriteLine; in AssertMode.Assert it
-        /// then throws.
+        /// A failed condition goes to WriteLine; in AssertMode.Assert it then throws.
         /// </summary>
         public static void Assert(bool condition, string message = null)
         {
@@ -63,17 +62,19 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.BusCoding
         }
 
         /// <summary>
-        /// Records the line into Messages.
+        /// Quiet drops the line, Console prints it, the other modes record it into Messages.
         /// </summary>
         public static void WriteLine(string line)
         {
             lock (MyLock)
             {
-                // Every mode records; Console also prints.
-                OutputMessages.Add(line);
                 if (AssertMode == BusCodingAssertMode.Console)
                 {
                     Console.WriteLine(line);
+                }
+                else if (AssertMode != BusCodingAssertMode.Quiet)
+                {
+                    OutputMessages.Add(line);
                 }
             }
         }
