@@ -34,6 +34,17 @@ namespace BusNavigator.Tests.LogFiles
             Assert.Equal(last, cookie.SectionInfos[0].LastTimeStamp, 6);
         }
 
+        // Job 1 through LogFileAnalyser.AnalyzeLogFile, which picks the analysis by the supported extensions.
+        [Fact]
+        public void AnalysesByExtension()
+        {
+            var csv = new LogFileCookie(Sample("s_v10.csv"));
+            var asc = new LogFileCookie(Sample("lin.asc"));
+            Assert.True(LogFileAnalyser.AnalyzeLogFile(csv) && LogFileAnalyser.AnalyzeLogFile(asc));
+            Assert.Equal((LogFileVersion.BNV_10, LogFileVersion.ASC_HEX_BASED_ABS_TIME, new System.Version(8, 2, 0)), (csv.Version, asc.Version, asc.AscFileVersion));
+            Assert.False(LogFileAnalyser.AnalyzeLogFile(new LogFileCookie(Write("a.txt", "x"))));
+        }
+
         // Job 1, errors: unknown extension, empty file, a file without its header.
         [Fact]
         public void ReportsCookieErrors()

@@ -40,6 +40,7 @@ namespace BusNavigator.Tests.LogFiles
             Assert.IsType<BusStatisticValueModelLin>(statistic.GetStatisticContainer());
             var anonymous = new GenericLogFileLineContainer("Begin Triggerblock", LogFileBusType.CAN, LogFileVersion.ASC_HEX_BASED_ABS_TIME);
             Assert.True(anonymous.ContainsAnonymousEventData);
+            GenericLogFileLineContainer.SelfTest();
         }
 
         // Job 8: bus statistic records from and to CSV and ASC lines, CAN and LIN.
