@@ -1,47 +1,62 @@
-// Stands in for the outside native library MF4Access (namespace MF4Access): frame records, enums and
-// error texts. Real MF4 is a large binary format that no served package writes; with the wrappers in
-// torneTec.BusNavigator.MF4AccessWrapper.Wrapped.Implementations.cs the frames are kept in a small text
-// format of this stand-in's own ("MF4ACCESS-STANDIN" header, one record per line) and read back.
-using System.Collections.Generic;
+// Stands in for the outside native library MF4Access (namespace MF4Access), which no package registry serves:
+// frame records, enums, error texts. Real MF4 is a large binary format that no served package writes; with the
+// wrappers in torneTec.BusNavigator.MF4AccessWrapper.Wrapped.Implementations.cs the frames are kept in a small binary
+// format of this stand-in's own (not MF4) and read back, with the error codes LogFileAnalyser maps. Only the members
+// the code calls.
 
 namespace MF4Access
 {
-    /// <summary>Error texts of the library.</summary>
     public static class MF4Access
     {
-        public static string GetErrorDescription(ulong code) => code switch
+        public static string GetErrorDescription(ulong code)
         {
-            2 => "The system cannot find the file specified.",
-            5 => "Access is denied.",
-            32 => "The file is being used by another process.",
-            _ => $"Operating system error {code}.",
-        };
+            switch (code)
+            {
+                case 0: return "No error.";
+                case 2: return "The system cannot find the file specified.";
+                case 3: return "The system cannot find the path specified.";
+                case 5: return "Access is denied.";
+                case 32: return "The process cannot access the file because it is being used by another process.";
+                case 0x0FFFFFF9: return "The file holds no CAN bus.";
+                case 0x0FFFFFFA: return "A frame uses a channel the file does not register.";
+                case 0x0FFFFFFB: return "The records are not sorted by time.";
+                case 0x0FFFFFFC: return "The file was not finalised.";
+                case 0x0FFFFFFD: return "The file is inconsistent.";
+                default: return $"System error {code}.";
+            }
+        }
     }
 
-    /// <summary>Bit rate switch of a CAN FD frame; both spellings the callers use.</summary>
     public enum Brs
     {
-        None = 0,
-        BrsOff = None,
-        Slow = 1,
-        BrsSlow = Slow,
-        Fast = 2,
-        BrsFast = Fast,
+        BrsOff = 0,
+        None = BrsOff,
+        BrsSlow = 1,
+        Slow = BrsSlow,
+        BrsFast = 2,
+        Fast = BrsFast,
     }
 
-    public enum CANEventType { DataFrame, ErrorFrame }
+    public enum CANEventType
+    {
+        DataFrame,
+        ErrorFrame,
+    }
 
-    public enum WriterFlags { ValueIdeMsg2Error }
+    public enum WriterFlags : uint
+    {
+        ValueIdeMsg2Error = 1,
+    }
 
-    /// <summary>Byte vector of the native interface.</summary>
     public class VectorUInt8 : List<byte>
     {
     }
 
-    /// <summary>A CAN data frame: time in ns, id with bit 31 = IDE, channel, length and payload.</summary>
     public class CanDataFrame
     {
+        /// <summary>Time in units of the writer's time resolution (ns).</summary>
         public ulong timestamp;
+        /// <summary>Bit 31 is set for an extended identifier.</summary>
         public uint id;
         public uint busChannel;
         public byte dataLength;
@@ -51,13 +66,14 @@ namespace MF4Access
         public VectorUInt8 payload = new VectorUInt8();
     }
 
-    /// <summary>A CAN error frame.</summary>
     public class CanErrorFrame
     {
         public ulong timestamp;
+        /// <summary>Bit 31 is set for an extended identifier.</summary>
         public uint id;
         public uint busChannel;
         public byte dataLengthCode;
         public VectorUInt8 payload = new VectorUInt8();
     }
 }
+

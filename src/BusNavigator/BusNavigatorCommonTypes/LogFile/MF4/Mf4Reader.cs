@@ -64,7 +64,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 						ApplicationTimestamp = ConvertTimestampFromNanosecondsToSeconds (dataFrame),
 						Id = Utils.GetFrameId (dataFrame.id),
 						FrameType = CANFrameType.Data,
-						DataLengthCode = dataFrame.dataLength,
+						DataLengthCode = (byte)Array.FindIndex (LogFileConstants.CanFdDataLengths, length => length >= dataFrame.dataLength),
 						RawBytes = ConvertToArrayOfRawBytes (dataFrame.payload),
 						ControllerId = Convert.ToByte (dataFrame.busChannel),
 						IdFormat = GetFrameIdFormat (dataFrame),
@@ -78,7 +78,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 					MF4Access.CanErrorFrame errorFrame = this.canReader.GetErrorFrame ();
 					var canContainer = new GenericLogFileLineContainer (new CANDatagram {
 						ApplicationTimestamp = ConvertTimestampFromNanosecondsToSeconds (errorFrame),
-						Id = errorFrame.id,
+						Id = Utils.GetFrameId (errorFrame.id),
 						FrameType = CANFrameType.Error,
 						DataLengthCode = errorFrame.dataLengthCode,
 						RawBytes = ConvertToArrayOfRawBytes (errorFrame.payload),
@@ -114,18 +114,18 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 		/// </summary>
 		private static IdFormat GetFrameIdFormat (MF4Access.CanDataFrame dataFrame) {
 			if (Utils.AreCanChannelsPresent (dataFrame)) {
-				if (Utils.IsStandardIdentifier (dataFrame.id)) {
+				if (!Utils.IsExtendedIdentifierDefined (dataFrame.id)) {
 					return IdFormat.Standard;
 				}
-				else if (Utils.IsExtendedIdentifier (dataFrame.id)) {
+				else if (Utils.IsExtendedIdentifierDefined (dataFrame.id)) {
 					return IdFormat.Extended;
 				}
 			}
 			if (Utils.AreCanFdRequiredChannelsPresent (dataFrame)) {
-				if (Utils.IsStandardIdentifier (dataFrame.id)) {
+				if (!Utils.IsExtendedIdentifierDefined (dataFrame.id)) {
 					return IdFormat.FDStandard;
 				}
-				else if (Utils.IsExtendedIdentifier (dataFrame.id)) {
+				else if (Utils.IsExtendedIdentifierDefined (dataFrame.id)) {
 					return IdFormat.FDExtended;
 				}
 			}

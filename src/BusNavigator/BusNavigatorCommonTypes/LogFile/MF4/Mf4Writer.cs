@@ -61,7 +61,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 						dataFrame.BRS = MF4Access.Brs.None;
 					}
 
-					dataFrame.IDE = Utils.IsExtendedIdentifier (datagram.Id);
+					dataFrame.IDE = datagram.IdFormat is IdFormat.Extended or IdFormat.FDExtended;
 					MF4Access.VectorUInt8 payload = ConvertByteArrayToVectorUInt8 (datagram.RawBytes);
 					dataFrame.payload = payload;
 					ulong timestamp = ConvertTimestampFromSecondsToNanoseconds (datagram.ApplicationTimestamp);
