@@ -1652,7 +1652,7 @@ public class LogFileHelper
 
         readCookie.IsExternalDataSource = false;
         BinaryReader reader = null;
-        var pcapngManager = new PcapngManager();
+        using var pcapngManager = new PcapngManager();
         if (!pcapngManager.InitializeReader(readCookie, ref reader))
         {
             yield break;
@@ -1776,7 +1776,7 @@ public class LogFileHelper
                             }
 
                             // Simple packets have no timestamps, so zeros are used throughout.
-                            var testRawFrame = AssembleRawFrame(packetData!, capturedPacketLength,
+                            var testRawFrame = AssembleRawFrame(packetData!, packetData.Length,
                                 frameType, 0U, 0.0, 0.0, 0U);
                             readCookie.SectionInfos[0].NumFrames++;
                             container = new GenericLogFileLineContainer(new ETHDatagram(
@@ -2029,7 +2029,7 @@ public class LogFileHelper
                             // Packets whose type stays Unknown are read but not yielded.
                             if (frameType != EthernetApiFrameType.Unknown)
                             {
-                                var rawFrame = AssembleRawFrame(packetData!, capturedPacketLength,
+                                var rawFrame = AssembleRawFrame(packetData!, packetData.Length,
                                     frameType, flags, customApplicationTimestamp,
                                     controllerTimestamp, reserved);
                                 readCookie.SectionInfos[0].NumFrames++;

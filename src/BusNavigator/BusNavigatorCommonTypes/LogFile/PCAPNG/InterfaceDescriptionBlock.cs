@@ -81,8 +81,9 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             }
             else
             {
-                // Unsupported frame types write only the 8 header bytes, with a zero length and no
-                // trailing length, and return 0.
+                // Unsupported frame types take the 8 header bytes back and return 0.
+                streamWriter.Seek(-written, SeekOrigin.Current);
+                streamWriter.BaseStream.SetLength(streamWriter.BaseStream.Position);
                 return 0;
             }
 

@@ -15,7 +15,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
   /// Writes and opens pcapng files. One instance holds a single source file path, a single reader
   /// and the frame type used for the interface description.
   /// </summary>
-  internal class PcapngManager
+  internal class PcapngManager : IDisposable
   {
     #region private properties
     public string sourceFile { get; private set; }
@@ -28,7 +28,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
       ByteCounter = 0;
       IdentCounter = 0;
       this.Interfaces = new Hashtable();
-      FrameType = EthernetApiFrameType.Unknown;
+      // default when no Ethernet frame tells the frame type (e.g. only events are written)
+      FrameType = EthernetApiFrameType.EthernetFrameWithoutFcs;
     }
     #endregion
 
@@ -67,9 +68,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
 
                 if (frame.ContainsBusData(BusType.ETH))
                 {
-                  ETHDatagram ethFrame = (ETHDatagram)frame.AsDatagram();
                   // Only the first Ethernet frame decides the frame type for the whole file.
-                  FrameType = ethFrame.FrameType;
+                  FrameType = frame.EthDatagram.FrameType;
 
                   break;
                 }

@@ -177,8 +177,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             byte[] userAppl = streamReader.ReadBytes(optionLength + optionPadding);
             if (userAppl.Length > 0)
             {
-              // The last byte is dropped as the string's terminating NUL.
-              UserAppl = Encoding.UTF8.GetString(userAppl, 0, userAppl.Length - 1);
+              // The string is the option's length; the padding NULs after it are not part of it.
+              UserAppl = Encoding.UTF8.GetString(userAppl, 0, optionLength).TrimEnd('\0');
             }
             bytesToRead -= (optionLength + optionPadding);
             break;
