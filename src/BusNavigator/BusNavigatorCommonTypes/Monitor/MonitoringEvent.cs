@@ -301,9 +301,11 @@ public class MonitoringEvent : IMonitoringEvent, ITimeStamp
             switch (eventType)
             {
                 case MonitoringEventType.MeasurementStart:
+                case MonitoringEventType.Start:
                     sbEvent.Append(DaqStartKeyword);
                     break;
                 case MonitoringEventType.MeasurementStop:
+                case MonitoringEventType.Stop:
                     sbEvent.Append(DaqStopKeyword);
                     break;
                 case MonitoringEventType.MonitorCreate:
@@ -347,9 +349,11 @@ public class MonitoringEvent : IMonitoringEvent, ITimeStamp
             switch (eventType)
             {
                 case MonitoringEventType.MeasurementStart:
+                case MonitoringEventType.Start:
                     sbEvent.Append(MeasurementStartKeyword);
                     break;
                 case MonitoringEventType.MeasurementStop:
+                case MonitoringEventType.Stop:
                     sbEvent.Append(MeasurementStopKeyword);
                     break;
                 case MonitoringEventType.MonitorCreate:
@@ -400,9 +404,11 @@ public class MonitoringEvent : IMonitoringEvent, ITimeStamp
         switch (eventType)
         {
             case MonitoringEventType.MeasurementStart:
+            case MonitoringEventType.Start:
                 sbEvent.Append(MeasurementStartKeyword);
                 break;
             case MonitoringEventType.MeasurementStop:
+            case MonitoringEventType.Stop:
                 sbEvent.Append(MeasurementStopKeyword);
                 break;
             case MonitoringEventType.MonitorCreate:
