@@ -19,7 +19,7 @@ namespace MF4Access
                 case 32: return "The process cannot access the file because it is being used by another process.";
                 case 0x0FFFFFF9: return "The file holds no CAN bus.";
                 case 0x0FFFFFFA: return "A frame uses a channel the file does not register.";
-                case 0x0FFFFFFB: return "The records are not sorted by time.";
+                case 0x0FFFFFFB: return "The file is not sorted.";
                 case 0x0FFFFFFC: return "The file was not finalised.";
                 case 0x0FFFFFFD: return "The file is inconsistent.";
                 default: return $"System error {code}.";

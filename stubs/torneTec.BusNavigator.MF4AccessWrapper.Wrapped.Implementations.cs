@@ -2,7 +2,8 @@
 // (namespace torneTec.BusNavigator.MF4AccessWrapper.Wrapped.Implementations): CanWriterWrapper writes the frames in the
 // stand-in's own format (not MF4), CanReaderWrapper reads them back and reports what it refuses by the library's codes:
 // operating-system codes 1..15840 (2 file not found, 3 path not found, 5 access denied, 32 in use), 0x0FFFFFFD
-// inconsistent, 0x0FFFFFFC not finalised, 0x0FFFFFFB not sorted, 0x0FFFFFFA channel not registered, 0x0FFFFFF9 not CAN.
+// inconsistent, 0x0FFFFFFC not finalised, 0x0FFFFFFA channel not registered, 0x0FFFFFF9 not CAN (records are kept in
+// the order written, so 0x0FFFFFFB, not sorted, does not occur).
 //
 // Format (little endian): "SMF4", int32 format version, string writer version, double time resolution, uint32 writer
 // flags, uint64 start time (ns), int16 UTC offset (min), int16 DST offset (min), byte bus type (1 = CAN), int32 channel
@@ -29,7 +30,6 @@ namespace torneTec.BusNavigator.MF4AccessWrapper.Wrapped.Implementations
 
         public const ulong BusTypeError = 0x0FFFFFF9;
         public const ulong RequiredChannelsMissing = 0x0FFFFFFA;
-        public const ulong NotSorted = 0x0FFFFFFB;
         public const ulong NotFinalised = 0x0FFFFFFC;
         public const ulong Inconsistent = 0x0FFFFFFD;
     }
@@ -199,8 +199,6 @@ namespace torneTec.BusNavigator.MF4AccessWrapper.Wrapped.Implementations
                     return StandInFormat.Inconsistent;
                 if (!channels.Contains(record.Channel))
                     return StandInFormat.RequiredChannelsMissing;
-                if (this.records.Count > 0 && record.Timestamp < this.records[this.records.Count - 1].Timestamp)
-                    return StandInFormat.NotSorted;
                 this.records.Add(record);
             }
         }
