@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using torneTec.BusNavigator.BusNavigatorCommonTypes;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Ethernet;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor;
@@ -131,18 +132,22 @@ public class PcapngTests : LogFileTestBase
         }
         Assert.Equal(0x4000u, BitConverter.ToUInt32(back[1].EthDatagram.RawFrame, 4));
 
-        // SHB: user application from IApplicationAccessProvider, OS, hardware and the version option; one IDB
+        // SHB options OS (3), application (4), hardware (2), version (custom); then one IDB, one custom block per event, one EPB per frame
         using var reader = new BinaryReader(File.OpenRead(path));
         var type = Definitions.PcapngBlockType.UnknownBlockType;
-        int length = 0, rest;
+        int length = 0;
         Block.Read(reader, ref type, ref length);
-        var shb = new SectionHeaderBlock(0);
-        rest = length - 8;
-        Assert.True(shb.ReadSectionHeader(reader, length, ref rest) > 0);
-        Assert.Equal(AppVersion, shb.UserAppl);
-        Assert.Equal((short)1, shb.PcapngTornetecMajorVersion);
-        Block.Read(reader, ref type, ref length);
-        Assert.Equal(Definitions.PcapngBlockType.InterfaceDescriptionBlock, type);
+        reader.ReadBytes(16);
+        int rest = length - 24;
+        short code = 0, len = 0, pad = 0;
+        var codes = new List<short>();
+        while (Options.ReadOption(reader, ref rest, ref code, ref len, ref pad) != 0) { codes.Add(code); reader.ReadBytes(len + pad); rest -= len + pad; }
+        Assert.Equal(new short[] { 3, 4, 2, Definitions.CustomBinaryNonCopy, 0 }, codes);
+        reader.ReadBytes(rest);
+        var types = new List<Definitions.PcapngBlockType>();
+        while (Block.Read(reader, ref type, ref length) != 0) { types.Add(type); reader.ReadBytes(length - 8); }
+        Assert.Equal(new[] { Definitions.PcapngBlockType.InterfaceDescriptionBlock, Definitions.PcapngBlockType.TornetecCustomBlock }
+            .Concat(Enumerable.Repeat(Definitions.PcapngBlockType.EnhancedPacketBlock, 3)), types);
     }
 
     [Fact]
@@ -251,13 +256,41 @@ public class PcapngTests : LogFileTestBase
         Block.WriteOptionEndOfOpt(w);
         w.Write(32);
         EnhancedPacketBlock.Write(w, Eth(0.5, 0.5, Payload(64, 7)), 0, true);
+        foreach (var data in new[] { Payload(64, 20), Payload(62, 40) }) // simple packet blocks, aligned and padded
+        {
+            int padded = (data.Length + 3) / 4 * 4;
+            w.Write(3); w.Write(16 + padded); w.Write(data.Length); w.Write(data); w.Write(new byte[padded - data.Length]); w.Write(16 + padded);
+        }
+        EnhancedPacketBlock.Write(w, Eth(0.75, 0.75, Payload(64, 60)), 0, true);
         var path = Temp();
         File.WriteAllBytes(path, ms.ToArray());
 
-        var eth = ReadAll(path).Single(i => !i.ContainsEventData).EthDatagram;
-        Assert.Equal(EthernetApiFrameType.LoopbackFrame, eth.FrameType);
-        Assert.Equal(60u, eth.DataLength);
-        Assert.Equal(Payload(60, 7), eth.RawFrame.Skip(Hdr));
+        var eth = ReadAll(path).Where(i => !i.ContainsEventData).Select(i => i.EthDatagram).ToList();
+        Assert.Equal(4, eth.Count);
+        Assert.All(eth, e => Assert.Equal(EthernetApiFrameType.LoopbackFrame, e.FrameType));
+        Assert.Equal(new uint[] { 60, 60, 58, 60 }, eth.Select(e => e.DataLength));
+        Assert.Equal(new[] { Payload(60, 7), Payload(60, 20), Payload(58, 40), Payload(60, 60) }, eth.Select(e => e.RawFrame.Skip(Hdr).ToArray()));
+    }
+
+    [Fact]
+    public void Write_ExternalSource_WithAdapterCapabilities_ReadsAsForeign()
+    {
+        var path = Temp();
+        var cookie = LogFileHelper.CreateWriteCookie(path, false, LogFileBusType.Ethernet, new Adapter());
+        Assert.True(LogFileHelper.Write(cookie, false, new[] { Eth(3.5, 0, Payload(60, 1)), Eth(4.25, 0, Payload(60, 2)) }, true, CancellationToken.None));
+
+        var readCookie = LogFileHelper.CreateReadCookie(path);
+        var back = LogFileHelper.LineIterator(readCookie, 0, 0).ToList();
+        Assert.True(readCookie.IsExternalDataSource);
+        Assert.Equal(new MonitoringEventType?[] { MonitoringEventType.Start, null, null, MonitoringEventType.Stop }, back.Select(b => b.EventContainer?.EventType));
+        Assert.Equal(new[] { 3.5, 4.25 }, back.Skip(1).Take(2).Select(b => b.EthDatagram.ApplicationTimestamp));
+        // no frame options: the frame type comes from the interface, written from the adapter's
+        Assert.All(back.Skip(1).Take(2), b => Assert.Equal(EthernetApiFrameType.EthernetFrameWithoutFcs, b.EthDatagram.FrameType));
+    }
+
+    class Adapter : IEthernetAdapterCapabilities
+    {
+        public EthernetApiFrameType SupportedFrameTypes => EthernetApiFrameType.EthernetFrameWithoutFcs;
     }
 
     [Fact]

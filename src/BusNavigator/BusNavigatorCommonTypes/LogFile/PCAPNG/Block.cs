@@ -297,16 +297,15 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             if (padding != 0)
             {
                 padding = 4 - padding;
-                // With adjustFcs the 4 FCS bytes are skipped only when padding is needed. If the
-                // length is already aligned they are not consumed.
-                if (adjustFcs) padding += sizeof(UInt32);
             }
+            // With adjustFcs the 4 FCS bytes are skipped along with the padding.
+            if (adjustFcs) padding += sizeof(UInt32);
 
             for (int i = 0; i < padding; i++)
             {
                 streamReader.ReadByte();
             }
-            return len + padding;
+            return rawData.Length + padding;
         }
 
         /// <summary>
