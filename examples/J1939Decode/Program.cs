@@ -1,10 +1,17 @@
 using System;
+using System.IO;
 using System.Globalization;
 using System.Linq;
 using torneTec.BusCodingLib;
+using torneTec.BusNavigator.BusNavigatorCommonTypes;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Services;
+using torneTec.BusNavigator.Services;
+using torneTec.BusNavigator.Services.ErrorService;
 
 // Decodes one J1939 frame: J1939Decode <29-bit CAN id, hex> <payload bytes, hex> ...
 // e.g. J1939Decode 18EA21FE 00 EE 00
+// or every extended-id CAN frame of a log file (.csv, .asc, .pcapng, .mf4): J1939Decode <log file>
 class Program
 {
     static uint Hex(string s) => uint.Parse(s.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? s.Substring(2) : s, NumberStyles.HexNumber);
@@ -16,9 +23,38 @@ class Program
             Console.WriteLine("usage: J1939Decode <29-bit CAN id, hex> <payload bytes, hex> ...");
             return 2;
         }
-        uint canId = Hex(args[0]);
-        byte[] payload = args.Skip(1).Select(a => (byte)Hex(a)).ToArray();
+        if (File.Exists(args[0]))
+            return DecodeLogFile(args[0]);
+        return Decode(Hex(args[0]), args.Skip(1).Select(a => (byte)Hex(a)).ToArray());
+    }
 
+    static int DecodeLogFile(string path)
+    {
+        // The services the host application registers; the log-file code reports through the error service.
+        var errors = new ErrorMessageService();
+        var services = new BusNavigatorServiceProvider();
+        services.TryAddService(errors, typeof(IErrorMessageService));
+        services.TryAddService(new ApplicationAccessProvider("J1939Decode"), typeof(IApplicationAccessProvider));
+
+        LogFileCookie cookie = LogFileHelper.CreateReadCookie(path);
+        if (cookie.LastError == LogFileCookie.LogFileCookieErrorEnum.NONE)
+        {
+            foreach (IGenericLogFileLineContainer frame in LogFileHelper.LineIterator(cookie, 0, 0))
+            {
+                if (frame.BusType == LogFileBusType.CAN && frame.ExtendedID)
+                {
+                    Console.Write("{0,12:F6} ", frame.ApplicationTime);
+                    Decode((uint)frame.FrameID, frame.Payload);
+                }
+            }
+        }
+        foreach (object message in cookie.ErrorMessages.Concat<object>(errors.Messages))
+            Console.WriteLine(message);
+        return cookie.LastError == LogFileCookie.LogFileCookieErrorEnum.NONE ? 0 : 1;
+    }
+
+    static int Decode(uint canId, byte[] payload)
+    {
         Console.WriteLine(J1939BaseMessageDefinitions.getDescriptionByCanId(canId));
         IBusLPDU layout = J1939BaseMessageDefinitions.getByCanID(canId);
         if (layout == null)

@@ -1,5 +1,0 @@
-// Stands in for the host application's progress bar context (namespace torneTec.ControlDesk.ProgressBar).
-namespace torneTec.ControlDesk.ProgressBar
-{
-    public interface IProgressContext { }
-}
