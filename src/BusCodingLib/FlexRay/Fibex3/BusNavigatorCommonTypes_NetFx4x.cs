@@ -614,7 +614,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=4)]
         public MANUFACTURERECUEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSIONField;
@@ -710,7 +710,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=3)]
         public MANUFACTURERPORTEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSIONField;
@@ -842,7 +842,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=4)]
         public MANUFACTURERCONNECTOREXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSIONField;

@@ -806,7 +806,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=7)]
         public MANUFACTURERCYCLICTIMINGEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSION;

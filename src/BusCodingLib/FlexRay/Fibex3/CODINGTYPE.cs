@@ -75,7 +75,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
             }
         }
         
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=3)]
         public MANUFACTURERCODINGEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSION;

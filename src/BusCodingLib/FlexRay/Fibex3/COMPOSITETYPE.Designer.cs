@@ -76,7 +76,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         }
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=2)]
         public MANUFACTURERCOMPOSITEEXTENSION MANUFACTUREREXTENSION
         {
             get

@@ -93,7 +93,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             }
         }
         
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=2)]
         public MANUFACTURERCHANNELEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSIONField;
@@ -138,7 +138,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             set {
                 if ((this.cHANNELTYPE1Field != value)) {
                     this.cHANNELTYPE1Field = value;
-                    this.cHANNELTYPE1Specified = true;
+                    this.CHANNELTYPE1Specified = true;
                 }
             }
         }

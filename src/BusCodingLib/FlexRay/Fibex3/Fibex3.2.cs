@@ -537,7 +537,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// <summary>
         /// Excluded from XML, so it does not survive a serialize and deserialize round trip.
         /// </summary>
-        [XmlIgnore()]
+        [XmlElement("MANUFACTURER-EXTENSION", Order=11)]
         public MANUFACTURERCLUSTEREXTENSION MANUFACTUREREXTENSION 
         {
             get

@@ -349,7 +349,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
             }
         }
         
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=5)]
         public MANUFACTURERFUNCTIONREQEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSIONField;
@@ -442,7 +442,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
             }
         }
         
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=3)]
         public MANUFACTURERFRAMETRIGGERINGEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSIONField;

@@ -233,7 +233,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
         
         private ushort sEQUENCENUMBER;
         
-        private SIGNALREF1 sIGNALREF;
+        private SIGNALREF sIGNALREF;
         
         private uint sIGNALUPDATEBITPOSITION;
 
@@ -248,7 +248,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
         }
 
         /// <remarks/>
-        public SIGNALINSTANCETYPE(ushort bITPOSITION, bool iSHIGHLOWBYTEORDER, ushort sEQUENCENUMBER, SIGNALREF1 sIGNALREF, uint sIGNALUPDATEBITPOSITION, bool sIGNALUPDATEBITPOSITIONSpecified, MANUFACTURERSIGNALINSTANCEEXTENSION mANUFACTUREREXTENSION, string iD) {
+        public SIGNALINSTANCETYPE(ushort bITPOSITION, bool iSHIGHLOWBYTEORDER, ushort sEQUENCENUMBER, SIGNALREF sIGNALREF, uint sIGNALUPDATEBITPOSITION, bool sIGNALUPDATEBITPOSITIONSpecified, MANUFACTURERSIGNALINSTANCEEXTENSION mANUFACTUREREXTENSION, string iD) {
             this.bITPOSITION = bITPOSITION;
             this.iSHIGHLOWBYTEORDER = iSHIGHLOWBYTEORDER;
             this.sEQUENCENUMBER = sEQUENCENUMBER;
@@ -300,7 +300,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("SIGNAL-REF", Order=3)]
-        public SIGNALREF1 SIGNALREF {
+        public SIGNALREF SIGNALREF {
             get {
                 return this.sIGNALREF;
             }
@@ -342,7 +342,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=5)]
         public MANUFACTURERSIGNALINSTANCEEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSION;

@@ -138,7 +138,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
                 }
             }
         }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute("MANUFACTURER-EXTENSION", Order=5)]
         public MANUFACTURERSIGNALMAPPINGEXTENSION MANUFACTUREREXTENSION
         {
             get

@@ -4,6 +4,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Xml.Serialization;
+    using System.Collections.Specialized;
     using System.CodeDom.Compiler;
 
     /// <remarks/>

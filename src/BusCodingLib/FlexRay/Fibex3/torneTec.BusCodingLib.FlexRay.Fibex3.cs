@@ -80,7 +80,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
             }
         }
         
-        [System.Xml.Serialization.XmlIgnore()]
+        [System.Xml.Serialization.XmlElement("MANUFACTURER-EXTENSION", Order=4)]
         public MANUFACTURERSWITCHEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSIONField;
@@ -273,7 +273,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
             }
         }
         
-        [System.Xml.Serialization.XmlIgnore()]
+        [System.Xml.Serialization.XmlElement("MANUFACTURER-EXTENSION", Order=2)]
         public MANUFACTURERPDUTRIGGERINGEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSIONField;
@@ -743,7 +743,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3 {
             }
         }
         
-        [System.Xml.Serialization.XmlIgnore()]
+        [System.Xml.Serialization.XmlElement("MANUFACTURER-EXTENSION", Order=1)]
         public MANUFACTURERGATEWAYEXTENSION MANUFACTUREREXTENSION {
             get {
                 return this.mANUFACTUREREXTENSIONField;
