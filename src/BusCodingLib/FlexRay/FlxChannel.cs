@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-using torneTec.BusCodingLib.BusCoding;
+using static torneTec.BusCodingLib.BusCoding;
 using BusCodingMessages = torneTec.BusNavigator.BusNavigatorCommonTypes.BusCoding.BusCodingMessages;
 
 namespace torneTec.BusCodingLib.FlexRay
@@ -133,12 +133,12 @@ namespace torneTec.BusCodingLib.FlexRay
                 curMPDU.WriteToPayload(payload);
                 //-- Reset:
                 //--
-                //-- Normal SIGNALS: set c = 1
+                //-- Normal SIGNALS: set c = 0
                 foreach (IBusSignal s in curMPDU.StandardSignals)
                 {
-                    // Standard signals are set to 1.0 again, as before the write, so a round trip
-                    // can be seen only if the read brings the same value back.
-                    s.SetSignalBySourceValue(1.0, BusCodingDataType.DOUBLE);
+                    // Standard signals drop to 0 here so that reading the payload must bring
+                    // 1.0 back.
+                    s.SetSignalBySourceValue(0.0, BusCodingDataType.DOUBLE);
                 }
                 //--
                 //-- Normal SIGNALS with signal update bits: set =FALSE
@@ -202,7 +202,7 @@ namespace torneTec.BusCodingLib.FlexRay
                     }
                 }
                 // Plain PDUs are listed after every mux PDU of the frame.
-                foreach (StdPDU stdPDU in curMPDU.StandardPDUs)
+                foreach (StdPDU stdPDU in curMPDU.SignalPDUs)
                 {
                     sb.AppendLine("STANDARD LPDU: " + stdPDU.BusPDU.LPDUName);
                     BusSignal.HasOverlappingBits(stdPDU.BusPDU.GetAllSignals(true),
@@ -398,9 +398,7 @@ namespace torneTec.BusCodingLib.FlexRay
                                 double denomCoeff0 = 1.0;
                                 if (denominatorCount == 1)
                                 {
-                                    // A denominator other than 1 is read but is not passed to
-                                    // AddLinearCompuInterval below, so only the numerators take
-                                    // effect.
+                                    // phys = (n0 + n1 * raw) / d0: both numerators are divided by it below.
                                     denomCoeff0 = (double) flxClusterDescr.GetCODINGType_COMPUMETHOD_COMPUSCALE_DENOMINATORCOEFF(signalCoding, i, 0, 0);
                                 }
 
@@ -427,7 +425,7 @@ namespace torneTec.BusCodingLib.FlexRay
                                 // Argument order is slope (numCoeff1) before offset (numCoeff0).
                                 busCoding.AddLinearCompuInterval(LowerLimitValue, intervalTypeLower,
                                                                  UpperLimitValue, intervalTypeUpper,
-                                                                 numCoeff1, numCoeff0, physicalType,
+                                                                 numCoeff1 / denomCoeff0, numCoeff0 / denomCoeff0, physicalType,
                                                                  csUnit);
                             }
 
@@ -711,10 +709,10 @@ namespace torneTec.BusCodingLib.FlexRay
                         }
 
                         string       subPDURef          = flxClusterDescr.GetPDUType_SHORTNAME(pduTypeRef);
-                        uint totalByteLength= flxClusterDescr.GetPDUType_BYTELENGTH(pduTypeRef);
+                        uint subPDUByteLength= flxClusterDescr.GetPDUType_BYTELENGTH(pduTypeRef);
                         List<IBusSignal> signals = setupBusSignals(flxClusterDescr, pduTypeRef);
                         // The static part gets no update bit.
-                        muxPDU.AddStaticMuxPDU(subPDURef, (byte)totalByteLength,
+                        muxPDU.AddStaticMuxPDU(subPDURef, (byte)subPDUByteLength,
                                                signals.ToArray(), null, mpduStaticParts);
                     }
                 }

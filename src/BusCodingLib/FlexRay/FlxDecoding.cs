@@ -107,9 +107,18 @@ namespace torneTec.BusCodingLib.FlexRay
       string sEcuId = TxEcuID(uniqueAbsSchedTimingID);
       if (sEcuId != null)
       {
-        List<string> refs = flxClusterDescr.GetECUType_CONTROLLER_REFs(sEcuId);
-        // Only the first controller of the ECU is reported. An ECU with no controller refs throws.
-        return flxClusterDescr.GetControllerType_SHORTNAME(refs[0]);
+        // The controller is the one of the connector that holds the triggering's output port, i.e.
+        // the ECU's controller on the triggering's channel.
+        string frameTrigID = GetAbsSchedulingTiming(uniqueAbsSchedTimingID).FrameTriggeringID;
+        ECUTYPE ecu = ((IFlexRayClusterXMLObjects)flxClusterDescr).GetEcuType(sEcuId);
+        foreach (CONNECTORTYPE connector in ecu.CONNECTORS)
+        {
+          if (connector.OUTPUTS != null && connector.CONTROLLERREF != null &&
+              connector.OUTPUTS.Items.Any(port => port.FRAMETRIGGERINGREF.IDREF == frameTrigID))
+          {
+            return flxClusterDescr.GetControllerType_SHORTNAME(connector.CONTROLLERREF.IDREF);
+          }
+        }
       }
       return "---";
     }
@@ -122,9 +131,9 @@ namespace torneTec.BusCodingLib.FlexRay
     public bool GetFrameIsInDynamicSlot(string uniqueAbsSchedTimingID)
     {
       IFlxAbsSchedulingTiming timing = GetAbsSchedulingTiming(uniqueAbsSchedTimingID);
-      // Slot IDs from the static slot count upward count as dynamic. For example, with 60 static
-      // slots, slot 60 is dynamic and slot 59 is static.
-      return timing.SlotID >= flxClusterDescr.GetCLUSTERType_NUMBEROFSTATICSLOTS();
+      // Slots count from 1, so slot IDs above the static slot count are dynamic. For example, with
+      // 60 static slots, slot 60 is static and slot 61 is dynamic.
+      return timing.SlotID > flxClusterDescr.GetCLUSTERType_NUMBEROFSTATICSLOTS();
     }
 
     public void DecodeFramePayload(string uniqueAbsSchedTimingID, byte[] rawBytes)
@@ -215,7 +224,7 @@ namespace torneTec.BusCodingLib.FlexRay
       switch (pduType)
       {
           case PDUType.PDU:
-          mpdu.ReadStandardPDURawBytes(frameRawBytes,
+          mpdu.ReadSignalPDURawBytes(frameRawBytes,
                                        pduIndex, out pduRawBytes, true);
           break;
           case PDUType.MuxPDU:
@@ -240,7 +249,7 @@ namespace torneTec.BusCodingLib.FlexRay
       switch (pduType)
       {
           case PDUType.PDU:
-          mpdu.ReadSignalsOfStandardPDU(pduRawBytes, pduIndex);
+          mpdu.ReadSignalsOfSignalPDU(pduRawBytes, pduIndex);
           break;
           case PDUType.MuxPDU:
           mpdu.ReadSwitchOfMuxPDU(pduRawBytes, pduIndex);

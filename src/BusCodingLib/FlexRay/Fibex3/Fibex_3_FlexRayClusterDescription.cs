@@ -35,10 +35,10 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
 
             // Reading in the FIBEX file into memory. 
             System.Xml.Serialization.XmlSerializer.GetXmlSerializerAssemblyName(typeof(FIBEX));
-            // The whole document is deserialized into memory at once; only the lookup dictionaries
-            // built by init keep references to its parts afterwards.
+            // The whole document is deserialized into memory at once and kept, so that
+            // ShallowCopyForOtherCluster can index another cluster of it.
             XmlSerializer fxmls = new XmlSerializer(typeof(FIBEX));
-            FIBEX fibexXML = (FIBEX)fxmls.Deserialize(sr);
+            fibexXML = (FIBEX)fxmls.Deserialize(sr);
             sr.Close();
 
             clusterDict = new Dictionary<string, CLUSTERTYPE2>();
@@ -46,7 +46,13 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             // list all clusters
             for (int i = 0; i < (fibexXML.ELEMENTS.CLUSTERS.CLUSTER.Count); i++)
             {
-                CLUSTERTYPE2 cluster = (CLUSTERTYPE2)fibexXML.ELEMENTS.CLUSTERS.CLUSTER[i];
+                CLUSTERTYPE2 cluster = fibexXML.ELEMENTS.CLUSTERS.CLUSTER[i] as CLUSTERTYPE2;
+
+                // Clusters of other buses (CAN, LIN, ...) are left out.
+                if (cluster == null)
+                {
+                    continue;
+                }
 
                 // Cluster IDs must be unique in the file, since Dictionary.Add throws on a
                 // duplicate key.
@@ -89,7 +95,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             // Reading in the FIBEX file into memory. 
             System.Xml.Serialization.XmlSerializer.GetXmlSerializerAssemblyName(typeof(FIBEX));
             XmlSerializer fxmls = new XmlSerializer(typeof(FIBEX));
-            FIBEX fibexXML = (FIBEX)fxmls.Deserialize(sr);
+            fibexXML = (FIBEX)fxmls.Deserialize(sr);
             sr.Close();
 
             clusterDict = new Dictionary<string, CLUSTERTYPE2>();
@@ -97,7 +103,13 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             // list all clusters
             for (int i = 0; i < (fibexXML.ELEMENTS.CLUSTERS.CLUSTER.Count); i++)
             {
-                CLUSTERTYPE2 cluster = (CLUSTERTYPE2)fibexXML.ELEMENTS.CLUSTERS.CLUSTER[i];
+                CLUSTERTYPE2 cluster = fibexXML.ELEMENTS.CLUSTERS.CLUSTER[i] as CLUSTERTYPE2;
+
+                // Clusters of other buses (CAN, LIN, ...) are left out.
+                if (cluster == null)
+                {
+                    continue;
+                }
 
                 // Cluster IDs must be unique in the file, since Dictionary.Add throws on a
                 // duplicate key.
@@ -301,18 +313,18 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// </returns>
         public ushort GetCLUSTERType_Slot_µs_AUX()
         {
-            // The lookup only confirms that the selected cluster exists; the value itself comes
-            // from the two accessors below, which also log their reads.
+            // MACROTICK is read from the cluster unrounded (it may be fractional, e.g. 1.375 µs);
+            // the accessor below only logs the read of STATICSLOT.
             CLUSTERTYPE2 cluster = clusterDict[clusterID];
 
-            ushort cycMicSec = GetCLUSTERType_MACROTICK();
+            float cycMicSec = cluster.MACROTICK;
 
             ushort slotsCycle = GetCLUSTERType_STATICSLOT();
 
-            // The product is computed in int and then truncated to 16 bits in an unchecked
-            // context. Example: MACROTICK 1 and STATICSLOT 24 give 24, while 1000 and 100 give
+            // The product is rounded to int and then truncated to 16 bits in an unchecked
+            // context. Example: MACROTICK 1.375 and STATICSLOT 24 give 33, while 1000 and 100 give
             // 100000, which becomes 34464.
-            ushort slotMicSec = (ushort)(cycMicSec * slotsCycle);
+            ushort slotMicSec = (ushort)(int)Math.Round(cycMicSec * slotsCycle);
 
             return slotMicSec;
         }
@@ -566,7 +578,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
 
             // The IDs are returned in the order the controllers appear in the ECU element.
             foreach (CONTROLLERTYPE1 controller
-                in ecu.CONTROLLERS)
+                in ecu.CONTROLLERS.OfType<CONTROLLERTYPE1>())
             {
                 CallStack.Add(string.Format(
                     "ELEMENTS.ECUS.ECU[{0}].CONTROLLERS[{1}].ID",
@@ -621,8 +633,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             string idRef,
             string channelID)
         {
-            // Keys are channel ID, an underscore and the triggering ID, as built in init. Only
-            // triggerings referenced by at least one ECU port are indexed.
+            // Keys are channel ID, an underscore and the triggering ID, as built in init.
             return frameTriggeringDict[channelID + "_" + idRef].FRAMEREF.IDREF;
         }
 
@@ -646,8 +657,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
 
             List<string> listRefs = new List<string>();
 
-            // Lists every triggering of the channel, including those init did not index because no
-            // ECU port references them.
+            // Lists every triggering of the channel, as init indexes them all.
             for (int j = 0; j < channel.FRAMETRIGGERINGS.Count; j++)
             {
                 FRAMETRIGGERINGTYPE frameTrig = channel.FRAMETRIGGERINGS[j];
@@ -688,8 +698,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             // slot.
             foreach (string frameTrig in frameTrigs)
             {
-                // Each triggering listed for the channel must also be in frameTriggeringDict, i.e.
-                // referenced by some ECU port of the selected cluster.
                 FRAMETRIGGERINGTYPE frameTriggering =
                     frameTriggeringDict[channelID + "_" + frameTrig];
 
@@ -3799,7 +3807,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             {
                 if (coding.PHYSICALTYPE.BASEDATATYPESpecified)
                 {
-                    dt = Fibex2BusCodingEnum(coding.PHYSICALTYPE.BASEDATATYPE);
+                    dt = Fibex2BusCodingEnum((CODEDTYPEBASEDATATYPE)coding.PHYSICALTYPE.BASEDATATYPE);
                 }
             }
 
@@ -4081,8 +4089,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
 
             ecuPortDict = new Dictionary<string, ECUPORTTYPE>();
 
-            // Collects the frame triggerings used by any port of an included ECU; must be filled
-            // before the channel loop, which indexes only these.
+            // Collects the frame triggerings used by any port of an included ECU.
             List<string> frameTrigRefs = new List<string>();
             controllerTypeDict = new Dictionary<string, CONTROLLERTYPE1>();
             ecuTypeDict = new Dictionary<string, ECUTYPE>();
@@ -4105,7 +4112,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
                                 ecuTypeDict.Add(ecu.ID, ecu);
 
                                 foreach (CONTROLLERTYPE1 ctrl in
-                                        ecu.CONTROLLERS)
+                                        ecu.CONTROLLERS.OfType<CONTROLLERTYPE1>())
                                 {
                                     // Controller IDs must be unique across the included ECUs,
                                     // since Dictionary.Add throws on a duplicate.
@@ -4173,7 +4180,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             if (fibexXML.ELEMENTS.CHANNELS != null)
             {
                 foreach (CHANNELTYPE2 channel in
-                    fibexXML.ELEMENTS.CHANNELS.CHANNEL)
+                    fibexXML.ELEMENTS.CHANNELS.CHANNEL.OfType<CHANNELTYPE2>())
                 {
                     if (refPortKeys.Contains(channel.ID))
                     {
@@ -4182,13 +4189,10 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
                         foreach (FRAMETRIGGERINGTYPE frameTrig in
                             channel.FRAMETRIGGERINGS)
                         {
-                            // Triggerings that no included ECU sends or receives are left out of
-                            // the dictionary.
-                            if (frameTrigRefs.Contains(frameTrig.ID))
-                            {
-                                frameTriggeringDict.Add(channel.ID + "_" + frameTrig.ID,
-                                    frameTrig);
-                            }
+                            // Every frame triggering of a cluster channel is indexed, whether or
+                            // not any port refers to it.
+                            frameTriggeringDict.Add(channel.ID + "_" + frameTrig.ID,
+                                frameTrig);
                         }
 
                         foreach (PDUTRIGGERINGTYPE pduTrig in channel.PDUTRIGGERINGS)
@@ -4374,12 +4378,12 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             CHANNELTYPEFLEXRAYCHANNELNAME tmp = flxChannel;
             switch (tmp)
             {
-                // CHA maps to A; CHB and any other value map to B.
-                case CHANNELTYPEFLEXRAYCHANNELNAME.CHA:
+                // A maps to A; B and any other value map to B.
+                case CHANNELTYPEFLEXRAYCHANNELNAME.A:
                     {
                         return FlxChannelType.A;
                     }
-                case CHANNELTYPEFLEXRAYCHANNELNAME.CHB:
+                case CHANNELTYPEFLEXRAYCHANNELNAME.B:
                 default:
                     {
                         return FlxChannelType.B;
@@ -4621,8 +4625,8 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// <returns>The shallow copy.</returns>
         public Fibex_3_FlexRayClusterDescription ShallowCopyForOtherCluster(int cluster)
         {
-            // The copy shares every dictionary with this instance, so changes to the indexed FIBEX
-            // objects show in both; only the text stacks are separate.
+            // The copy shares the parsed FIBEX objects with this instance; its lookups are built
+            // anew for the cluster at the given index (document order, as in the constructor).
             Fibex_3_FlexRayClusterDescription db =
                 new Fibex_3_FlexRayClusterDescription()
                 {
@@ -4630,24 +4634,10 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
                     fibexXMLFileName,
                     projectID = projectID,
                     clusterDict = clusterDict,
-                    clusterID = clusterID,
-                    ecuTypeDict = ecuTypeDict,
-                    controllerTypeDict = controllerTypeDict,
-                    unitTypeDict = unitTypeDict,
-                    codingTypeDict = codingTypeDict,
-                    signalTypeDict = signalTypeDict,
-                    signalInstDict = signalInstDict,
-                    pduTypeDict = pduTypeDict,
-                    pduInstDict = pduInstDict,
-                    frameTypeDict = frameTypeDict,
-                    channelDict = channelDict,
-                    frameTriggeringDict = frameTriggeringDict,
-                    pduTriggeringDict = pduTriggeringDict,
-                    ecuPortDict = ecuPortDict,
-                    infoStack = new List<string>(infoStack),
-                    warningStack = new List<string>(),
-                    callStack = new List<string>(),
+                    clusterID = fibexXML.ELEMENTS.CLUSTERS.CLUSTER[cluster].ID,
+                    fibexXML = fibexXML,
                 };
+            db.init(fibexXML);
             return db;
         }
         #endregion ------------------------------------------------------------
@@ -4656,6 +4646,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         #region Private member
 
         private string fibexXMLFileName;
+        private FIBEX fibexXML;
         #region For clusters        
         private Dictionary<string, CLUSTERTYPE2> clusterDict;
         private Dictionary<string, ECUPORTTYPE> ecuPortDict;
