@@ -41,8 +41,9 @@ namespace BusNavigator.Tests.FlexRay
             Assert.Equal(8, d.GetCLUSTERType_PAYLOADLENGTHSTATIC());
             Assert.False(d.GetCLUSTERType_IS_HIGHLOWBITORDER());
             Assert.Equal(24, d.GetCLUSTERType_Slot_µs_AUX());
-            Assert.Equal(BitCountingType.MonotoneLSB, d.GetBitCountingForPDUInFRAME_AUX());
-            Assert.Equal(BitCountingType.MonotoneLSB, d.GetBitCountingForDataInPDU_AUX(false));
+            Assert.Equal(BitCountingType.SawtoothMSB, d.GetBitCountingForPDUInFRAME_AUX());
+            Assert.Equal(BitCountingType.SawtoothLSB, d.GetBitCountingForDataInPDU_AUX(false));
+            Assert.Equal(BitCountingType.SawtoothMSB, d.GetBitCountingForDataInPDU_AUX(true));
         }
 
         [Fact]

@@ -6,7 +6,7 @@ namespace BusNavigator.Tests.FlexRay
 {
     /// <summary>
     /// tests/FlexRay/Samples/cluster.fibex3.xml, optionally changed by text replacements, written to a
-    /// temp file. The cluster CL1 has channels CH_A (FT_1: slot 5, base 0, rep 2; FT_2: slot 7,
+    /// temp file. The cluster CL1 (sawtooth bit counting, low-high bit order) has channels CH_A (FT_1: slot 5, base 0, rep 2; FT_2: slot 7,
     /// cycle 3) and CH_B (FT_B1: slot 9, base 1, rep 4, no port); ECU_1 sends FT_1, ECU_2 receives FT_1
     /// and sends FT_2.
     /// </summary>
