@@ -116,5 +116,31 @@ namespace BusNavigator.Tests.FlexRay
             Assert.False(dec.GetFrameIsInDynamicSlot(dec.GetUniqueAbsSchedTimingID(60, 1, false)));
             Assert.True(dec.GetFrameIsInDynamicSlot(dec.GetUniqueAbsSchedTimingID(61, 3, true)));
         }
+
+        [Fact]
+        public void StaticPartOfAMuxPdu()
+        {
+            var dec = Decoder(
+                "<ho:SHORT-NAME>MuxPdu</ho:SHORT-NAME>\n        <fx:BYTE-LENGTH>4</fx:BYTE-LENGTH>",
+                "<ho:SHORT-NAME>MuxPdu</ho:SHORT-NAME>\n        <fx:BYTE-LENGTH>6</fx:BYTE-LENGTH>",
+                "</fx:DYNAMIC-PART>",
+                "</fx:DYNAMIC-PART><fx:STATIC-PART><fx:SEGMENT-POSITIONS><fx:SEGMENT-POSITION><fx:BIT-POSITION>32</fx:BIT-POSITION>" +
+                    "<fx:IS-HIGH-LOW-BYTE-ORDER>false</fx:IS-HIGH-LOW-BYTE-ORDER><ho:BIT-LENGTH>16</ho:BIT-LENGTH></fx:SEGMENT-POSITION>" +
+                    "</fx:SEGMENT-POSITIONS><fx:STATIC-PDU-INSTANCE ID=\"SPI_1\"><fx:PDU-REF ID-REF=\"PDU_STAT\"/></fx:STATIC-PDU-INSTANCE></fx:STATIC-PART>",
+                "</fx:PDUS>",
+                "<fx:PDU ID=\"PDU_STAT\"><ho:SHORT-NAME>Stat</ho:SHORT-NAME><fx:BYTE-LENGTH>2</fx:BYTE-LENGTH><fx:PDU-TYPE>APPLICATION</fx:PDU-TYPE>" +
+                    "<fx:SIGNAL-INSTANCES><fx:SIGNAL-INSTANCE ID=\"SI_ST\"><fx:BIT-POSITION>8</fx:BIT-POSITION>" +
+                    "<fx:IS-HIGH-LOW-BYTE-ORDER>false</fx:IS-HIGH-LOW-BYTE-ORDER><fx:SIGNAL-REF ID-REF=\"SIG_TEMP\"/></fx:SIGNAL-INSTANCE>" +
+                    "</fx:SIGNAL-INSTANCES></fx:PDU></fx:PDUS>");
+            string key = dec.GetUniqueAbsSchedTimingID(5, 0, true);
+            var frame = (byte[])Frame.Clone();
+            frame[13] = 0xFB;
+            dec.DecodeFramePayload(key, frame);
+
+            Assert.Equal(1, dec.GetSubPDUsInMuxPDUCount(key, PDUType.StaticPDU, 0));
+            Assert.Equal("Stat", dec.GetSubPDUInMuxPDU(key, PDUType.StaticPDU, 0, 0).LPDUName);
+            Assert.Equal(-5L, Convert.ToInt64(Named(dec.GetPDUSignals(key, PDUType.StaticPDU, 0, 0), "Temp").GetSignalConvertedValue(0)));
+            Assert.Equal("Neutral", Named(dec.GetPDUSignals(key, PDUType.DynamicPDU, 0, 1), "Gear").GetSignalConvertedValue(0));
+        }
     }
 }
