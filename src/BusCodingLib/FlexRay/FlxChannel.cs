@@ -136,8 +136,8 @@ namespace torneTec.BusCodingLib.FlexRay
                 //-- Normal SIGNALS: set c = 0
                 foreach (IBusSignal s in curMPDU.StandardSignals)
                 {
-                    // Standard signals drop to 0 here so that reading the payload must bring
-                    // 1.0 back.
+                    // Standard signals are set to 0.0, not the 1.0 written above, so what they
+                    // hold after the read comes from the payload wherever the two code apart.
                     s.SetSignalBySourceValue(0.0, BusCodingDataType.DOUBLE);
                 }
                 //--
