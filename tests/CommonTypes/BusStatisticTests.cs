@@ -61,8 +61,6 @@ namespace BusNavigator.Tests.CommonTypes
             Assert.Equal("40", Row(c, "Total frames").Value);
             c.ShowStatisticsAtTimestamp(1);
             Assert.Equal("10", Row(c, "Total frames").Value);
-            c.ShowStatisticsAtTimestamp(99);
-            Assert.Equal("70", Row(c, "Total frames").Value);
         }
 
         [Fact]

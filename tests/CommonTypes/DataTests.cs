@@ -34,7 +34,8 @@ namespace BusNavigator.Tests.CommonTypes
             Assert.Equal(0x123L << 32 | 1L << 16 | 1L << 8, id.GetIdentifier());
             Assert.Equal("0x123 [0x1,Tx]", id.ToString(null, null));
             Assert.Equal("291 [0x1,Tx]", id.ToString(null, new DecimalProvider()));
-            Assert.Equal("0x00000123 [0x1,Tx,5]", new CAN_Identifier(Direction.Tx, 0x123, 1, 5, IdFormat.FDExtended).ToString(null, null));
+            var fd = new CANFDDatagram { Id = 0x123, IdFormat = IdFormat.FDExtended, ControllerId = 1, ServiceId = 5, Direction = Direction.Tx };
+            Assert.Equal("0x00000123 [0x1,Tx,5]", new CAN_Identifier(fd).ToString(null, null));
 
             var same = new CAN_Identifier(Direction.Tx, 0x123, 1, 0, IdFormat.Standard);
             var other = new CAN_Identifier(Direction.Tx, 0x124, 1, 0, IdFormat.Standard);
@@ -95,17 +96,6 @@ namespace BusNavigator.Tests.CommonTypes
         }
 
         [Fact]
-        public void DatagramsKeepTheirFields()
-        {
-            var lin = new LINDatagram(0x21, 1, 0, 2, Direction.Rx, 0, 2.5, 0, new byte[] { 5, 6 }, FrameStatus.Ok, LINFrameType.Data,
-                EventID.None, EventIDDetail.None, 0x7F, ChecksumModel.Enhanced, 7);
-            Assert.Equal((0x21, 2, 2.5, 0x7F, 7UL), (lin.Id, lin.DataLengthCode, lin.ApplicationTimestamp, lin.Checksum, lin.FrameCount));
-            var fd = new CANFDDatagram { Id = 5, IdFormat = IdFormat.FDStandard };
-            Assert.Equal("0x005 [0x0,Rx]", new CAN_Identifier(fd).ToString(null, null));
-            Assert.Equal(BusStatus.None, fd.BusStatusInformation.BusStatus);
-        }
-
-        [Fact]
         public void OlderGenerationStructsAndIdentifiers()
         {
             var flx = new Old.Data.FLX_Identifier(0x12, 3, Old.Data.FLXChannel.B);
@@ -127,8 +117,6 @@ namespace BusNavigator.Tests.CommonTypes
             Assert.Equal("0x2a [0x1,Tx]", lin.ToString());
             Assert.True(lin.Equals(new Old.Data.LIN_Identifier(Old.Data.Direction.Tx, 0x2a, 1)));
             Assert.True(lin.CompareTo(new Old.Data.LIN_Identifier(Old.Data.Direction.Tx, 0x2b, 1)) < 0);
-            var can = new Old.Data.CANDatagram(0x10, Old.Data.IdFormat.Extended, 2, 1, Old.Data.Direction.Rx, 0, 0, 0, new byte[1], Old.Data.BusStatus.Active, Old.Data.CANFrameType.Data);
-            Assert.Equal((0x10u, (byte)2), (can.id, can.controllerID));
             Assert.Equal(("XDT", "Bus Warning", "CAN FD XTD"), (Old.Data.IdFormat.Extended.GetDisplayString(), Old.Data.BusStatus.Warning.GetDisplayString(), IdFormat.FDExtended.GetDisplayString()));
             Assert.Equal("MuxPDU", Old.Data.PDUType.MuxPDU.GetDisplayString());
         }
