@@ -1,6 +1,6 @@
 // Stands in for the host application's monitor view settings (namespace torneTec.BusNavigator.Internal.MonitoringViewSettings).
 namespace torneTec.BusNavigator.Internal.MonitoringViewSettings
 {
-    /// <summary>Number format of a monitor column.</summary>
-    public enum VisualType { Hex, Decimal }
+    /// <summary>Number format of a monitor column (no value is named here).</summary>
+    public enum VisualType { }
 }

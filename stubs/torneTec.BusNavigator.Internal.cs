@@ -35,7 +35,8 @@ namespace torneTec.BusNavigator.Internal
     /// <summary>A message built step by step and committed later.</summary>
     public interface IBnError { }
 
-    public enum TriState { Undefined, False, True }
+    /// <summary>Three-way filter flag (no value is named here).</summary>
+    public enum TriState { }
 
     /// <summary>Kind of a monitoring event. PCAPNG files store the numbers, so they stay fixed.</summary>
     public enum MonitoringEventType
