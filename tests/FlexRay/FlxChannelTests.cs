@@ -103,5 +103,25 @@ namespace BusNavigator.Tests.FlexRay
             Assert.DoesNotContain("overlaps", report);
             Assert.Contains("bit 8 overlaps", overlapping);
         }
+
+        [Fact]
+        public void ToStringRoundTripKeepsOnlyWhatTheReadBringsBack()
+        {
+            // Sub1 gets switch code 2 (written first), Sub0 code 1; Temp in Sub0 becomes a 64-bit float,
+            // so the 1.0 the self-check sets is a real value.
+            var channel = new FlxChannel(Load(
+                    "ID-REF=\"PDU_SUB0\"/><fx:SWITCH-CODE>0", "ID-REF=\"PDU_SUB1\"/><fx:SWITCH-CODE>2",
+                    "ID-REF=\"PDU_SUB1\"/><fx:SWITCH-CODE>1", "ID-REF=\"PDU_SUB0\"/><fx:SWITCH-CODE>1",
+                    "<ho:SHORT-NAME>Sub0</ho:SHORT-NAME>\n        <fx:BYTE-LENGTH>3", "<ho:SHORT-NAME>Sub0</ho:SHORT-NAME>\n        <fx:BYTE-LENGTH>8",
+                    "\"A_INT8\" CATEGORY=\"STANDARD-LENGTH-TYPE\" ENCODING=\"SIGNED\"><ho:BIT-LENGTH>8<",
+                    "\"A_FLOAT64\" CATEGORY=\"STANDARD-LENGTH-TYPE\" ENCODING=\"IEEE-FLOATING-TYPE\"><ho:BIT-LENGTH>64<"),
+                FlxChannelType.A, "CH_A");
+            string report = channel.toString();
+            // the switch, reset to 0 before the read, comes back from the payload
+            Assert.Contains("SwitchSignal: MuxSwitch;  ( 0x2 )", report);
+            // Sub0 is not selected, so not in the payload: Temp keeps the reset value, not the 1.0 written
+            IMuxPDU mux = channel.GetMPDU(channel.TriggerList[0].UniqueAbsSchedTimingID).MuxPDUs[0];
+            Assert.Equal(0.0, Convert.ToDouble(mux.DynamicMuxPDU(1).BusPDU.GetAllSignals(true).Single().GetSignalConvertedValue(0)));
+        }
     }
 }
