@@ -151,15 +151,18 @@ namespace BusNavigator.Tests.FlexRay
         }
 
         [Fact]
-        public void InfoStackSummarisesTheLoad_AndWarningsNameWhatIsMissing()
+        public void InfoStackSummarisesTheLoad_AndWarningsNameWhatIsMissingOrSkipped()
         {
-            var d = Load();
+            var d = Load("<ho:CATEGORY>IDENTICAL</ho:CATEGORY>", "<ho:CATEGORY>FORMULA</ho:CATEGORY>");
             Assert.Contains(d.InfoStack, l => l.Contains("Cluster ID") && l.EndsWith("CL1"));
             Assert.Contains(d.InfoStack, l => l.Contains("channels") && l.Contains("AB"));
             Assert.Contains(d.InfoStack, l => l.Contains("frameTypes") && l.EndsWith(": 1"));
             Assert.Empty(d.WarningStack);
             Assert.Null(d.GetFRAMETRIGGERING_TxECU_REF("FT_B1"));
             Assert.Contains(d.WarningStack, l => l.Contains("FT_B1") && l.Contains("NOT FOUND"));
+            // a FORMULA compu method is skipped: read as IDENTICAL, with a warning
+            Assert.Equal(BusCodingCompuMethod.IDENTICAL, d.GetCODINGType_COMPUMETHOD_CATEGORY("COD_TEMP", 0));
+            Assert.Contains(d.WarningStack, l => l.Contains("CODINGS[COD_TEMP]") && l.EndsWith("FORMULA NOT SUPPORTED."));
         }
 
         [Fact]
