@@ -31,10 +31,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(TypeName="REVISED-ELEMENT-TYPE", Namespace="http://www.asam.net/xml/fbx")]
     public class REVISEDELEMENTTYPE : NAMEDELEMENTTYPE
     {
-        public REVISEDELEMENTTYPE()
-        {
-        }
-
         [XmlArray("ELEMENT-REVISIONS", Order=0)]
         [XmlArrayItem("ELEMENT-REVISION", IsNullable=false)]
         public REVISIONTYPECollection ELEMENTREVISIONS { get; set; }
@@ -47,18 +43,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(TypeName="REVISION-TYPE", Namespace="http://www.asam.net/xml")]
     public class REVISIONTYPE
     {
-        [XmlElement("REVISION-LABEL", Order=0)]
-        public string REVISIONLABEL { get; set; }
-
-        [XmlElement("STATE", Order=1)]
-        public string STATE { get; set; }
-
-        [XmlElement("DATE", Order=2)]
-        public string DATE { get; set; }
-
-        [XmlArray("COMPANY-REVISION-INFOS", Order=3)]
-        [XmlArrayItem("COMPANY-REVISION-INFO", IsNullable=false)]
-        public REVISIONTYPECOMPANYREVISIONINFO[] COMPANYREVISIONINFOS { get; set; }
     }
 
     /// <summary>
@@ -81,11 +65,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlInclude(typeof(SLAVECONTROLLERTYPE))]
     public class CONTROLLERTYPE : REVISEDELEMENTTYPE
     {
-        [XmlElement("VENDOR-NAME", Order=0)]
-        public string VENDORNAME { get; set; }
-
-        [XmlElement("CHIP-NAME", Order=1)]
-        public string CHIPNAME { get; set; }
     }
 
     [Serializable()]
@@ -93,8 +72,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlInclude(typeof(CONFIGURATIONSCHEDULETABLEENTRYTYPE))]
     public class SCHEDULETABLEENTRYTYPE
     {
-        [XmlElement("DELAY", DataType="duration", Order=0)]
-        public string DELAY { get; set; }
     }
 
     [Serializable()]
@@ -105,8 +82,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlInclude(typeof(ASSIGNFRAMETRIGGERINGENTRYTYPE))]
     public class CONFIGURATIONSCHEDULETABLEENTRYTYPE : SCHEDULETABLEENTRYTYPE
     {
-        [XmlElement("ASSIGNED-SLAVE", Order=0)]
-        public CONFIGURATIONSCHEDULETABLEENTRYTYPEASSIGNEDSLAVE ASSIGNEDSLAVE { get; set; }
     }
 
     [Serializable()]

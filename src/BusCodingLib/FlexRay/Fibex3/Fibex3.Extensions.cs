@@ -1,22 +1,16 @@
 using System;
-using System.Xml;
 using System.Xml.Serialization;
 
 namespace torneTec.BusCodingLib.FlexRay.Fibex3
 {
     /// <summary>
-    /// Base of the MANUFACTURER-EXTENSION elements. The schema leaves their content open, so every
-    /// child element and attribute is kept as read.
+    /// Base of the MANUFACTURER-EXTENSION elements. Their content is open in the schema and not
+    /// read; mapping the element keeps the elements after it from being skipped.
     /// </summary>
     [Serializable()]
     [XmlType(TypeName="MANUFACTURER-ABSTRACT-EXTENSION", Namespace="http://www.asam.net/xml/fbx")]
     public abstract class MANUFACTURERABSTRACTEXTENSION
     {
-        [XmlAnyElement()]
-        public XmlElement[] Any { get; set; }
-
-        [XmlAnyAttribute()]
-        public XmlAttribute[] AnyAttr { get; set; }
     }
 
     [Serializable()]

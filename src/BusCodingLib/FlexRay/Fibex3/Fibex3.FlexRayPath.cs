@@ -18,11 +18,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(TypeName="CONNECTOR-TYPE", Namespace="http://www.asam.net/xml/fbx/flexray")]
     public class CONNECTORTYPE1 : CONNECTORTYPE
     {
-        [XmlElement("WAKE-UP-CHANNEL", Order=0)]
-        public bool WAKEUPCHANNEL { get; set; }
-
-        [XmlIgnore()]
-        public bool WAKEUPCHANNELSpecified { get; set; }
     }
 
     /// <summary>
@@ -86,9 +81,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         [XmlElement("SIGNAL-INSTANCES", typeof(SIGNALINSTANCES), Order=2)]
         [XmlElement("MULTIPLEXER", typeof(MULTIPLEXERTYPE), Order=2)]
         public object Item { get; set; }
-
-        [XmlElement("MANUFACTURER-EXTENSION", Order=3)]
-        public MANUFACTURERPDUEXTENSION MANUFACTUREREXTENSION { get; set; }
     }
 
     [Serializable()]
@@ -153,12 +145,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
 
         [XmlElement("CODING-REF", Order=1)]
         public CODINGREF CODINGREF { get; set; }
-
-        [XmlElement("SIGNAL-TYPE", Order=2)]
-        public SIGNALTYPETYPE SIGNALTYPE1 { get; set; }
-
-        [XmlElement("MANUFACTURER-EXTENSION", Order=3)]
-        public MANUFACTURERSIGNALEXTENSION MANUFACTUREREXTENSION { get; set; }
     }
 
     [Serializable()]
@@ -206,15 +192,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx/flexray", TypeName="KEYSLOTUSAGE")]
     public class KEYSLOTUSAGE
     {
-        [XmlElement("NONE", typeof(KEYSLOTUSAGENONE), Order=0)]
-        [XmlElement("STARTUP-SYNC", typeof(ushort), Order=0)]
-        [XmlElement("SYNC", typeof(ushort), Order=0)]
-        [XmlChoiceIdentifier("ItemElementName")]
-        public object Item { get; set; }
-
-        [XmlElement(Order=1)]
-        [XmlIgnore()]
-        public ItemChoiceType ItemElementName { get; set; }
     }
 
     [Serializable()]
@@ -242,9 +219,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml", TypeName="COMPUMETHODCOMPUINTERNALTOPHYSCOMPUDEFAULTVALUE")]
     public class COMPUMETHODCOMPUINTERNALTOPHYSCOMPUDEFAULTVALUE
     {
-        [XmlElement("V", typeof(double), Order=0)]
-        [XmlElement("VT", typeof(string), Order=0)]
-        public object Item { get; set; }
     }
 
     /// <summary>ho:COMPU-RATIONAL-COEFFS: the numerator and denominator coefficients (ho:V).</summary>
@@ -280,15 +254,11 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="IDENTIFIER")]
     public class IDENTIFIER
     {
-        [XmlElement("IDENTIFIER-VALUE", DataType="nonNegativeInteger", Order=0)]
-        public string IDENTIFIERVALUE { get; set; }
     }
 
     [Serializable()]
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="DIAGNOSTICADDRESSES")]
     public class DIAGNOSTICADDRESSES
     {
-        [XmlElement("DIAGNOSTIC-ADDRESS", Order=0)]
-        public string[] DIAGNOSTICADDRESS { get; set; }
     }
 }

@@ -8,15 +8,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="FRAMEREF")]
     public class FRAMEREF
     {
-        public FRAMEREF()
-        {
-        }
-
-        public FRAMEREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -26,15 +17,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="PDUREF")]
     public class PDUREF
     {
-        public PDUREF()
-        {
-        }
-
-        public PDUREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -44,15 +26,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="CONTROLLERREF")]
     public class CONTROLLERREF
     {
-        public CONTROLLERREF()
-        {
-        }
-
-        public CONTROLLERREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -62,15 +35,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="CONNECTORREF")]
     public class CONNECTORREF
     {
-        public CONNECTORREF()
-        {
-        }
-
-        public CONNECTORREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -80,15 +44,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="COMPOSITEREF")]
     public class COMPOSITEREF
     {
-        public COMPOSITEREF()
-        {
-        }
-
-        public COMPOSITEREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -98,15 +53,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="ECUREF")]
     public class ECUREF
     {
-        public ECUREF()
-        {
-        }
-
-        public ECUREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -116,15 +62,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx/lin", TypeName="SLAVEREF")]
     public class SLAVEREF
     {
-        public SLAVEREF()
-        {
-        }
-
-        public SLAVEREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -134,15 +71,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx/lin", TypeName="MESSAGEIDREF")]
     public class MESSAGEIDREF
     {
-        public MESSAGEIDREF()
-        {
-        }
-
-        public MESSAGEIDREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -152,15 +80,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx/tp/asr30", TypeName="TPFCPDUUSAGEREF")]
     public class TPFCPDUUSAGEREF
     {
-        public TPFCPDUUSAGEREF()
-        {
-        }
-
-        public TPFCPDUUSAGEREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -170,15 +89,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx/all", TypeName="OPTIMISEDMAPPINGTYPESIGNALMAPPINGREF")]
     public class OPTIMISEDMAPPINGTYPESIGNALMAPPINGREF
     {
-        public OPTIMISEDMAPPINGTYPESIGNALMAPPINGREF()
-        {
-        }
-
-        public OPTIMISEDMAPPINGTYPESIGNALMAPPINGREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -188,15 +98,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="PORTREFSECUINPUTPORTREF")]
     public class PORTREFSECUINPUTPORTREF
     {
-        public PORTREFSECUINPUTPORTREF()
-        {
-        }
-
-        public PORTREFSECUINPUTPORTREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -206,15 +107,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="PORTREFSFUNCINPUTPORTREF")]
     public class PORTREFSFUNCINPUTPORTREF
     {
-        public PORTREFSFUNCINPUTPORTREF()
-        {
-        }
-
-        public PORTREFSFUNCINPUTPORTREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -224,15 +116,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml", TypeName="UNITPHYSICALDIMENSIONREF")]
     public class UNITPHYSICALDIMENSIONREF
     {
-        public UNITPHYSICALDIMENSIONREF()
-        {
-        }
-
-        public UNITPHYSICALDIMENSIONREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -242,15 +125,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="CODINGREF")]
     public class CODINGREF
     {
-        public CODINGREF()
-        {
-        }
-
-        public CODINGREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -260,15 +134,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="FUNCTIONREF")]
     public class FUNCTIONREF
     {
-        public FUNCTIONREF()
-        {
-        }
-
-        public FUNCTIONREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }
@@ -278,15 +143,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx/nm/asr30", TypeName="NMNODEREF")]
     public class NMNODEREF
     {
-        public NMNODEREF()
-        {
-        }
-
-        public NMNODEREF(string iDREF)
-        {
-            this.IDREF = iDREF;
-        }
-
         [XmlAttribute("ID-REF", DataType="IDREF")]
         public string IDREF { get; set; }
     }

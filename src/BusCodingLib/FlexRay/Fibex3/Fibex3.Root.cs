@@ -34,17 +34,12 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(TypeName="PROJECT-TYPE", Namespace="http://www.asam.net/xml/fbx")]
     public class PROJECTTYPE : NAMEDELEMENTTYPE
     {
-        [XmlArray("COMPANY-DATAS", Namespace="http://www.asam.net/xml", Order=0)]
-        [XmlArrayItem("COMPANY-DATA", IsNullable=false)]
-        public COMPANYDATACollection COMPANYDATAS { get; set; }
     }
 
     [Serializable()]
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="PROTOCOLS")]
     public class PROTOCOLS
     {
-        [XmlElement("NM-CONFIGS", Order=0)]
-        public PROTOCOLSNMCONFIGS NMCONFIGS { get; set; }
     }
 
     /// <summary>
@@ -63,17 +58,13 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     }
 
     /// <summary>
-    /// ho:UNIT-SPEC. Its members carry no Order, so UNITS is read wherever it stands among the
-    /// other children (physical dimensions, unit groups), which are skipped when not mapped.
+    /// ho:UNIT-SPEC. UNITS carries no Order, so it is read wherever it stands among the other
+    /// children (physical dimensions, unit groups), which are skipped.
     /// </summary>
     [Serializable()]
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml", TypeName="UNITSPEC")]
     public class UNITSPEC
     {
-        [XmlArray("UNITGROUPS")]
-        [XmlArrayItem("UNITGROUP", IsNullable=false)]
-        public UNITGROUPCollection UNITGROUPS { get; set; }
-
         [XmlArray("UNITS")]
         [XmlArrayItem("UNIT", IsNullable=false)]
         public UNIT[] UNITS { get; set; }
@@ -122,32 +113,17 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="ELEMENTSGATEWAYS")]
     public class ELEMENTSGATEWAYS
     {
-        [XmlElement("EXTENT", Order=0)]
-        public EXTENT EXTENT { get; set; }
-
-        [XmlElement("GATEWAY", Order=1)]
-        public GATEWAYTYPE[] GATEWAY { get; set; }
     }
 
     [Serializable()]
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="ELEMENTSFUNCTIONS")]
     public class ELEMENTSFUNCTIONS
     {
-        [XmlElement("EXTENT", Order=0)]
-        public EXTENT EXTENT { get; set; }
-
-        [XmlElement("FUNCTION", Order=1)]
-        public FUNCTIONTYPE[] FUNCTION { get; set; }
     }
 
     [Serializable()]
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx", TypeName="ELEMENTSCOMPOSITES")]
     public class ELEMENTSCOMPOSITES
     {
-        [XmlElement("EXTENT", Order=0)]
-        public EXTENT EXTENT { get; set; }
-
-        [XmlElement("COMPOSITE", Order=1)]
-        public COMPOSITETYPECollection COMPOSITE { get; set; }
     }
 }
