@@ -12,17 +12,13 @@ namespace MF4Access
         {
             switch (code)
             {
-                case 0: return "No error.";
-                case 2: return "The system cannot find the file specified.";
-                case 3: return "The system cannot find the path specified.";
-                case 5: return "Access is denied.";
-                case 32: return "The process cannot access the file because it is being used by another process.";
                 case 0x0FFFFFF9: return "The file holds no CAN bus.";
                 case 0x0FFFFFFA: return "A frame uses a channel the file does not register.";
                 case 0x0FFFFFFB: return "The file is not sorted.";
                 case 0x0FFFFFFC: return "The file was not finalised.";
                 case 0x0FFFFFFD: return "The file is inconsistent.";
-                default: return $"System error {code}.";
+                // operating-system codes: the system's text
+                default: return new System.ComponentModel.Win32Exception((int)code).Message;
             }
         }
     }

@@ -1,4 +1,3 @@
-using MF4Access;
 using System.Collections.Generic;
 
 namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4
