@@ -94,19 +94,20 @@ namespace torneTec.BusCodingLib
 
         /// <summary>
         /// With the exclusion asked for, a copy is returned so the stored list stays unchanged;
-        /// otherwise the live internal list is returned and changes to it change this unit.
+        /// otherwise the list of GetAllSignals() is returned (for this class the live internal list,
+        /// so changes to it change this unit).
         /// </summary>
         public List<IBusSignal> GetAllSignals(bool excludeUpdateBit)
         {
             if (excludeUpdateBit && this.updateBitSignal != null)
             {
-                List<IBusSignal> result = new List<IBusSignal>(this.allSignals);
+                List<IBusSignal> result = new List<IBusSignal>(this.GetAllSignals());
                 result.Remove(this.updateBitSignal);
                 return result;
             }
             else
             {
-                return this.allSignals;
+                return this.GetAllSignals();
             }
         }
 

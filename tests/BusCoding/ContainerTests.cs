@@ -41,10 +41,14 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Equal((ushort)0x55, h2.GetSignal(0).GetSignalSourceValue(0));
             Assert.True(h3.HasData);
             Assert.Equal(3, asBase.GetAllSignals().Count);
+            Assert.Equal(3, asBase.GetAllSignals(true).Count);
 
             asBase.ReadFromPayload(new byte[] { 0, 0, 0x20, 1, 0x66 });
             Assert.False(h1.HasData);
             Assert.False(h1.GetSignal(0).SignalValueValid);
+            asBase = h1;
+            asBase.ReadFromPayload(new byte[] { 0x78, 0x56 });
+            Assert.True(h1.HasData);
         }
 
         [Fact]
