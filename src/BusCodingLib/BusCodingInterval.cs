@@ -116,8 +116,8 @@ public class BusCodingInterval : IBusCodingInterval
                 BusCoding.Cast(this.upperLimit, doubleType), this.upperLimitIntervalType, doubleType, this.validity)
                 .IsInInterval(BusCoding.Cast(value, doubleType));
         }
-        // This flag is written by the comparison helpers but not read here; the result depends
-        // only on the comparison values.
+        // This flag is written by the comparison helpers but not read here: numbers of another
+        // type family were compared as DOUBLE above.
         bool TypeCastError = false;
         // The lower bound is checked first; the first failing bound returns false at once.
         switch (this.lowerLimitIntervalType)
