@@ -73,6 +73,8 @@ namespace BusNavigator.Tests.BusCoding
             IBusCoding b = new BC("b", DT.BYTE, 8, "");
             IBusCodingCompuInterval lin = b.AddLinearCompuInterval((byte)0, IT.CLOSED, (byte)255, IT.CLOSED, 0.5, 10.0, DT.DOUBLE, "");
             Assert.Equal((byte)20, lin.SourceValue(20.0));
+            b.AddIdentical(DT.DOUBLE);
+            Assert.Equal((byte)7, b.CompuIntervals[1].SourceValue(7.0));
             Assert.Null(Speed().CompuIntervals[1].SourceValue("error"));
         }
 
