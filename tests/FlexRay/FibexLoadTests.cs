@@ -6,15 +6,13 @@ using static torneTec.BusCodingLib.BusCoding;
 using torneTec.BusCodingLib.FlexRay;
 using torneTec.BusCodingLib.FlexRay.Fibex3;
 using Xunit;
+using static BusNavigator.Tests.FlexRay.FibexSample;
 
 namespace BusNavigator.Tests.FlexRay
 {
     /// <summary>Issue 4: loading a FlexRay cluster of a FIBEX 3 file.</summary>
     public class FibexLoadTests
     {
-        private static Fibex_3_FlexRayClusterDescription Load(params string[] oldNew) =>
-            new Fibex_3_FlexRayClusterDescription(FibexSample.Write(oldNew), 0);
-
         [Fact]
         public void LoadsByIdAndByIndex_AndAnUnknownIdFailsInInit()
         {

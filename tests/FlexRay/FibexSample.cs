@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using torneTec.BusCodingLib.FlexRay.Fibex3;
 
 namespace BusNavigator.Tests.FlexRay
 {
@@ -13,6 +14,10 @@ namespace BusNavigator.Tests.FlexRay
     internal static class FibexSample
     {
         public static string Write(params string[] oldNew) => WriteFrom(oldNew);
+
+        /// <summary>The sample's first cluster.</summary>
+        public static Fibex_3_FlexRayClusterDescription Load(params string[] oldNew) =>
+            new Fibex_3_FlexRayClusterDescription(WriteFrom(oldNew), 0);
 
         private static string WriteFrom(string[] oldNew, [CallerFilePath] string here = "")
         {

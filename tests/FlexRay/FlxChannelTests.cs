@@ -5,6 +5,7 @@ using torneTec.BusCodingLib;
 using torneTec.BusCodingLib.FlexRay;
 using torneTec.BusCodingLib.FlexRay.Fibex3;
 using Xunit;
+using static BusNavigator.Tests.FlexRay.FibexSample;
 using static torneTec.BusCodingLib.BusCoding;
 
 namespace BusNavigator.Tests.FlexRay
@@ -12,9 +13,6 @@ namespace BusNavigator.Tests.FlexRay
     /// <summary>Issue 5: the channel schedule model and the bus-coding objects of a channel.</summary>
     public class FlxChannelTests
     {
-        private static Fibex_3_FlexRayClusterDescription Load(params string[] oldNew) =>
-            new Fibex_3_FlexRayClusterDescription(FibexSample.Write(oldNew), 0);
-
         // the signal of the frame's plain PDU (VehicleData)
         private static IBusSignal Named(IMPDU mpdu, string name) => mpdu.GetStdPDUs()[0].GetAllSignals().Single(s => s.Name == name);
 

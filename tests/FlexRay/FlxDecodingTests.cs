@@ -18,7 +18,7 @@ namespace BusNavigator.Tests.FlexRay
             { 0x10, 0x27, 0x01, 0x80, 0x01, 0, 0, 0, 0x01, 0, 0, 0, 0, 0, 0, 0 };
 
         private static FlxDecoding Decoder(params string[] oldNew) =>
-            new FlxDecoding(new Fibex_3_FlexRayClusterDescription(FibexSample.Write(oldNew), 0));
+            new FlxDecoding(FibexSample.Load(oldNew));
 
         private static IBusSignal Named(List<IBusSignal> signals, string name) => signals.Single(s => s.Name == name);
 
