@@ -185,9 +185,6 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         public SIGNALINSTANCEREF SIGNALINSTANCEREF { get; set; }
     }
 
-    /// <summary>
-    /// flexray:KEY-SLOT-USAGE: NONE, or the key slot used for STARTUP-SYNC or SYNC.
-    /// </summary>
     [Serializable()]
     [XmlType(AnonymousType=true, Namespace="http://www.asam.net/xml/fbx/flexray", TypeName="KEYSLOTUSAGE")]
     public class KEYSLOTUSAGE
