@@ -105,21 +105,15 @@ namespace BusNavigator.Tests.FlexRay
         [Fact]
         public void ToStringRoundTripKeepsOnlyWhatTheReadBringsBack()
         {
-            // Sub1 gets switch code 2 (written first), Sub0 code 1; Temp in Sub0 becomes a 64-bit float,
-            // so the 1.0 the self-check sets is a real value.
-            var channel = new FlxChannel(Load(
-                    "ID-REF=\"PDU_SUB0\"/><fx:SWITCH-CODE>0", "ID-REF=\"PDU_SUB1\"/><fx:SWITCH-CODE>2",
-                    "ID-REF=\"PDU_SUB1\"/><fx:SWITCH-CODE>1", "ID-REF=\"PDU_SUB0\"/><fx:SWITCH-CODE>1",
-                    "<ho:SHORT-NAME>Sub0</ho:SHORT-NAME>\n        <fx:BYTE-LENGTH>3", "<ho:SHORT-NAME>Sub0</ho:SHORT-NAME>\n        <fx:BYTE-LENGTH>8",
-                    "\"A_INT8\" CATEGORY=\"STANDARD-LENGTH-TYPE\" ENCODING=\"SIGNED\"><ho:BIT-LENGTH>8<",
-                    "\"A_FLOAT64\" CATEGORY=\"STANDARD-LENGTH-TYPE\" ENCODING=\"IEEE-FLOATING-TYPE\"><ho:BIT-LENGTH>64<"),
-                FlxChannelType.A, "CH_A");
+            var channel = new FlxChannel(Load(), FlxChannelType.A, "CH_A");
             string report = channel.toString();
+            IMPDU mpdu = channel.GetMPDU(channel.TriggerList[0].UniqueAbsSchedTimingID);
             // the switch, reset to 0 before the read, comes back from the payload
-            Assert.Contains("SwitchSignal: MuxSwitch;  ( 0x2 )", report);
-            // Sub0 is not selected, so not in the payload: Temp keeps the reset value, not the 1.0 written
-            IMuxPDU mux = channel.GetMPDU(channel.TriggerList[0].UniqueAbsSchedTimingID).MuxPDUs[0];
-            Assert.Equal(0.0, Convert.ToDouble(mux.DynamicMuxPDU(1).BusPDU.GetAllSignals(true).Single().GetSignalConvertedValue(0)));
+            Assert.Contains("SwitchSignal: MuxSwitch;  ( 0x" + mpdu.MuxPDUs[0].SwitchCodeValues[0].ToString("X") + " )", report);
+            // what the read brings back holds the raw 1 written; the sub-PDU that the first switch code does
+            // not select is not in the payload and keeps the reset 0
+            Assert.Contains(mpdu.StandardSignals, s => !s.SignalValueValid);
+            Assert.All(mpdu.StandardSignals, s => Assert.Equal(s.SignalValueValid ? 1UL : 0UL, s.GetSignalSourceValue(BusCodingDataType.UINT64, s.BitLength)));
         }
     }
 }

@@ -96,9 +96,8 @@ namespace torneTec.BusCodingLib.FlexRay
                 //-- Normal SIGNALS: set c = 1
                 foreach (IBusSignal s in curMPDU.StandardSignals)
                 {
-                    // Physical value 1.0 goes through each signal's coding, so a linear coding
-                    // yields a raw value other than 1.
-                    s.SetSignalBySourceValue(1.0, BusCodingDataType.DOUBLE);
+                    // Raw value 1 (the coding is not applied).
+                    s.SetSignalBySourceValue(1UL, BusCodingDataType.UINT64);
                 }
                 //--
                 //-- Normal SIGNALS with signal update bits: set =TRUE
@@ -136,9 +135,9 @@ namespace torneTec.BusCodingLib.FlexRay
                 //-- Normal SIGNALS: set c = 0
                 foreach (IBusSignal s in curMPDU.StandardSignals)
                 {
-                    // Standard signals are set to 0.0, not the 1.0 written above, so what they
-                    // hold after the read comes from the payload wherever the two code apart.
-                    s.SetSignalBySourceValue(0.0, BusCodingDataType.DOUBLE);
+                    // Raw value 0, not the 1 written above, so what they hold after the read
+                    // comes from the payload.
+                    s.SetSignalBySourceValue(0UL, BusCodingDataType.UINT64);
                 }
                 //--
                 //-- Normal SIGNALS with signal update bits: set =FALSE
