@@ -26,7 +26,13 @@ namespace BusNavigator.Tests.LogFiles
             public FilterConditionBehavior FilterBehavior { get; set; }
         }
 
-        private static List<double> Times(string path) => Read(path).Select(r => Math.Round(r.ApplicationTime, 6)).ToList();
+        /// <summary>The times of a file's records; the section's first time stamp is the first record's.</summary>
+        private static List<double> Times(string path)
+        {
+            var times = Read(path).Select(r => Math.Round(r.ApplicationTime, 6)).ToList();
+            Assert.Equal(times[0], LogFileHelper.CreateReadCookie(path).SectionInfos[0].FirstTimeStamp, 6);
+            return times;
+        }
 
         private LogFileCookie Dest(string name) => new LogFileCookie(Path.Combine(Dir, name));
 
@@ -66,7 +72,7 @@ namespace BusNavigator.Tests.LogFiles
 
             var blockTx = new Condition { FrameDirection = torneTec.BusNavigator.Data.Model.Bus.Enums.Direction.Tx, FilterBehavior = FilterConditionBehavior.Blacklist };
             Assert.True(LogFileHelper.FilteredLogFileSingleSectionToV10(LogFileHelper.CreateReadCookie(can), dest, 0, new[] { blockTx }));
-            Assert.Equal(new[] { 0x123, 0x7FF }, Read(dest.LogFilePath).Select(r => r.FrameID));
+            Assert.Equal(new[] { 0, 0.002 }, Times(dest.LogFilePath));
 
             var channel2 = new Condition { ControllerMinId = 2, ControllerMaxId = 2, FilterBehavior = FilterConditionBehavior.Whitelist };
             var block = new Condition { FrameMinId = 0x100, FrameMaxId = 0x200, FilterBehavior = FilterConditionBehavior.Blacklist };
