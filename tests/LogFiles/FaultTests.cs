@@ -49,9 +49,12 @@ namespace BusNavigator.Tests.LogFiles
                 var v20 = new LogFileLineContainer();
                 LogFileHelper.ParseLine("000.001500,000.001500,000.000000,1,2147483646,0,0,,S,-1,2-3-4-12.50", new LogFileCookie("x.csv", false, LogFileVersion.BNV_20, LogFileBusType.CAN), v20, new LogFileFrameTiming());
                 Assert.Equal(12.5, v20.CANBusStatus.BusLoad);
-                var statusOnly = Write("s.asc", AscHeader.Concat(new[] { "0.002500 CAN 1 Status:chip status error active - TxErr: 3 RxErr: 4 // BusStatus: 0x02, Busload: 12.50" }).ToArray());
-                var asc = Read(statusOnly);
-                Assert.Equal((0.0025, 0.0025, 12.5, BusStatus.Passive), (LogFileHelper.CreateReadCookie(statusOnly).SectionInfos[0].FirstTimeStamp, asc[0].ApplicationTime, asc[0].CANBusStatus.BusLoad.Value, asc[0].CANBusStatus.BusStatus));
+                foreach (var status in new[] { "0.002500 CAN 1 Status:chip status error active - TxErr: 3 RxErr: 4 // BusStatus: 0x02, Busload: 12.50", "// 0.002500 CAN Bus Status = 0x02, TX Errors = 3, RX Errors = 4, Busload = 12.50" })
+                {
+                    var statusOnly = Write("s.asc", AscHeader.Concat(new[] { status }).ToArray());
+                    var asc = Read(statusOnly);
+                    Assert.Equal((0.0025, 0.0025, 12.5, BusStatus.Passive), (LogFileHelper.CreateReadCookie(statusOnly).SectionInfos[0].FirstTimeStamp, asc[0].ApplicationTime, asc[0].CANBusStatus.BusLoad.Value, asc[0].CANBusStatus.BusStatus));
+                }
                 var lin = Read(Write("l.asc", AscHeader.Concat(new[] { "// version 8.2.0", "1.004000 L1 23 Rx 2 4d 52 checksum = 3c", "// 1.500000 LINMM Event DSEventId = 0x01 DSSubEventId = 0x02" }).ToArray()));
                 Assert.Equal(1.5, lin[1].ApplicationTime);
             }
