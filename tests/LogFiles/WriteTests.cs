@@ -45,6 +45,7 @@ namespace BusNavigator.Tests.LogFiles
             var path = Path.Combine(Dir, "w.csv");
             WriteFile(path, version, bus, items);
             WriteFile(path, version, bus, items, append: true);
+            Assert.DoesNotContain(string.Empty, File.ReadAllLines(path));
 
             var cookie = LogFileHelper.CreateReadCookie(path);
             Assert.Empty(cookie.ErrorMessages);
