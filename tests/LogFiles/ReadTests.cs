@@ -1,6 +1,7 @@
 using System.Linq;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.Data;
 using torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile;
+using torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor;
 using torneTec.BusNavigator.Internal;
 using Xunit;
 
@@ -66,6 +67,12 @@ namespace BusNavigator.Tests.LogFiles
             Assert.Empty(LogFileHelper.LineIterator(cookie, 0, 0.5));
             Assert.Equal(new[] { 0.002, 0.003 }, Read(Sample("can.asc"), 0, 0.0021).Select(r => r.ApplicationTime));
             Assert.Empty(cookie.ErrorMessages);
+
+            // The guessed window holds only the trailing events: the section is scanned for the frame.
+            var tail = System.IO.Path.Combine(Dir, "tail.csv");
+            WriteFile(tail, LogFileVersion.BNV_30, LogFileBusType.CAN, new[] { 1.0, 2.0 }.Select(t => new GenericLogFileLineContainer(RecordTests.Can(0x10, IdFormat.Standard, 0, t)))
+                .Concat(Enumerable.Range(3, 6).Select(t => new GenericLogFileLineContainer(new MonitoringEvent(t, t, System.DateTime.Now, "Platform", MonitoringEventType.MonitorStart)))));
+            Assert.Equal(new[] { 2.0, 3, 4, 5, 6, 7, 8 }, Read(tail, 0, 1.5).Select(r => r.ApplicationTime));
         }
 
         // Job 3: ParseLine and IsParseable, and the text of a record in V1.0, V2.0, V3.0 and ASC.
