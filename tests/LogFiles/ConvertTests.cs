@@ -54,8 +54,10 @@ namespace BusNavigator.Tests.LogFiles
             Assert.True(LogFileHelper.ConvertLogFileSectionToV10(LogFileHelper.CreateReadCookie(src), dest, 0, true));
             Assert.Equal(new[] { 0, 0, 0.001, 0.002 }, Times(dest.LogFilePath));
 
-            Assert.True(LogFileHelper.LogFileToV10(LogFileHelper.CreateReadCookie(Sample("canfd.asc")), dest));
-            Assert.Equal(new[] { 0, 0.01 }, Times(dest.LogFilePath));
+            var ascSrc = Path.Combine(Dir, "src.asc");
+            WriteFile(ascSrc, LogFileVersion.ASC_HEX_BASED_ABS_TIME, LogFileBusType.CAN, frames);
+            Assert.True(LogFileHelper.LogFileToV10(LogFileHelper.CreateReadCookie(ascSrc), dest, true));
+            Assert.Equal(new[] { 0, 0, 0.001, 0.002 }, Times(dest.LogFilePath));
             Assert.False(LogFileHelper.LogFileToV10(LogFileHelper.CreateReadCookie(Sample("lin.asc")), dest));
         }
 
