@@ -82,7 +82,8 @@ namespace BusNavigator.Tests.LogFiles
         }
 
         // ASC reading: the first frames after the header (status lines first too), a malformed event comment
-        // skipped, a FlexRay file reported as not supported; CSV: written files give the first frame's time.
+        // skipped, a FlexRay file reported as not supported; CSV: an unknown event skipped, written files give
+        // the first frame's time.
         [Fact]
         public void ReadsFilesWhole()
         {
@@ -93,6 +94,10 @@ namespace BusNavigator.Tests.LogFiles
             var flexRay = LogFileHelper.CreateReadCookie(Write("fr.asc", AscHeader.Concat(new[] { "0.001000 Fr 1 A 5 0 Rx 8 1 2 3 4 5 6 7 8" }).ToArray()));
             Assert.Equal(LogFileCookie.LogFileCookieErrorEnum.BUSSYSTEM_MISMATCH, flexRay.LastError);
             Assert.Empty(LogFileHelper.LineIterator(flexRay, 0, 0));
+
+            var unknownEvent = Path.Combine(Dir, "u.csv");
+            File.WriteAllText(unknownEvent, File.ReadAllText(Sample("s_v30.csv")).Replace("MonitorStart", "UnknownEvent"), new System.Text.UTF8Encoding(true));
+            Assert.Equal(new[] { 0.001, 0.0015, 0.0025 }, Read(unknownEvent).Select(r => r.ApplicationTime));
 
             var path = Path.Combine(Dir, "w.csv");
             WriteFile(path, LogFileVersion.BNV_10, LogFileBusType.CAN, Read(Sample("can.asc")));

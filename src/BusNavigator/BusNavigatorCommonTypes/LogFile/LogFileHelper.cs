@@ -2607,8 +2607,8 @@ public class LogFileHelper
 
     /// <summary>
     /// Moves the reader to the first line of a section whose application time is at or just before
-    /// startApplicationTimeStamp. It reads at most two windows of about 254 KB and does not search
-    /// further.
+    /// startApplicationTimeStamp. It reads at most two windows of about 254 KB; a window without a
+    /// frame line falls back to a scan of the whole section.
     /// </summary>
     private static bool SetToSessionTimestamp(StreamReader sr, int sectionIndex,
         double startApplicationTimeStamp, LogFileCookie cookie)
