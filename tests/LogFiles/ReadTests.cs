@@ -68,6 +68,13 @@ namespace BusNavigator.Tests.LogFiles
             Assert.Equal(new[] { 0.002, 0.003 }, Read(Sample("can.asc"), 0, 0.0021).Select(r => r.ApplicationTime));
             Assert.Empty(cookie.ErrorMessages);
 
+            // "No frames" is told of the section read, not of the first one.
+            var second = System.IO.Path.Combine(Dir, "second.csv");
+            WriteFile(second, LogFileVersion.BNV_30, LogFileBusType.CAN, new IGenericLogFileLineContainer[0]);
+            WriteFile(second, LogFileVersion.BNV_30, LogFileBusType.CAN, Read(Sample("s_v10.csv")), append: true);
+            Assert.Equal(3, Read(second, 1).Count);
+            Assert.DoesNotContain(Errors.Messages, m => m.Code == 2056);
+
             // The guessed window holds only the trailing events: the section is scanned for the frame.
             var tail = System.IO.Path.Combine(Dir, "tail.csv");
             WriteFile(tail, LogFileVersion.BNV_30, LogFileBusType.CAN, new[] { 1.0, 2.0 }.Select(t => new GenericLogFileLineContainer(RecordTests.Can(0x10, IdFormat.Standard, 0, t)))
