@@ -139,11 +139,7 @@ namespace torneTec.BusCodingLib
             Array.Clear(rawValue, 0, rawValue.Length);
             for (int i = 0; i < bitPos.Length; i++)
             {
-                long p = bitPos[i];
-                if (((payload[p / 8] >> (int)(p % 8)) & 1) != 0)
-                {
-                    rawValue[i / 8] |= (byte)(1 << (i % 8));
-                }
+                setBit(rawValue, i, getBit(payload, bitPos[i]));
             }
             rawValueValid = true;
         }
@@ -153,16 +149,7 @@ namespace torneTec.BusCodingLib
             checkPayload(payload, payloadLen);
             for (int i = 0; i < bitPos.Length; i++)
             {
-                long p = bitPos[i];
-                byte mask = (byte)(1 << (int)(p % 8));
-                if (((rawValue[i / 8] >> (i % 8)) & 1) != 0)
-                {
-                    payload[p / 8] |= mask;
-                }
-                else
-                {
-                    payload[p / 8] &= (byte)~mask;
-                }
+                setBit(payload, bitPos[i], getBit(rawValue, i));
             }
         }
 
@@ -227,17 +214,28 @@ namespace torneTec.BusCodingLib
                 {
                     break;
                 }
-                byte mask = (byte)(1 << (int)(d % 8));
-                if (((src[s / 8] >> (int)(s % 8)) & 1) != 0)
-                {
-                    dst[d / 8] |= mask;
-                }
-                else
-                {
-                    dst[d / 8] &= (byte)~mask;
-                }
+                setBit(dst, d, getBit(src, s));
             }
             return copied;
+        }
+
+        /// <summary>Bit p in sawtooth numbering: bit p % 8 of byte p / 8.</summary>
+        private static bool getBit(byte[] buffer, long p)
+        {
+            return ((buffer[p / 8] >> (int)(p % 8)) & 1) != 0;
+        }
+
+        private static void setBit(byte[] buffer, long p, bool value)
+        {
+            byte mask = (byte)(1 << (int)(p % 8));
+            if (value)
+            {
+                buffer[p / 8] |= mask;
+            }
+            else
+            {
+                buffer[p / 8] &= (byte)~mask;
+            }
         }
 
         /// <summary>Sawtooth to monotone bit number and back: 8 * (b / 8) + 7 - b % 8.</summary>
