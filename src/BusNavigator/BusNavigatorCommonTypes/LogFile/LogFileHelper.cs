@@ -2652,12 +2652,12 @@ public class LogFileHelper
                 254, ref minT, ref maxT, ref minPos, ref maxPos);
         // A window without a frame line (a small section, or trailing event and statistic lines)
         // falls back to a scan of the whole section from its start.
-        var sectionKiloBytes = (int)(cookie.SectionInfos[sectionIndex].NumChars / 1024) + 1;
-        if (timeStamps.Count == 0)
-        {
-            timeStamps = GetTimeStamps(sr, cookie, sectionIndex, true, (long)cookie.SectionInfos[sectionIndex].StartPosition,
-                sectionKiloBytes, ref minT, ref maxT, ref minPos, ref maxPos);
-        }
+        SortedDictionary<long, double> OrWholeSection(SortedDictionary<long, double> window) =>
+            window.Count > 0
+                ? window
+                : GetTimeStamps(sr, cookie, sectionIndex, true, (long)cookie.SectionInfos[sectionIndex].StartPosition,
+                    (int)(cookie.SectionInfos[sectionIndex].NumChars / 1024) + 1, ref minT, ref maxT, ref minPos, ref maxPos);
+        timeStamps = OrWholeSection(timeStamps);
 
         if (timeStamps.Count == 0)
         {
@@ -2680,11 +2680,7 @@ public class LogFileHelper
             timeStamps = GetTimeStamps(sr, cookie, sectionIndex, false,
                 (long)cookie.SectionInfos[sectionIndex].StartPosition + offset, 254, ref minT, ref maxT, ref minPos,
                 ref maxPos);
-            if (timeStamps.Count == 0)
-            {
-                timeStamps = GetTimeStamps(sr, cookie, sectionIndex, true, (long)cookie.SectionInfos[sectionIndex].StartPosition,
-                    sectionKiloBytes, ref minT, ref maxT, ref minPos, ref maxPos);
-            }
+            timeStamps = OrWholeSection(timeStamps);
 
             if (timeStamps.Count == 0)
             {
@@ -2705,11 +2701,7 @@ public class LogFileHelper
             timeStamps = GetTimeStamps(sr, cookie, sectionIndex, true,
                 (long)cookie.SectionInfos[sectionIndex].StartPosition + offset, 254, ref minT, ref maxT, ref minPos,
                 ref maxPos);
-            if (timeStamps.Count == 0)
-            {
-                timeStamps = GetTimeStamps(sr, cookie, sectionIndex, true, (long)cookie.SectionInfos[sectionIndex].StartPosition,
-                    sectionKiloBytes, ref minT, ref maxT, ref minPos, ref maxPos);
-            }
+            timeStamps = OrWholeSection(timeStamps);
 
             if (timeStamps.Count == 0)
             {
