@@ -84,6 +84,18 @@ namespace BusNavigator.Tests.BusCoding
             Assert.False(BusSignal.HasOverlappingBits(new List<IBusSignal> { b, withUpdate }, pduUpdate, 1, 3, report));
             Assert.True(BusSignal.HasOverlappingBits(new List<IBusSignal> { b, withUpdate }, a, 1, 3, report));
         }
+
+        // The long value string shows the raw value as unsigned hex, also with its top bit set.
+        [Fact]
+        public void ValueStringLongShowsTheRawValueUnsigned()
+        {
+            var byteSig = new BusSignal("b", "", 0, 8, CANSignalType.Intel_Standard);
+            var twelveBits = new BusSignal("t", "", 8, 12, CANSignalType.Intel_Standard);
+            byteSig.Decode(new byte[] { 0xFF, 0xBC, 0x0A });
+            twelveBits.Decode(new byte[] { 0xFF, 0xBC, 0x0A });
+            Assert.Equal(" ( 0xFF ) ", byteSig.ValueStringLong);
+            Assert.Equal(" ( 0xABC ) ", twelveBits.ValueStringLong);
+        }
     }
 
     internal static class RawSignal
