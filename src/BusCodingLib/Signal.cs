@@ -12,8 +12,9 @@ namespace torneTec.BusCodingLib
     /// - byte order: little endian (Intel) runs from the LSB upward bit by bit; big endian (Motorola)
     ///   runs toward the MSB +1 within a byte and from bit 7 to bit 0 of the previous byte.
     /// - the LSB/MSB part of the bit counting names the end of the signal the start bit denotes.
-    /// - monotone counting numbers the bits of a byte the other way round (bit 0 = MSB of byte 0);
-    ///   the start bit is converted with <see cref="SawMonoConversion"/>, the walk is the same.
+    /// - monotone counting numbers the bits of a byte the other way round (bit 0 = MSB of byte 0) for big
+    ///   endian: the start bit is converted with <see cref="SawMonoConversion"/>, the walk is the same.
+    ///   Little endian bits lie the same under both countings (as a FIBEX cluster's policy has it).
     /// CANSignalType: Intel_Standard and NotDefined = (little endian, SawtoothLSB), Intel_Sequential =
     /// (little endian, MonotoneLSB), Motorola_Forward_LSB = (big endian, SawtoothLSB),
     /// Motorola_Forward_MSB = (big endian, SawtoothMSB), Motorola_Sequential = (big endian, MonotoneMSB),
@@ -83,7 +84,7 @@ namespace torneTec.BusCodingLib
         private static long[] layout(uint startBit, uint bitLen, bool isHighLowByteOrder, BitCountingType bitCounting)
         {
             long p = startBit;
-            if (bitCounting == BitCountingType.MonotoneLSB || bitCounting == BitCountingType.MonotoneMSB)
+            if (isHighLowByteOrder && (bitCounting == BitCountingType.MonotoneLSB || bitCounting == BitCountingType.MonotoneMSB))
             {
                 p = SawMonoConversion(startBit);
             }
@@ -254,7 +255,7 @@ namespace torneTec.BusCodingLib
             BitCountingType bitCounting, bool direction, out uint startBitNorm, out sbyte bitStep, out bool ok, out string message)
         {
             bool startIsMsb = bitCounting == BitCountingType.SawtoothMSB || bitCounting == BitCountingType.MonotoneMSB;
-            bool monotone = bitCounting == BitCountingType.MonotoneLSB || bitCounting == BitCountingType.MonotoneMSB;
+            bool monotone = isHighLowByteOrder && (bitCounting == BitCountingType.MonotoneLSB || bitCounting == BitCountingType.MonotoneMSB);
             bitStep = (sbyte)(startIsMsb ? -1 : 1);
             // number of steps between the typed start bit and the normalised one, and their direction
             bool sameEnd = startIsMsb == isHighLowByteOrder;

@@ -19,12 +19,12 @@ namespace BusNavigator.Tests.BusCoding
                 : new BusSignal("s", "", start, 10, (CANSignalType)System.Enum.Parse(typeof(CANSignalType), layout));
         }
 
-        // Job 4: the 10-bit value 0x2A5 written and read in every layout. Intel: LSB at payload bit 4;
-        // Motorola: LSB at byte 1 bit 4, MSB at byte 0 bit 5 (monotone numbers: bit 2 / bit 11).
+        // Job 4: the 10-bit value 0x2A5 written and read in every layout. Intel: LSB at payload bit 4 (under
+        // both countings); Motorola: LSB at byte 1 bit 4, MSB at byte 0 bit 5 (monotone numbers: bit 2 / bit 11).
         [Theory]
         [InlineData("Intel_Standard", 4u, true, 4u)]
         [InlineData("LE SawtoothMSB", 13u, true, 4u)]
-        [InlineData("Intel_Sequential", 3u, true, 4u)]
+        [InlineData("Intel_Sequential", 4u, true, 4u)]
         [InlineData("Motorola_Forward_LSB", 12u, false, 5u)]
         [InlineData("Motorola_Forward_MSB", 5u, false, 5u)]
         [InlineData("Motorola_Sequential", 2u, false, 5u)]

@@ -87,7 +87,8 @@ namespace BusNavigator.Tests.FlexRay
         [Fact]
         public void ToStringRunsTheSelfCheck_AndReportsOverlappingSignals()
         {
-            var channel = new FlxChannel(Load(), FlxChannelType.A, "CH_A");
+            // monotone counting leaves the little endian layout as it is
+            var channel = new FlxChannel(Load("SAWTOOTH", "MONOTONE"), FlxChannelType.A, "CH_A");
             string report = channel.toString();
             Assert.Contains("FrameTrigger: " + channel.TriggerList[0].UniqueAbsSchedTimingID, report);
             Assert.Contains("FrameTrigger: " + channel.TriggerList[1].UniqueAbsSchedTimingID, report);
@@ -99,6 +100,8 @@ namespace BusNavigator.Tests.FlexRay
             string overlapping = new FlxChannel(Load("<fx:BIT-POSITION>16</fx:BIT-POSITION>", "<fx:BIT-POSITION>8</fx:BIT-POSITION>"),
                                                 FlxChannelType.A, "CH_A").toString();
             Assert.DoesNotContain("overlaps", report);
+            // the PDU update bit (frame bit 32) lies after the 4-byte PDU, yet is no bit outside it
+            Assert.DoesNotContain("outside", report);
             Assert.Contains("bit 8 overlaps", overlapping);
         }
 

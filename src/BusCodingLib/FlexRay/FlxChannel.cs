@@ -204,8 +204,9 @@ namespace torneTec.BusCodingLib.FlexRay
                 foreach (StdPDU stdPDU in curMPDU.SignalPDUs)
                 {
                     sb.AppendLine("STANDARD LPDU: " + stdPDU.BusPDU.LPDUName);
+                    // The PDU update bit is a frame bit, not one of the PDU's bytes, so it stays out of the check.
                     BusSignal.HasOverlappingBits(stdPDU.BusPDU.GetAllSignals(true),
-                                                 stdPDU.BusPDU.UpdateBitSignal, 0,
+                                                 null, 0,
                                                  (ushort)stdPDU.BusPDU.LPDUNumBytes, sb);
                 }
             }
