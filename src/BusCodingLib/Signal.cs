@@ -81,10 +81,16 @@ namespace torneTec.BusCodingLib
             return inByte == 0 ? p + 15 : p - 1;
         }
 
+        /// <summary>True when the start bit is given in monotone numbering: big endian under monotone counting.</summary>
+        private static bool isMonotoneNumbered(bool isHighLowByteOrder, BitCountingType bitCounting)
+        {
+            return isHighLowByteOrder && (bitCounting == BitCountingType.MonotoneLSB || bitCounting == BitCountingType.MonotoneMSB);
+        }
+
         private static long[] layout(uint startBit, uint bitLen, bool isHighLowByteOrder, BitCountingType bitCounting)
         {
             long p = startBit;
-            if (isHighLowByteOrder && (bitCounting == BitCountingType.MonotoneLSB || bitCounting == BitCountingType.MonotoneMSB))
+            if (isMonotoneNumbered(isHighLowByteOrder, bitCounting))
             {
                 p = SawMonoConversion(startBit);
             }
@@ -255,7 +261,7 @@ namespace torneTec.BusCodingLib
             BitCountingType bitCounting, bool direction, out uint startBitNorm, out sbyte bitStep, out bool ok, out string message)
         {
             bool startIsMsb = bitCounting == BitCountingType.SawtoothMSB || bitCounting == BitCountingType.MonotoneMSB;
-            bool monotone = isHighLowByteOrder && (bitCounting == BitCountingType.MonotoneLSB || bitCounting == BitCountingType.MonotoneMSB);
+            bool monotone = isMonotoneNumbered(isHighLowByteOrder, bitCounting);
             bitStep = (sbyte)(startIsMsb ? -1 : 1);
             // number of steps between the typed start bit and the normalised one, and their direction
             bool sameEnd = startIsMsb == isHighLowByteOrder;
