@@ -39,7 +39,7 @@ namespace BusNavigator.Tests.FlexRay
             Assert.Equal(8, d.GetCLUSTERType_PAYLOADLENGTHSTATIC());
             Assert.False(d.GetCLUSTERType_IS_HIGHLOWBITORDER());
             Assert.Equal(24, d.GetCLUSTERType_Slot_µs_AUX());
-            Assert.Equal(BitCountingType.SawtoothMSB, d.GetBitCountingForPDUInFRAME_AUX());
+            Assert.Equal(BitCountingType.SawtoothLSB, d.GetBitCountingForPDUInFRAME_AUX());
             Assert.Equal(BitCountingType.SawtoothLSB, d.GetBitCountingForDataInPDU_AUX(false));
             Assert.Equal(BitCountingType.SawtoothMSB, d.GetBitCountingForDataInPDU_AUX(true));
         }
@@ -86,6 +86,10 @@ namespace BusNavigator.Tests.FlexRay
             Assert.Equal(9, d.GetCHANNEL_FRAMETRIGGERINGType_MaxUsedSlot("CH_B"));
             Assert.Equal("FR_1", d.GetFRAMETRIGGERINGType_FRAMEREF("FT_B1", "CH_B"));
             Assert.Null(d.GetFRAMETRIGGERING_TxECU_REF("FT_B1"));
+            // a timing of another type beside the absolute one counts for no slot
+            var relative = Load("<fx:CYCLE-COUNTER>3</fx:CYCLE-COUNTER></fx:ABSOLUTELY-SCHEDULED-TIMING>",
+                "<fx:CYCLE-COUNTER>3</fx:CYCLE-COUNTER></fx:ABSOLUTELY-SCHEDULED-TIMING><fx:RELATIVELY-SCHEDULED-TIMING/>");
+            Assert.Equal(7, relative.GetCHANNEL_FRAMETRIGGERINGType_MaxUsedSlot("CH_A"));
         }
 
         [Fact]

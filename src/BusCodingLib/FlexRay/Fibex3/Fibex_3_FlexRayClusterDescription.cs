@@ -214,18 +214,18 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             bool bo =
                 GetCLUSTERType_IS_HIGHLOWBITORDER();
 
-            // Mapping: SAWTOOTH with high-low bit order gives SawtoothLSB, SAWTOOTH without it
-            // gives SawtoothMSB; any other policy gives MonotoneMSB for high-low and MonotoneLSB
+            // Mapping: SAWTOOTH with high-low bit order gives SawtoothMSB, SAWTOOTH without it
+            // gives SawtoothLSB; any other policy gives MonotoneMSB for high-low and MonotoneLSB
             // otherwise.
             if (BITCOUNTINGPOLICY.SAWTOOTH == bitCountingDirection)
             {
                 if (bo)
                 {
-                    return BitCountingType.SawtoothLSB;
+                    return BitCountingType.SawtoothMSB;
                 }
                 else
                 {
-                    return BitCountingType.SawtoothMSB;
+                    return BitCountingType.SawtoothLSB;
                 }
             }
 
@@ -701,7 +701,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
                 FRAMETRIGGERINGTYPE frameTriggering =
                     frameTriggeringDict[channelID + "_" + frameTrig];
 
-                for (int j = 0; j < frameTriggering.TIMINGS.Count; j++)
+                for (int j = 0; j < getAbsSchedTimings(frameTriggering.ID, channelID).Count; j++)
                 {
                     ushort slotID = 0;
                     bool choiceCycleCount = false;
