@@ -906,11 +906,11 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
                     case LogFileBusType.CAN:
                     case LogFileBusType.LIN:
                         {
-                            return canLinContainer.BusType;
+                            return null != canLinContainer ? canLinContainer.BusType : this.busType;
                         }
                     case LogFileBusType.FlexRay:
                         {
-                            return flxContainer.BusType;
+                            return null != flxContainer ? flxContainer.BusType : this.busType;
                         }
                     // Reached only when no inner container exists; CAN is reported as the
                     // fallback.
