@@ -189,7 +189,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.ASC.Parser {
 				//avoid captures for the ending *?
 				var regexString = @"^\s*(" + node.Symbol.Regex + @")\s*()$";
 				var m = GetCompiledRegex(regexString).Match(line);
-				if (m.Groups.Count > 2) {
+				if (m.Success) {
 					if (!node.Symbol.Constant) {
 						tokens.Push(m.Groups[node.Symbol.Match].Value);
 					}
@@ -226,7 +226,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.ASC.Parser {
 						//which is capatured by the regex.
 						var regexString = @"^\s*(" + node.Symbol.Regex + @")\s+(.*)";
 						m = GetCompiledRegex(regexString).Match(line);
-						if (m.Groups.Count > 2) {
+						if (m.Success) {
 							rest = m.Groups[m.Groups.Count - 1].Value;
 							if (!node.Symbol.Constant) {
 								tokens.Push(m.Groups[node.Symbol.Match].Value);
