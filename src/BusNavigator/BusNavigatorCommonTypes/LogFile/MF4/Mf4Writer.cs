@@ -102,7 +102,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 			double totalTimeZoneDstOffset = 0;
 
 			foreach (var adjustmentRule in timeZone.GetAdjustmentRules ()) {
-				if (currentTime >= adjustmentRule.DateStart && currentTime <= adjustmentRule.DateEnd) {
+				if (timeZone.IsDaylightSavingTime (currentTime) && currentTime >= adjustmentRule.DateStart && currentTime <= adjustmentRule.DateEnd) {
 					totalTimeZoneDstOffset += adjustmentRule.DaylightDelta.TotalMinutes;
 				}
 			}
