@@ -937,7 +937,12 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
                             cookie.BusType = LogFileBusType.FlexRay;
                             if (FlxIsParseable(line, cookie.Version))
                             {
-                                firstTimeStamp = container.ApplicationTime;
+                                IFlxLogFileLineContainer flxContainer = new FlxLogFileLineContainer();
+                                if (LogFileLineType.Valid != FlxParseLine(line, cookie.Version, flxContainer, frameDeltaTiming))
+                                {
+                                    continue;
+                                }
+                                firstTimeStamp = flxContainer.ApplicationTime;
                                 busTypeFound = true;
                                 break;
                             }
@@ -1135,7 +1140,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
                 else if (FrameID == LogFileHelper.MagicFrameIdForCANErrorFrame)
                 {
                     /// 0.925555 CAN14 Status:chip status error active
-                    return string.Format("{0} CAN {1} Status:chip status error active", numStr, CANUniqueID);
+                    return string.Format((LogFileVersion.ASC_DEC_BASED_ABS_TIME == version) ? "{0} CAN {1} Status:chip status error active" : "{0} CAN {1:X} Status:chip status error active", numStr, CANUniqueID);
                 }
             }
             string fmtSpecif = "{0:X}";
