@@ -37,14 +37,14 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Hel
             this.lockObject.EnterReadLock();
             try
             {
-                // The query is lazy, so it runs only after the read lock has been released, and a
-                // concurrent Add can change what it yields; ToList does the same.
+                // The items are copied while the read lock is held, so a concurrent Add cannot
+                // change what is returned; ToList does the same.
                 if (this.itemCount == 0)
                     return Enumerable.Empty<T>();
 
                 else
                     return Enumerable.Range(0, this.itemCount).Select(i => (this.startIndex + i) %
-                                        this.capacity).Select(i => this.data[i]);
+                                        this.capacity).Select(i => this.data[i]).ToList();
 
             }
             finally
