@@ -23,7 +23,7 @@ namespace BusNavigator.Tests.BusCoding
             return c;
         }
 
-        // Job 1: raw bytes (LSB first) to raw and physical values, per interval kind; description.
+        // Raw bytes (LSB first) to raw and physical values, per interval kind; description.
         [Fact]
         public void DecodesRawAndPhysicalValues()
         {
@@ -43,7 +43,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Equal("ABC", new BC("t", DT.TEXT, 24, "").SourceValue(new byte[] { 0x41, 0x42, 0x43 }));
         }
 
-        // Job 1: source and converted intervals report where a value lies.
+        // Source and converted intervals report where a value lies.
         [Fact]
         public void SourceAndConvertedIntervals()
         {
@@ -60,7 +60,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Null(src);
         }
 
-        // Job 2: value to bytes, and physical back to raw through the interval (slip: it returned the converted type).
+        // Value to bytes, and physical back to raw through the interval (it once returned the converted type).
         [Fact]
         public void EncodesValueAndInvertsInterval()
         {
@@ -78,7 +78,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Null(Speed().CompuIntervals[1].SourceValue("error"));
         }
 
-        // Job 3: typed helpers; Cast saturates also at limits rounded in the value's type (slip: it threw).
+        // Typed helpers; Cast saturates also at limits rounded in the value's type (it once threw).
         [Fact]
         public void TypedValueHelpers()
         {
@@ -114,7 +114,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Equal(DT.INT64, BC.GetMatchingIntType(33));
         }
 
-        // Slip: a value of another number family counted as inside every interval (int 7 gave "five").
+        // A value of another number family once counted as inside every interval (int 7 gave "five").
         [Fact]
         public void OtherNumberFamilyIsComparedByValue()
         {

@@ -18,9 +18,9 @@ namespace BusNavigator.Tests.BusCoding
             return p;
         }
 
-        // Job 7: dynamic container with short headers, read through a BusLPDU reference (mismatch: the
-        // base method ran). Slips: a header id 0 invalidated every later PDU; a zero-length PDU whose
-        // header ends the container was never read.
+        // Dynamic container with short headers, read through a BusLPDU reference (the base method
+        // once ran). A header id 0 once invalidated every later PDU; a zero-length PDU whose header
+        // ends the container was never read.
         [Fact]
         public void DynamicContainerWithShortHeaders()
         {
@@ -64,7 +64,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Equal(new byte[] { 0x34, 0x12 }, found[0x10].PduPayLoad);
         }
 
-        // Job 7: static container (each PDU at its offset) and a secured PDU (header skipped), both
+        // Static container (each PDU at its offset) and a secured PDU (header skipped), both
         // read through a BusLPDU reference.
         [Fact]
         public void StaticContainerAndSecuredPdu()

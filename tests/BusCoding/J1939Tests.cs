@@ -8,7 +8,7 @@ namespace BusNavigator.Tests.BusCoding
     [Collection("BusCodingMessages")]
     public class J1939Tests
     {
-        // Job 8: layouts by CAN id (with the multiplexed TPCM overlay) and by name.
+        // Layouts by CAN id (with the multiplexed TPCM overlay) and by name.
         [Fact]
         public void LayoutsByCanIdAndByName()
         {
@@ -31,7 +31,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Equal(new[] { "ACKM", "ACL", "CA", "RQST", "RQST2", "TPCM", "TPDT", "WSMSTR", "XFER" }, Array.ConvertAll(byName, g => g().LPDUName));
         }
 
-        // Job 8: identifier helpers and labels (slip: the label showed the destination inside the PGN).
+        // Identifier helpers and labels (the label once showed the destination inside the PGN).
         [Fact]
         public void IdentifierHelpersAndLabels()
         {
@@ -54,7 +54,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.False(J1939BaseMessageDefinitions.canIDMatchesTPCM(0x1CEB21FE));
         }
 
-        // Job 9: the fixed LIN event and CAN bus-status definitions.
+        // The fixed LIN event and CAN bus-status definitions.
         [Fact]
         public void FixedDefinitions()
         {

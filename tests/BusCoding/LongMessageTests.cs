@@ -19,7 +19,7 @@ namespace BusNavigator.Tests.BusCoding
             return d;
         }
 
-        // Job 1: BAM of 20 bytes (PGN 0xFECA) from SA 0x00 in 3 TP.DT packets.
+        // BAM of 20 bytes (PGN 0xFECA) from SA 0x00 in 3 TP.DT packets.
         [Fact]
         public void BamReassembles()
         {
@@ -53,7 +53,7 @@ namespace BusNavigator.Tests.BusCoding
         private static LongMessage Rts() => new LongMessage(0, 0, 0x1CEC4221, Uid, new byte[] { 0x10, 10, 0, 2, 2, 0x00, 0xEF, 0x00 });
         private static readonly byte[] Cts = { 0x11, 2, 1, 0xFF, 0xFF, 0x00, 0xEF, 0x00 };
 
-        // Job 2: RTS/CTS/EoMA from 0x21 to 0x42.
+        // RTS/CTS/EoMA from 0x21 to 0x42.
         [Fact]
         public void RtsCtsReassembles()
         {
@@ -69,7 +69,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Equal("TP PGN: 0xEF00 DA: 0x42 SA: 0x21", J1939BaseMessageDefinitions.getDescriptionForLongMessage(lm));
         }
 
-        // Job 3: abort with its reason; sequence and connection errors; frames of other connections.
+        // Abort with its reason; sequence and connection errors; frames of other connections.
         [Fact]
         public void AbortErrorsAndOtherConnections()
         {

@@ -24,7 +24,7 @@ namespace BusNavigator.Tests.BusCoding
             return l;
         }
 
-        // Job 5: decode always-present signals, the multiplexor, the selected group and update bits; encode back.
+        // Decode always-present signals, the multiplexor, the selected group and update bits; encode back.
         [Fact]
         public void DecodesSelectedGroupAndEncodes()
         {
@@ -46,8 +46,8 @@ namespace BusNavigator.Tests.BusCoding
             Assert.True(l.GetSignal("B").SignalValueValid);
         }
 
-        // Slip: removing the update-bit signal asserted "No signal found" and left it set.
-        // internalAssert now throws: a duplicate name rolls init back, a short buffer throws on write.
+        // Removing the update-bit signal once asserted "No signal found" and left it set.
+        // internalAssert throws: a duplicate name rolls init back, a short buffer throws on write.
         [Fact]
         public void RemoveUpdateBitAndConfigurationErrors()
         {

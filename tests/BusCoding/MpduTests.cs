@@ -26,7 +26,7 @@ namespace BusNavigator.Tests.BusCoding
             return m;
         }
 
-        // Job 6: encode the frame, decode it, read it step-wise, map frame and PDU bits.
+        // Encode the frame, decode it, read it step-wise, map frame and PDU bits.
         [Fact]
         public void EncodesDecodesAndMapsBits()
         {

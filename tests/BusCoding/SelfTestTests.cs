@@ -12,7 +12,7 @@ namespace BusNavigator.Tests.BusCoding
     [Collection("BusCodingMessages")]
     public class SelfTestTests
     {
-        // Job 10: the three self-tests report nothing; BusLPDU's only reports are its deliberate short-buffer steps.
+        // The three self-tests report nothing; BusLPDU's only reports are its deliberate short-buffer steps.
         [Fact]
         public void SelfTestsPass()
         {

@@ -19,7 +19,7 @@ namespace BusNavigator.Tests.BusCoding
                 : new BusSignal("s", "", start, 10, (CANSignalType)System.Enum.Parse(typeof(CANSignalType), layout));
         }
 
-        // Job 4: the 10-bit value 0x2A5 written and read in every layout. Intel: LSB at payload bit 4 (under
+        // The 10-bit value 0x2A5 written and read in every layout. Intel: LSB at payload bit 4 (under
         // both countings); Motorola: LSB at byte 1 bit 4, MSB at byte 0 bit 5 (monotone numbers: bit 2 / bit 11).
         [Theory]
         [InlineData("Intel_Standard", 4u, true, 4u)]
@@ -65,7 +65,7 @@ namespace BusNavigator.Tests.BusCoding
             Assert.Throws<SignalException>(() => new BusSignal("m", "", 6, 4, CANSignalType.Motorola_Forward_LSB).Encode(new byte[8]));
         }
 
-        // Job 4: overlap check of a layout, with signal and PDU update bits.
+        // Overlap check of a layout, with signal and PDU update bits.
         [Fact]
         public void OverlapCheck()
         {

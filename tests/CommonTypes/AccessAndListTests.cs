@@ -82,7 +82,7 @@ namespace BusNavigator.Tests.CommonTypes
             Assert.Same(t[3], OldAx.ChildForKeyPath(t[0], new[] { "hw", "a", "a1" }, new IBnNode[0]));
             Assert.Same(t[4], OldAx.ChildForKeyPath(t[0], new[] { "hw", "a" }, new IBnNode[] { t[4] }));
             Assert.Null(OldAx.ChildForKeyPath(t[0], new[] { "x", "a" }, new IBnNode[0]));
-            Assert.Same(t[2], OldAx.ChildForKey((IBnVersionedNode)t[1], "a", 0));
+            Assert.Same(t[2], OldAx.ChildForKey(t[1], "a", 0));
             Assert.Equal(new[] { "root", "hw", "a" }, OldAx.GetKeyPath(t[2]));
             Assert.Equal("root/hw/", OldAx.GetKeyPathString(t[1]));
             Assert.Same(t[0], OldAx.GetRoot(t[4]));
@@ -99,7 +99,7 @@ namespace BusNavigator.Tests.CommonTypes
             public object Item => this;
         }
 
-        private static double[] Times(ITimeSortedLinkedList list) => list.Cast<TimeSortedLinkedListItem>().Select(i => ((ITimeStamp)i.Item).TimeStamp).ToArray();
+        private static double[] Times(ITimeSortedLinkedList list) => list.Cast<TimeSortedLinkedListItem>().Select(i => i.TimeStamp).ToArray();
 
         [Fact]
         public void AddsInTimeOrderAndSplitsAtALimit()

@@ -10,7 +10,7 @@ using static BusNavigator.Tests.FlexRay.FibexSample;
 
 namespace BusNavigator.Tests.FlexRay
 {
-    /// <summary>Issue 4: loading a FlexRay cluster of a FIBEX 3 file.</summary>
+    /// <summary>Loading a FlexRay cluster of a FIBEX 3 file.</summary>
     public class FibexLoadTests
     {
         [Fact]

@@ -10,7 +10,7 @@ using static torneTec.BusCodingLib.BusCoding;
 
 namespace BusNavigator.Tests.FlexRay
 {
-    /// <summary>Issue 5: the channel schedule model and the bus-coding objects of a channel.</summary>
+    /// <summary>The channel schedule model and the bus-coding objects of a channel.</summary>
     public class FlxChannelTests
     {
         // the signal of the frame's plain PDU (VehicleData)

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BusNavigator.Tests.FlexRay
 {
-    /// <summary>Issue 5: decoding captured frames of a loaded cluster (FlxDecoding).</summary>
+    /// <summary>Decoding captured frames of a loaded cluster (FlxDecoding).</summary>
     public class FlxDecodingTests
     {
         // FR_1: speed raw 10000 (bytes 0-1), gear 1 (bits 16-19) with its update bit 31 set, PDU update

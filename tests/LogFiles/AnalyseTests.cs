@@ -8,7 +8,7 @@ namespace BusNavigator.Tests.LogFiles
     [Collection("ServiceRegistry")]
     public class AnalyseTests : LogFileTestBase
     {
-        // Job 1: version, bus, sections, frame counts, first and last time stamps of each sample format.
+        // Version, bus, sections, frame counts, first and last time stamps of each sample format.
         [Theory]
         [InlineData("s_v10.csv", LogFileVersion.BNV_10, LogFileBusType.CAN, 3UL, 0.001, 0.003)]
         [InlineData("s_cd37.csv", LogFileVersion.BNV_CD_37, LogFileBusType.CAN, 1UL, 0.001, 0.001)]
@@ -34,7 +34,7 @@ namespace BusNavigator.Tests.LogFiles
             Assert.Equal(last, cookie.SectionInfos[0].LastTimeStamp, 6);
         }
 
-        // Job 1 through LogFileAnalyser.AnalyzeLogFile, which picks the analysis by the supported extensions.
+        // The same analysis through LogFileAnalyser.AnalyzeLogFile, which picks the analysis by the supported extensions.
         [Fact]
         public void AnalysesByExtension()
         {
@@ -45,7 +45,7 @@ namespace BusNavigator.Tests.LogFiles
             Assert.False(LogFileAnalyser.AnalyzeLogFile(new LogFileCookie(Write("a.txt", "x"))));
         }
 
-        // Job 1, errors: unknown extension, empty file, a file without its header.
+        // Analysis errors: unknown extension, empty file, a file without its header.
         [Fact]
         public void ReportsCookieErrors()
         {

@@ -36,7 +36,7 @@ namespace BusNavigator.Tests.LogFiles
 
         private LogFileCookie Dest(string name) => new LogFileCookie(Path.Combine(Dir, name));
 
-        // Jobs 6 and 7: a section out of time order to V1.0, sorted and rebased; events, statistics, status and
+        // A section out of time order to V1.0, sorted and rebased; events, statistics, status and
         // error frames dropped; removeCanFd drops the CAN FD frames.
         [Fact]
         public void ConvertsSectionToV10Sorted()
@@ -61,7 +61,7 @@ namespace BusNavigator.Tests.LogFiles
             Assert.False(LogFileHelper.LogFileToV10(LogFileHelper.CreateReadCookie(Sample("lin.asc")), dest));
         }
 
-        // Job 6: FilteredLogFileSingleSectionToV10 with pass and block conditions (ReplayFilterFactory: direction,
+        // FilteredLogFileSingleSectionToV10 with pass and block conditions (ReplayFilterFactory: direction,
         // controller and frame id ranges; block wins).
         [Fact]
         public void FiltersSectionToV10()
@@ -85,7 +85,7 @@ namespace BusNavigator.Tests.LogFiles
             Assert.Equal(new[] { 0x123, 0x7FF }, Read(dest.LogFilePath).Select(r => r.FrameID));
         }
 
-        // Job 7: the replay sorter sorts the first chunk and fine-sorts later items; an item older than the buffer
+        // The replay sorter sorts the first chunk and fine-sorts later items; an item older than the buffer
         // head but newer than the last emitted one is kept, older ones are dropped with one warning.
         [Fact]
         public void SortsForReplay()

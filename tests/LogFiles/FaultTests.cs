@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BusNavigator.Tests.LogFiles
 {
-    /// <summary>Faults that gave wrong results, each mended.</summary>
+    /// <summary>Log-file cases that once gave wrong results.</summary>
     [Collection("ServiceRegistry")]
     public class FaultTests : LogFileTestBase
     {

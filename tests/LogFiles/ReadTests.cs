@@ -13,7 +13,7 @@ namespace BusNavigator.Tests.LogFiles
         private static readonly int Status = LogFileConstants.MagicFrameIdForCANBusStatusFrame;
         private static readonly int Error = LogFileConstants.MagicFrameIdForCANErrorFrame;
 
-        // Job 2: every record kind, with DeltaTime (per id) and DeltaTimeLastFrame (per controller, NaN for status).
+        // Every record kind, with DeltaTime (per id) and DeltaTimeLastFrame (per controller, NaN for status).
         [Fact]
         public void ReadsEveryRecordKind()
         {
@@ -37,7 +37,7 @@ namespace BusNavigator.Tests.LogFiles
             var lin = Read(Sample("s_v20lin.csv"));
             Assert.Equal(LogFileBusType.LIN, lin[0].BusType);
             Assert.Equal(60, lin[0].LINChecksum);
-            Assert.Equal(new[] { 255, 1, 2 }, new[] { lin[1].FrameID, lin[1].LINEvent, lin[1].LINSubEvent });
+            Assert.Equal(new[] { LogFileConstants.MagicFrameIdForLINEvent, 1, 2 }, new[] { lin[1].FrameID, lin[1].LINEvent, lin[1].LINSubEvent });
             Assert.Equal(new[] { 35, 16 }, Read(Sample("lin.asc")).Select(r => r.FrameID));
 
             var fd = Read(Sample("canfd.asc"));
@@ -51,7 +51,7 @@ namespace BusNavigator.Tests.LogFiles
             Assert.Equal(0.0025, repeated[2].DeltaTimeLastFrame, 6);
         }
 
-        // Job 2: sections (index, int.MaxValue = last) and a start time.
+        // Sections (index, int.MaxValue = last) and a start time.
         [Fact]
         public void ReadsSectionsAndFromStartTime()
         {
@@ -82,7 +82,7 @@ namespace BusNavigator.Tests.LogFiles
             Assert.Equal(new[] { 2.0, 3, 4, 5, 6, 7, 8 }, Read(tail, 0, 1.5).Select(r => r.ApplicationTime));
         }
 
-        // Job 3: ParseLine and IsParseable, and the text of a record in V1.0, V2.0, V3.0 and ASC.
+        // ParseLine and IsParseable, and the text of a record in V1.0, V2.0, V3.0 and ASC.
         [Fact]
         public void ParsesAndFormatsOneLine()
         {

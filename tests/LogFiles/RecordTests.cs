@@ -17,7 +17,7 @@ namespace BusNavigator.Tests.LogFiles
         internal static CANDatagram Can(uint id, IdFormat format, byte dlc, double time, BitRateSwitch brs = BitRateSwitch.None, byte channel = 1) =>
             new CANDatagram(id, format, brs, channel, 0, dlc, Direction.Tx, time * Stopwatch.Frequency, time, 0, new byte[64], new BusStatusInformation(BusStatus.None), CANFrameType.Data);
 
-        // Job 4: datagrams to records and back; what a record holds.
+        // Datagrams to records and back; what a record holds.
         [Fact]
         public void ConvertsRecordsAndDatagrams()
         {
@@ -43,7 +43,7 @@ namespace BusNavigator.Tests.LogFiles
             GenericLogFileLineContainer.SelfTest();
         }
 
-        // Job 8: bus statistic records from and to CSV and ASC lines, CAN and LIN.
+        // Bus statistic records from and to CSV and ASC lines, CAN and LIN.
         [Theory]
         [InlineData(LogFileBusType.CAN, 26)]
         [InlineData(LogFileBusType.LIN, 50)]
@@ -61,7 +61,7 @@ namespace BusNavigator.Tests.LogFiles
             Assert.Throws<FormatException>(() => BusStatisticReader.ParseLineCsv("0,1,2,3,4,5,V2", bus));
         }
 
-        // Job 9: monitoring events to and from V2.0, V3.0 and ASC lines.
+        // Monitoring events to and from V2.0, V3.0 and ASC lines.
         [Fact]
         public void RoundTripsMonitoringEvents()
         {

@@ -15,7 +15,7 @@ namespace BusNavigator.Tests.LogFiles
         internal static string Signature(IGenericLogFileLineContainer r, LogFileVersion version = LogFileVersion.BNV_30) =>
             r.ContainsEventData ? $"{r.EventContainer.EventType}@{r.ApplicationTime:F6}" :
             r.ContainsStatisticData() ? $"Statistic@{r.ApplicationTime:F6}" :
-            $"{r.FrameID:X}@{r.ApplicationTime:F6} ch{(r.BusType == LogFileBusType.LIN && r.FrameID == 255 ? "-" : r.CANUniqueID.ToString())} {(r.DirectionRx ? "Rx" : "Tx")} x{r.ExtendedID} " +
+            $"{r.FrameID:X}@{r.ApplicationTime:F6} ch{(r.BusType == LogFileBusType.LIN && r.FrameID == LogFileConstants.MagicFrameIdForLINEvent ? "-" : r.CANUniqueID.ToString())} {(r.DirectionRx ? "Rx" : "Tx")} x{r.ExtendedID} " +
             (version == LogFileVersion.BNV_20 ? "" : $"fd{r.IsCanFD} brs{r.IsFast} ") +
             $"{BitConverter.ToString(r.Payload.Take((int)r.DataLength).ToArray())} lin{r.LINChecksum}/{r.LINEvent}/{r.LINSubEvent} " +
             (version == LogFileVersion.BNV_10 ? "" : $"{r.CANBusStatus?.BusStatus}/{r.CANBusStatus?.NumTxErrors}") +
@@ -28,7 +28,7 @@ namespace BusNavigator.Tests.LogFiles
             _ => Read(Sample("canfd.asc")),
         };
 
-        // Job 5: CreateWriteCookie and Write, CSV V1.0/V2.0/V3.0, a new file and an appended section; the
+        // CreateWriteCookie and Write, CSV V1.0/V2.0/V3.0, a new file and an appended section; the
         // sections read back the same (V1.0 carries no events or statistics, V2.0 no statistics).
         [Theory]
         [InlineData(LogFileVersion.BNV_10, LogFileBusType.CAN)]
@@ -68,7 +68,7 @@ namespace BusNavigator.Tests.LogFiles
             Assert.Equal(LogFileCookie.LogFileCookieErrorEnum.BUSSYSTEM_MISMATCH, other.LastError);
         }
 
-        // Job 5: ASC hex and dec; what is written reads back the same.
+        // ASC hex and dec; what is written reads back the same.
         [Theory]
         [InlineData(LogFileVersion.ASC_HEX_BASED_ABS_TIME, LogFileBusType.CAN)]
         [InlineData(LogFileVersion.ASC_DEC_BASED_ABS_TIME, LogFileBusType.CAN)]

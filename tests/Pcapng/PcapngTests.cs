@@ -142,7 +142,7 @@ public class PcapngTests : LogFileTestBase
         short code = 0, len = 0, pad = 0;
         var codes = new List<short>();
         while (Options.ReadOption(reader, ref rest, ref code, ref len, ref pad) != 0) { codes.Add(code); reader.ReadBytes(len + pad); rest -= len + pad; }
-        Assert.Equal(new short[] { 3, 4, 2, Definitions.CustomBinaryNonCopy, 0 }, codes);
+        Assert.Equal(new short[] { Definitions.ShbOs, Definitions.ShbUsrAppl, Definitions.ShbHardware, Definitions.CustomBinaryNonCopy, Definitions.EndOfOpt }, codes);
         reader.ReadBytes(rest);
         var types = new List<Definitions.PcapngBlockType>();
         while (Block.Read(reader, ref type, ref length) != 0) { types.Add(type); reader.ReadBytes(length - 8); }
