@@ -807,16 +807,16 @@ namespace torneTec.BusCodingLib
                 targetDataType == BusCodingDataType.SBYTE
                 )
             {
-                var maxMinRan = MaxMinRangeClip(value, targetDataType, out error);
+                var clippedValue = MaxMinRangeClip(value, targetDataType, out error);
                 try
                 {
-                    ret = CastInternal(maxMinRan, targetDataType);
+                    ret = CastInternal(clippedValue, targetDataType);
                 }
                 catch (OverflowException)
                 {
                     // The limit rounded to the value's type, e.g. (double)long.MaxValue = 2^63, is
                     // equal to the value but lies just outside the target.
-                    ret = Convert.ToDouble(maxMinRan) > 0 ? MaxValue(targetDataType, targetDataType) : MinValue(targetDataType, targetDataType);
+                    ret = Convert.ToDouble(clippedValue) > 0 ? MaxValue(targetDataType, targetDataType) : MinValue(targetDataType, targetDataType);
                 }
             }
             else
@@ -1030,13 +1030,13 @@ namespace torneTec.BusCodingLib
         private static void testAux(BusCodingDataType sourceType, uint sourceBitLen)
         {
             var BcTest = new BusCoding(String.Empty,sourceType, sourceBitLen, "[x]");
-            ((IBusCoding)BcTest).AddFactorOffset(5.0, 15.0, "[]");
+            BcTest.AddFactorOffset(5.0, 15.0, "[]");
 
             sbyte sourceValue = 29;
 
-            var bytes = ((IBusCoding)BcTest).ToBytes(sourceValue, sourceType);
-            ((IBusCoding)BcTest).SourceValue(bytes);
-            BusCodingMessages.Assert((double)((IBusCoding)BcTest).ConvertedValue(bytes) == 0, "Coding Test failed.");
+            var bytes = BcTest.ToBytes(sourceValue, sourceType);
+            BcTest.SourceValue(bytes);
+            BusCodingMessages.Assert((double)BcTest.ConvertedValue(bytes) == 0, "Coding Test failed.");
         }
 
         /// <summary>

@@ -47,7 +47,7 @@ namespace torneTec.BusCodingLib
             // The current assert mode is saved and restored at the end, so the self-test can show
             // message boxes without changing the caller's mode. An exception thrown partway
             // through skips the restore.
-            var cm = BusCodingMessages.AssertMode;
+            var savedAssertMode = BusCodingMessages.AssertMode;
             BusCodingMessages.AssertMode = BusCodingMessages.BusCodingAssertMode.MessageBox;
 
             maxmincast_test();
@@ -83,8 +83,8 @@ namespace torneTec.BusCodingLib
                 BusCodingMessages.Assert(Math.Abs(converted - convertedFromBusCoding) <= 1);
                 raw += i * 123.435;
             }
-            compuInt = new BusCodingCompuInterval((long)long.MinValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
-                                                   (long)long.MaxValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
+            compuInt = new BusCodingCompuInterval(long.MinValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
+                                                   long.MaxValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
                                                    BusCoding.BusCodingDataType.INT64, BusCoding.BusCodingDataType.DOUBLE, "[]");
             raw = -234234.234234;
             for (int i = 0; i < 100; i++)
@@ -100,8 +100,8 @@ namespace torneTec.BusCodingLib
             long a_long = 2;
             long b_long = -111;
 
-            compuInt = new BusCodingCompuInterval((long)long.MinValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
-                                                   (long)long.MaxValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
+            compuInt = new BusCodingCompuInterval(long.MinValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
+                                                   long.MaxValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
                                                    BusCoding.BusCodingDataType.INT64, BusCoding.BusCodingDataType.DOUBLE,
                                                    a_long, b_long, "[]");
             raw = -234234.234234;
@@ -119,8 +119,8 @@ namespace torneTec.BusCodingLib
             a_long = 2;
             b_long = -111;
 
-            compuInt = new BusCodingCompuInterval((long)long.MinValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
-                                                   (long)long.MaxValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
+            compuInt = new BusCodingCompuInterval(long.MinValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
+                                                   long.MaxValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
                                                    BusCoding.BusCodingDataType.INT64, BusCoding.BusCodingDataType.INT64,
                                                    a_long, b_long, "[]");
             raw = -234234.234234;
@@ -142,11 +142,10 @@ namespace torneTec.BusCodingLib
             num.Add(b_long);
             num.Add(a_long);
             List<object> den = new List<object>();
-            int val_den = 1;
-            den.Add(val_den);
+            den.Add(1);
 
-            compuInt = new BusCodingCompuInterval((long)long.MinValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
-                                                   (long)long.MaxValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
+            compuInt = new BusCodingCompuInterval(long.MinValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
+                                                   long.MaxValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
                                                    BusCoding.BusCodingDataType.INT64, BusCoding.BusCodingDataType.INT64,
                                                    num, den, "[]");
 
@@ -171,8 +170,8 @@ namespace torneTec.BusCodingLib
             den.Add(k_int);
             den.Add(l_int);
 
-            compuInt = new BusCodingCompuInterval((long)long.MinValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
-                                                          (long)long.MaxValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
+            compuInt = new BusCodingCompuInterval(long.MinValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
+                                                          long.MaxValue, BusCodingInterval.BusCodingIntervalType.CLOSED,
                                                           BusCoding.BusCodingDataType.INT64, BusCoding.BusCodingDataType.INT64,
                                                           num, den, "[]");
 
@@ -225,81 +224,81 @@ namespace torneTec.BusCodingLib
             testAux(BusCodingDataType.INT32, 5);
             testAux(BusCodingDataType.INT64, 5);
 
-            // Each padding entry is a bit width. The values chosen for each width fit that width
+            // Each bitWidths entry is a bit width. The values chosen for each width fit that width
             // as two's complement; for example 5 bits hold -16 to 15, so -11 and 11 fit. The
             // helper is expected to check that the value survives sign extension back to the full
             // type.
-            byte[] padding = new byte[] { 8 };
+            byte[] bitWidths = new byte[] { 8 };
             sbyte[] values = new sbyte[] { sbyte.MinValue, -111, -1, 0, 1, 111, sbyte.MaxValue };
-            int8PaddingAux(padding, values);
+            int8PaddingAux(bitWidths, values);
 
-            padding = new byte[] { 5, 6, 7 };
+            bitWidths = new byte[] { 5, 6, 7 };
             values = new sbyte[] { -11, -1, 0, 1, 11 };
-            int8PaddingAux(padding, values);
+            int8PaddingAux(bitWidths, values);
 
-            padding = new byte[] { 16 };
+            bitWidths = new byte[] { 16 };
             Int16[] values16 = new Int16[] { Int16.MinValue, -1111, -1, 0, 1, 1111, Int16.MaxValue };
-            int16PaddingAux(padding, values16);
+            int16PaddingAux(bitWidths, values16);
 
-            padding = new byte[] { 14, 15 };
+            bitWidths = new byte[] { 14, 15 };
             values16 = new Int16[] { -1111, -1, 0, 1, 1111 };
-            int16PaddingAux(padding, values16);
+            int16PaddingAux(bitWidths, values16);
 
             // The 8-bit value range -128 to 127 is reused for widths 8 to 10, so the edge values
             // of the smallest width are tested in wider fields too.
-            padding = new byte[] { 8, 9, 10 };
+            bitWidths = new byte[] { 8, 9, 10 };
             values16 = new Int16[] { -128, -1, 0, 1, 127 };
-            int16PaddingAux(padding, values16);
+            int16PaddingAux(bitWidths, values16);
 
-            padding = new byte[] { 5, 6, 7 };
+            bitWidths = new byte[] { 5, 6, 7 };
             values16 = new Int16[] { -11, -1, 0, 1, 11 };
-            int16PaddingAux(padding, values16);
+            int16PaddingAux(bitWidths, values16);
 
-            padding = new byte[] { 32 };
+            bitWidths = new byte[] { 32 };
             Int32[] values32 = new Int32[] { Int32.MinValue, -32768, -1111, -1, 0, 1, 1111, 32767, Int32.MaxValue };
-            int32PaddingAux(padding, values32);
+            int32PaddingAux(bitWidths, values32);
 
-            padding = new byte[] { 20, 26 };
+            bitWidths = new byte[] { 20, 26 };
             values32 = new Int32[] { -111111, -1, 0, 1, 111111 };
-            int32PaddingAux(padding, values32);
+            int32PaddingAux(bitWidths, values32);
 
-            padding = new byte[] { 14, 15 };
+            bitWidths = new byte[] { 14, 15 };
             values32 = new Int32[] { -1111, -1, 0, 1, 1111 };
-            int32PaddingAux(padding, values32);
+            int32PaddingAux(bitWidths, values32);
 
-            padding = new byte[] { 8, 9, 10 };
+            bitWidths = new byte[] { 8, 9, 10 };
             values32 = new Int32[] { -128, -1, 0, 1, 127 };
-            int32PaddingAux(padding, values32);
+            int32PaddingAux(bitWidths, values32);
 
-            padding = new byte[] { 5, 6, 7 };
+            bitWidths = new byte[] { 5, 6, 7 };
             values32 = new Int32[] { -11, -1, 0, 1, 11 };
-            int32PaddingAux(padding, values32);
+            int32PaddingAux(bitWidths, values32);
 
-            padding = new byte[] { 64 };
+            bitWidths = new byte[] { 64 };
             Int64[] values64 = new Int64[] { Int64.MinValue, Int32.MinValue, Int16.MinValue, -1111, -1, 0, 1, 1111, Int16.MaxValue, Int32.MaxValue, Int64.MaxValue };
-            int64PaddingAux(padding, values64);
+            int64PaddingAux(bitWidths, values64);
 
             // Widths over 32 can hold every Int32 value, so Int32.MinValue and MaxValue are
             // included here but left out of the 20 and 26 bit cases.
-            padding = new byte[] { 33, 40, 50 };
+            bitWidths = new byte[] { 33, 40, 50 };
             values64 = new Int64[] { Int32.MinValue, Int16.MinValue, -1111, -1, 0, 1, 1111, Int16.MaxValue, Int32.MaxValue };
-            int64PaddingAux(padding, values64);
+            int64PaddingAux(bitWidths, values64);
 
-            padding = new byte[] { 20, 26 };
+            bitWidths = new byte[] { 20, 26 };
             values64 = new Int64[] { Int16.MinValue, -111111, -1, 0, 1, Int16.MaxValue, 111111 };
-            int64PaddingAux(padding, values64);
+            int64PaddingAux(bitWidths, values64);
 
-            padding = new byte[] { 14, 15 };
+            bitWidths = new byte[] { 14, 15 };
             values64 = new Int64[] { -1111, -1, 0, 1, 1111 };
-            int64PaddingAux(padding, values64);
+            int64PaddingAux(bitWidths, values64);
 
-            padding = new byte[] { 8, 9, 10 };
+            bitWidths = new byte[] { 8, 9, 10 };
             values64 = new Int64[] { -128, -1, 0, 1, 127 };
-            int64PaddingAux(padding, values64);
+            int64PaddingAux(bitWidths, values64);
 
-            padding = new byte[] { 5, 6, 7 };
+            bitWidths = new byte[] { 5, 6, 7 };
             values64 = new Int64[] { -11, -1, 0, 1, 11 };
-            int64PaddingAux(padding, values64);
+            int64PaddingAux(bitWidths, values64);
 
 
             BusCoding codingSigned = new BusCoding(string.Empty, BusCodingDataType.INT32, 32, "[x]");
@@ -486,7 +485,7 @@ namespace torneTec.BusCodingLib
             codingTargetValue = coding5.ToValue(codingSourceBytes, BusCodingDataType.INT64, 8);
             BusCodingMessages.Assert((-1 == (Int64)codingTargetValue), "GetBytes failed.");
 
-            BusCodingMessages.AssertMode = cm;
+            BusCodingMessages.AssertMode = savedAssertMode;
         }
     }
 }

@@ -142,14 +142,11 @@ namespace torneTec.BusCodingLib
           // Unsigned values are filled out to the full width before conversion, so a 3-byte UINT32
           // still decodes. BitConverter reads in machine byte order, which is little-endian on the
           // usual .NET targets, so sourceBytes[0] is the low byte.
-          byte[] b8 = PaddedBytes(sourceBytes, 8, 0);
-          return BitConverter.ToUInt64(b8, 0);
+          return BitConverter.ToUInt64(PaddedBytes(sourceBytes, 8, 0), 0);
         case BusCodingDataType.UINT32:
-          byte[] b4 = PaddedBytes(sourceBytes, 4, 0);
-          return BitConverter.ToUInt32(b4, 0);
+          return BitConverter.ToUInt32(PaddedBytes(sourceBytes, 4, 0), 0);
         case BusCodingDataType.UINT16:
-          byte[] b2 = PaddedBytes(sourceBytes, 2, 0);
-          return BitConverter.ToUInt16(b2, 0);
+          return BitConverter.ToUInt16(PaddedBytes(sourceBytes, 2, 0), 0);
         case BusCodingDataType.BYTE:
           // BYTE ignores sourceBitLen and takes only the first byte.
           return sourceBytes[0];

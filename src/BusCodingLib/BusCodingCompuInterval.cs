@@ -27,7 +27,7 @@ public class BusCodingCompuInterval : IBusCodingCompuInterval
     /// Stays NONE only if no constructor sets it; every constructor shown assigns a concrete type.
     /// </summary>
     private readonly BusCodingCompuType compuType = BusCodingCompuType.NONE;
-    private readonly object constant = (object)0.0;
+    private readonly object constant = 0.0;
     private readonly IBusCodingInterval convertedCodingInterval;
 
     private readonly BusCoding.BusCodingDataType convertedDataType = BusCoding.BusCodingDataType.NONE;
@@ -37,9 +37,9 @@ public class BusCodingCompuInterval : IBusCodingCompuInterval
     /// which is fine because only the POLY branch reads them.
     /// </summary>
     private readonly List<object> denominatorCoeffs;
-    private readonly object factor = (object)1.0;
+    private readonly object factor = 1.0;
     private readonly List<object> numeratorCoeffs;
-    private readonly object offset = (object)0.0;
+    private readonly object offset = 0.0;
     private readonly IBusCodingInterval sourceCodingInterval;
 
     private readonly string text = string.Empty;
@@ -358,16 +358,16 @@ public class BusCodingCompuInterval : IBusCodingCompuInterval
                     // Raise the x value to its next power. 
                     // Sum all of the terms together and return
                     object x = BusCoding.Cast(sourceValue, doubleType);
-                    // src holds x^i for the current coefficient. It starts at x^0 = 1 and is
+                    // xPower holds x^i for the current coefficient. It starts at x^0 = 1 and is
                     // multiplied by x after each term.
-                    object src = BusCoding.Cast(1, doubleType);
+                    object xPower = BusCoding.Cast(1, doubleType);
                     object num = BusCoding.Cast(0, doubleType);
                     object den;
                     // Coefficient i belongs to x^i, in ascending order. Example: numerator [1, 2],
                     // denominator [1], x = 3 gives (1 + 2*3) / 1 = 7.
                     for (int i = 0; i < numeratorCoeffs.Count; i++)
                     {
-                        object temp1 = BusCoding.Mult(src, BusCoding.Cast(numeratorCoeffs[i], doubleType), out intervalErrorFlag);
+                        object temp1 = BusCoding.Mult(xPower, BusCoding.Cast(numeratorCoeffs[i], doubleType), out intervalErrorFlag);
                         if (intervalErrorFlag)
                         {
                             return null;
@@ -379,7 +379,7 @@ public class BusCodingCompuInterval : IBusCodingCompuInterval
                             return null;
                         }
 
-                        src = BusCoding.Mult(src, x, out intervalErrorFlag);
+                        xPower = BusCoding.Mult(xPower, x, out intervalErrorFlag);
                         if (intervalErrorFlag)
                         {
                             return null;
@@ -388,12 +388,12 @@ public class BusCodingCompuInterval : IBusCodingCompuInterval
 
                     // The power is reset to x^0 so the denominator sums its own series from the
                     // start.
-                    src = BusCoding.Cast(1, doubleType);
+                    xPower = BusCoding.Cast(1, doubleType);
                     // An empty denominator list leaves den at 0 for the division below.
                     den = BusCoding.Cast(0, doubleType);
                     for (int i = 0; i < denominatorCoeffs.Count; i++)
                     {
-                        object temp2 = BusCoding.Mult(src, BusCoding.Cast(denominatorCoeffs[i], doubleType), out intervalErrorFlag);
+                        object temp2 = BusCoding.Mult(xPower, BusCoding.Cast(denominatorCoeffs[i], doubleType), out intervalErrorFlag);
                         if (intervalErrorFlag)
                         {
                             return null;
@@ -405,7 +405,7 @@ public class BusCodingCompuInterval : IBusCodingCompuInterval
                             return null;
                         }
 
-                        src = BusCoding.Mult(src, x, out intervalErrorFlag);
+                        xPower = BusCoding.Mult(xPower, x, out intervalErrorFlag);
                         if (intervalErrorFlag)
                         {
                             return null;

@@ -1165,13 +1165,13 @@ namespace torneTec.BusCodingLib
 
             // This checks each multiplexor value against the signals active for it, rather than
             // the whole message at once, so each value's group is compared separately.
-            foreach (long mplpMplx in multiplexorMsg.GetMultiplexorValues())
+            foreach (long muxValue in multiplexorMsg.GetMultiplexorValues())
             {
                 // The returned value is discarded, so this loop has an effect only through what
                 // HasOverlappingBits does itself. The cast from long to uint is unchecked in the
                 // default context. A negative multiplexor value such as −1 would arrive as
                 // 4294967295, and a value above uint.MaxValue would lose its high bits.
-                BusSignal.HasOverlappingBits(multiplexorMsg.GetAllActiveSignalsFor(mplpMplx), (uint)mplpMplx, 8, true);
+                BusSignal.HasOverlappingBits(multiplexorMsg.GetAllActiveSignalsFor(muxValue), (uint)muxValue, 8, true);
             }
 
             // The cast to BusLPDU throws InvalidCastException if getByCanID returns another
@@ -1180,60 +1180,60 @@ namespace torneTec.BusCodingLib
             // resolve in J1939BaseMessageDefinitions, or the self-test stops here before the
             // assert mode is restored.
             IBusLPDU SignalFactorMPX155 = J1939BaseMessageDefinitions.getByCanID(417861922);
-            foreach (long mplpMplx in ((BusLPDU)SignalFactorMPX155).GetMultiplexorValues())
+            foreach (long muxValue in ((BusLPDU)SignalFactorMPX155).GetMultiplexorValues())
             {
-                BusSignal.HasOverlappingBits(((BusLPDU)SignalFactorMPX155).GetAllActiveSignalsFor(mplpMplx), (uint)mplpMplx, 8, true);
+                BusSignal.HasOverlappingBits(((BusLPDU)SignalFactorMPX155).GetAllActiveSignalsFor(muxValue), (uint)muxValue, 8, true);
             }
 
             IBusLPDU SignalFactorMPX10 = J1939BaseMessageDefinitions.getByCanID(418316030);
-            foreach (long mplpMplx in ((BusLPDU)SignalFactorMPX10).GetMultiplexorValues())
+            foreach (long muxValue in ((BusLPDU)SignalFactorMPX10).GetMultiplexorValues())
             {
-                BusSignal.HasOverlappingBits(((BusLPDU)SignalFactorMPX10).GetAllActiveSignalsFor(mplpMplx), (uint)mplpMplx, 8, true);
+                BusSignal.HasOverlappingBits(((BusLPDU)SignalFactorMPX10).GetAllActiveSignalsFor(muxValue), (uint)muxValue, 8, true);
             }
 
             IBusLPDU SysTiMonPs = J1939BaseMessageDefinitions.getByCanID(419354878);
-            foreach (long mplpMplx in ((BusLPDU)SysTiMonPs).GetMultiplexorValues())
+            foreach (long muxValue in ((BusLPDU)SysTiMonPs).GetMultiplexorValues())
             {
                 // The third argument is 9 for this message, unlike the 8 used elsewhere. It is
                 // passed as it stands.
-                BusSignal.HasOverlappingBits(((BusLPDU)SysTiMonPs).GetAllActiveSignalsFor(mplpMplx), (uint)mplpMplx, 9, true);
+                BusSignal.HasOverlappingBits(((BusLPDU)SysTiMonPs).GetAllActiveSignalsFor(muxValue), (uint)muxValue, 9, true);
             }
 
             IBusLPDU CommandedAirDelayValveP1MPX7 = J1939BaseMessageDefinitions.getByCanID(418053886);
-            foreach (long mplpMplx in ((BusLPDU)CommandedAirDelayValveP1MPX7).GetMultiplexorValues())
+            foreach (long muxValue in ((BusLPDU)CommandedAirDelayValveP1MPX7).GetMultiplexorValues())
             {
                 // The third argument is 3 for this message. It is passed as it stands.
-                BusSignal.HasOverlappingBits(((BusLPDU)CommandedAirDelayValveP1MPX7).GetAllActiveSignalsFor(mplpMplx), (uint)mplpMplx, 3, true);
+                BusSignal.HasOverlappingBits(((BusLPDU)CommandedAirDelayValveP1MPX7).GetAllActiveSignalsFor(muxValue), (uint)muxValue, 3, true);
             }
 
             IBusLPDU ProfPInfoAMPX185 = J1939BaseMessageDefinitions.getByCanID(415891198);
-            foreach (long mplpMplx in ((BusLPDU)ProfPInfoAMPX185).GetMultiplexorValues())
+            foreach (long muxValue in ((BusLPDU)ProfPInfoAMPX185).GetMultiplexorValues())
             {
-                BusSignal.HasOverlappingBits(((BusLPDU)ProfPInfoAMPX185).GetAllActiveSignalsFor(mplpMplx), (uint)mplpMplx, 8, true);
+                BusSignal.HasOverlappingBits(((BusLPDU)ProfPInfoAMPX185).GetAllActiveSignalsFor(muxValue), (uint)muxValue, 8, true);
             }
 
             IBusLPDU TchaInfo1MPX1 = J1939BaseMessageDefinitions.getByCanID(418123793);
-            foreach (long mplpMplx in ((BusLPDU)TchaInfo1MPX1).GetMultiplexorValues())
+            foreach (long muxValue in ((BusLPDU)TchaInfo1MPX1).GetMultiplexorValues())
             {
-                BusSignal.HasOverlappingBits(((BusLPDU)TchaInfo1MPX1).GetAllActiveSignalsFor(mplpMplx), (uint)mplpMplx, 8, true);
+                BusSignal.HasOverlappingBits(((BusLPDU)TchaInfo1MPX1).GetAllActiveSignalsFor(muxValue), (uint)muxValue, 8, true);
             }
 
             IBusLPDU PneuPeak1MPX5 = J1939BaseMessageDefinitions.getByCanID(418119422);
-            foreach (long mplpMplx in ((BusLPDU)PneuPeak1MPX5).GetMultiplexorValues())
+            foreach (long muxValue in ((BusLPDU)PneuPeak1MPX5).GetMultiplexorValues())
             {
-                BusSignal.HasOverlappingBits(((BusLPDU)PneuPeak1MPX5).GetAllActiveSignalsFor(mplpMplx), (uint)mplpMplx, 8, true);
+                BusSignal.HasOverlappingBits(((BusLPDU)PneuPeak1MPX5).GetAllActiveSignalsFor(muxValue), (uint)muxValue, 8, true);
             }
 
             IBusLPDU PbbMPX2 = J1939BaseMessageDefinitions.getByCanID(486411774);
-            foreach (long mplpMplx in ((BusLPDU)PbbMPX2).GetMultiplexorValues())
+            foreach (long muxValue in ((BusLPDU)PbbMPX2).GetMultiplexorValues())
             {
-                BusSignal.HasOverlappingBits(((BusLPDU)PbbMPX2).GetAllActiveSignalsFor(mplpMplx), (uint)mplpMplx, 8, true);
+                BusSignal.HasOverlappingBits(((BusLPDU)PbbMPX2).GetAllActiveSignalsFor(muxValue), (uint)muxValue, 8, true);
             }
 
             IBusLPDU PCPBBMPX126 = J1939BaseMessageDefinitions.getByCanID(415956734);
-            foreach (long mplpMplx in ((BusLPDU)PCPBBMPX126).GetMultiplexorValues())
+            foreach (long muxValue in ((BusLPDU)PCPBBMPX126).GetMultiplexorValues())
             {
-                BusSignal.HasOverlappingBits(((BusLPDU)PCPBBMPX126).GetAllActiveSignalsFor(mplpMplx), (uint)mplpMplx, 8, true);
+                BusSignal.HasOverlappingBits(((BusLPDU)PCPBBMPX126).GetAllActiveSignalsFor(muxValue), (uint)muxValue, 8, true);
             }
 
 
@@ -1242,8 +1242,8 @@ namespace torneTec.BusCodingLib
             #region Payload Read/Write
             // Byte 3 holds multiplexorStart, narrowed from long to byte; 22 fits. The message is
             // therefore read with the first multiplexed group selected.
-            byte[] zeros7 = new byte[] { 0x0F, 0xF0, 0x02, (byte)multiplexorStart, 0x0A, 0x00, 0xA0, 0x01 };
-            multiplexorMsg.ReadFromPayload(zeros7);
+            byte[] multiplexPayload = new byte[] { 0x0F, 0xF0, 0x02, (byte)multiplexorStart, 0x0A, 0x00, 0xA0, 0x01 };
+            multiplexorMsg.ReadFromPayload(multiplexPayload);
             // Eight bytes, matching the message length.
             byte[] multiplexWritePayload = new byte[8];
             // The written bytes are not compared afterwards. This step only runs the multiplexed

@@ -446,7 +446,7 @@ namespace torneTec.BusCodingLib
                     // Invalid signals show as "---"; valid ones show the raw value as hex, e.g.
                     // 255 as " ( 0xFF ) ".
                     ulong n = (ulong)GetSignalSourceValue(BusCoding.BusCodingDataType.UINT64, signal.BitLen);
-                    return Convert.ToString(string.Format(" ( 0x{0:X} ) ", n));
+                    return string.Format(" ( 0x{0:X} ) ", n);
                 }
 
                 return "---";

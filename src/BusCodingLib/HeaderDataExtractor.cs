@@ -26,42 +26,42 @@ namespace torneTec.BusCodingLib
         {
             int byteLength = containerIpduHeaderDataReader.ByteLengthOfHeader;
 
-            Dictionary<int, PduInfo> headerDlcs = new();
-            // The decrement then increment leaves type unchanged; the index moves only by the
-            // amounts added inside the body. The loop stops once fewer than a header's bytes
-            // remain, so a zero-length PDU whose header ends the container is still read.
-            for (int type = 0; type <= (rawData.Length - byteLength); type--, type++)
+            Dictionary<int, PduInfo> pduInfosByHeaderId = new();
+            // The index moves only by the amounts added inside the body. The loop stops once fewer
+            // than a header's bytes remain, so a zero-length PDU whose header ends the container is
+            // still read.
+            for (int index = 0; index <= (rawData.Length - byteLength); )
             {
                 int readByteLength;
 
                 // Read Header Id
-                readByteLength = containerIpduHeaderDataReader.ReadHeaderId(rawData, type, out int headerId);
+                readByteLength = containerIpduHeaderDataReader.ReadHeaderId(rawData, index, out int headerId);
 
                 // The index always advances by the bytes each reader reports, keeping id, DLC and
                 // payload contiguous.
-                type += readByteLength;
+                index += readByteLength;
 
                 // Read Dlc
-                readByteLength = containerIpduHeaderDataReader.ReadHeaderDlc(rawData, type, out int headerDlc);
+                readByteLength = containerIpduHeaderDataReader.ReadHeaderDlc(rawData, index, out int headerDlc);
 
-                type += readByteLength;
+                index += readByteLength;
 
                 // Read next bytes
-                byte[] rawNextBytes = ReadRawBytes(in rawData, type, headerDlc);
+                byte[] rawNextBytes = ReadRawBytes(in rawData, index, headerDlc);
 
                 // Advances by the bytes actually read, so a truncated last PDU still ends the
                 // loop.
-                type += rawNextBytes.Length;
+                index += rawNextBytes.Length;
 
                 // The first occurrence of a header id wins; unknown ids are skipped but their
                 // bytes are still consumed.
-                if (!headerDlcs.ContainsKey(headerId) && containerIpduHeaderDataReader.IsHeaderIdValid(headerId))
+                if (!pduInfosByHeaderId.ContainsKey(headerId) && containerIpduHeaderDataReader.IsHeaderIdValid(headerId))
                 {
-                    headerDlcs.Add(headerId, new PduInfo(headerId, headerDlc, rawNextBytes));
+                    pduInfosByHeaderId.Add(headerId, new PduInfo(headerId, headerDlc, rawNextBytes));
                 }
             }
 
-            return headerDlcs;
+            return pduInfosByHeaderId;
         }
 
         /// <summary>

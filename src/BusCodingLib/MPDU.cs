@@ -179,7 +179,7 @@ namespace torneTec.BusCodingLib
         /// </summary>
         public StdPDU AddPDU(string lpduName, bool isHighLowBitOrder, byte numBytes, IBusSignal[] signals, IBusSignal pduUpdateBitSignal, uint pduInstStartBit, bool pduInstIsHighLowByteOrder, BitCountingType pduInstBitCounting)
         {
-            MPDUSegment internalSegment = new("SEG_" + lpduName, pduInstStartBit, ((uint)8)* numBytes, pduInstIsHighLowByteOrder, isHighLowBitOrder, pduInstBitCounting);
+            MPDUSegment internalSegment = new("SEG_" + lpduName, pduInstStartBit, (uint)BusCodingUintLimits.BitsPerByte * numBytes, pduInstIsHighLowByteOrder, isHighLowBitOrder, pduInstBitCounting);
             BusLPDU busPDU = new(lpduName, numBytes, signals, pduInstIsHighLowByteOrder);
             if(pduUpdateBitSignal != null)
                 busPDU.AddUpdateBitSignal(pduUpdateBitSignal);
@@ -378,14 +378,14 @@ namespace torneTec.BusCodingLib
 
         private static IBusSignal[] CreateSignalsForSelfTest(bool highLowBitOrder)
         {
-            IBusSignal sig4 = new BusSignal("IntelSig", "[]", 0, 14, 15, false, highLowBitOrder, BitCountingType.SawtoothLSB);
-            sig4.UpdateBit = true;
-            sig4.SetSignalBySourceValue(255, BusCoding.BusCodingDataType.UINT16);
-            IBusSignal sig5 = new BusSignal("MotoSig", "[]", 23, 14, 24, true, highLowBitOrder, BitCountingType.SawtoothMSB);
-            sig5.UpdateBit = true;
-            sig5.SetSignalBySourceValue(255, BusCoding.BusCodingDataType.UINT16);
+            IBusSignal intelSignal = new BusSignal("IntelSig", "[]", 0, 14, 15, false, highLowBitOrder, BitCountingType.SawtoothLSB);
+            intelSignal.UpdateBit = true;
+            intelSignal.SetSignalBySourceValue(255, BusCoding.BusCodingDataType.UINT16);
+            IBusSignal motoSignal = new BusSignal("MotoSig", "[]", 23, 14, 24, true, highLowBitOrder, BitCountingType.SawtoothMSB);
+            motoSignal.UpdateBit = true;
+            motoSignal.SetSignalBySourceValue(255, BusCoding.BusCodingDataType.UINT16);
 
-            return new IBusSignal[] { sig4, sig5 };
+            return new IBusSignal[] { intelSignal, motoSignal };
         }
 
         private static void TestSignals(IBusSignal intelSignal, IBusSignal motoSignal, ushort pduDLC)

@@ -107,7 +107,7 @@ namespace torneTec.BusCodingLib
           return 0;
         else
           // round up to next byte
-          return ((bitLen - 1) / 8) + 1;
+          return ((bitLen - 1) / (uint)BusCodingUintLimits.BitsPerByte) + 1;
       }
     }
     /// <summary>Byte length of dynamic segment[s]</summary>
@@ -126,7 +126,7 @@ namespace torneTec.BusCodingLib
           return 0;
         else
           // round up to next byte
-          return ((bitLen - 1) / 8) + 1;
+          return ((bitLen - 1) / (uint)BusCodingUintLimits.BitsPerByte) + 1;
       }
     }
     /// <summary>Get a copy of the <see cref="ulong"/> keys [code values] of <see cref="DynamicMuxPDUs"/></summary>
@@ -300,10 +300,10 @@ namespace torneTec.BusCodingLib
         newLPDU.AddUpdateBitSignal(pduUpdateBitSignal);
       // Every static sub PDU shares the same StaticMuxSegments list instance, so a later
       // AddStaticMuxPDU re-layout also changes the segments of earlier ones.
-      MuxStatSubPDU newMPDU = new MuxStatSubPDU(this, newLPDU, StaticMuxSegments);
-      muxStatSubPdUs.Add(newMPDU);
+      MuxStatSubPDU newSubPdu = new MuxStatSubPDU(this, newLPDU, StaticMuxSegments);
+      muxStatSubPdUs.Add(newSubPdu);
       statPduAuxList.Add(newLPDU);
-      return newMPDU;
+      return newSubPdu;
     }
     /// <summary>Adds a dynamic <see cref="MuxSubPDU"/> to MUX, which resets the number of dynamic PDUs to be add up to now</summary>
     /// <param name="lpduName">LPDU Name</param>
@@ -324,10 +324,10 @@ namespace torneTec.BusCodingLib
       BusLPDU newLPDU = new BusLPDU(lpduName, numBytes, signals, false);
       if (pduUpdateBitSignal != null)
         newLPDU.AddUpdateBitSignal(pduUpdateBitSignal);
-      MuxDynSubPDU newMPDU = new MuxDynSubPDU(this, newLPDU, DynamicMuxSegments);
-      muxDynSubPdUs.Add(switchCode, newMPDU);
+      MuxDynSubPDU newSubPdu = new MuxDynSubPDU(this, newLPDU, DynamicMuxSegments);
+      muxDynSubPdUs.Add(switchCode, newSubPdu);
       dynPduAuxList.Add(newLPDU);
-      return newMPDU;
+      return newSubPdu;
     }
     /// <summary>Adds a dynamic <see cref="MuxSubPDU"/> to MUX</summary>
     /// <param name="lpduName">LPDU Name</param>
@@ -341,11 +341,11 @@ namespace torneTec.BusCodingLib
       BusLPDU newLPDU = new BusLPDU(lpduName, numBytes, signals, pduInstIsHighLowByteOrder);
       if (pduUpdateBitSignal != null)
         newLPDU.AddUpdateBitSignal(pduUpdateBitSignal);
-      MuxDynSubPDU newMPDU = new MuxDynSubPDU(this, newLPDU, DynamicMuxSegments);
+      MuxDynSubPDU newSubPdu = new MuxDynSubPDU(this, newLPDU, DynamicMuxSegments);
       // Dictionary.Add throws ArgumentException when the same switch code is added twice.
-      muxDynSubPdUs.Add(switchCode, newMPDU);
+      muxDynSubPdUs.Add(switchCode, newSubPdu);
       dynPduAuxList.Add(newLPDU);
-      return newMPDU;
+      return newSubPdu;
     }
 
     /// <summary>Indicates if container PDU contains frame at given bit position</summary>

@@ -25,14 +25,14 @@ namespace torneTec.BusCodingLib
             // Only the normalized start bit is kept; the remaining outputs of the converter,
             // including its message, are discarded here.
             uint startBitNrm = 0u;
-            SByte x = 0;
+            SByte bitStep = 0;
             string messageOut = "";
-            bool boo3;
+            bool ok;
             // The false argument selects the conversion direction from typed to normalized; the
             // whole object is immutable after this call.
             torneTec.BusCodingLib.Signal.startBitConverter(startBitTyped, bitLen, isHighLowByteOrder,
                                                          isHighLowBitOrder,
-                                                         bitCounting, false, out startBitNrm, out x, out boo3,
+                                                         bitCounting, false, out startBitNrm, out bitStep, out ok,
                                                          out messageOut);
             startBitNorm = startBitNrm;
         }

@@ -19,15 +19,15 @@ namespace torneTec.BusCodingLib
         public bool IsPduCovered(uint pduBitPos, out uint frameBitPos)
         {
             bool covered = false;
-            var isCovered = InternalSegment.IsCovered(pduBitPos, MPDUSegmentBitType.StdPDU_BitPos);
-            if (isCovered >= 0 && pduBitPos < BusPDU.LPDUNumBytes * 8)
+            var mappedBitPos = InternalSegment.IsCovered(pduBitPos, MPDUSegmentBitType.StdPDU_BitPos);
+            if (mappedBitPos >= 0 && pduBitPos < BusPDU.LPDUNumBytes * (uint)BusCodingUintLimits.BitsPerByte)
             { 
                 covered = true;
             }
 
             // The out value is set even when nothing is covered, and a negative result wraps when
             // cast to uint. Read it only after a true return.
-            frameBitPos = (uint)isCovered;
+            frameBitPos = (uint)mappedBitPos;
 
             return covered;
         }
@@ -35,13 +35,13 @@ namespace torneTec.BusCodingLib
         public bool IsFrameCovered(uint frameBitPos, out uint pduBitPos)
         {
             bool covered = false;
-            var isCovered = InternalSegment.IsCovered(frameBitPos, MPDUSegmentBitType.Frame_BitPos);
-            if (isCovered >= 0)
+            var mappedBitPos = InternalSegment.IsCovered(frameBitPos, MPDUSegmentBitType.Frame_BitPos);
+            if (mappedBitPos >= 0)
             {
                 covered = true;
             }
 
-            pduBitPos = (uint)isCovered;
+            pduBitPos = (uint)mappedBitPos;
 
             return covered;
         }
