@@ -1044,7 +1044,7 @@ namespace torneTec.BusCodingLib
 
 
 
-            // Testdefinition for ticket SIL-8
+            // Testdefinition
 
 
 

@@ -272,16 +272,16 @@ namespace torneTec.BusCodingLib
                         // each select their own group of signals. Signals that share the same
                         // start bit differ only in this selector.
                         mi.AddSignal(mi.NewSignal("ControlByte", string.Empty, 0, 8, CANSignalType.Intel_Standard, true, false, 0));
-                        mi.AddSignal(mi.NewSignal("ConnectionAbortReason", string.Empty, 8, 8, CANSignalType.Intel_Standard, false, true, 0xFF));
-                        mi.AddSignal(mi.NewSignal("TotalMessageSizeBAM", string.Empty, 8, 16, CANSignalType.Intel_Standard, false, true, 32));
-                        mi.AddSignal(mi.NewSignal("TotalMessageSizeEoMA", string.Empty, 8, 16, CANSignalType.Intel_Standard, false, true, 19));
-                        mi.AddSignal(mi.NewSignal("NumberOfPacketsThatCanBeSent", string.Empty, 8, 8, CANSignalType.Intel_Standard, false, true, 17));
-                        mi.AddSignal(mi.NewSignal("TotalMessageSize", string.Empty, 8, 16, CANSignalType.Intel_Standard, false, true, 16));
-                        mi.AddSignal(mi.NewSignal("NextPacketNumberToBeSent", string.Empty, 16, 8, CANSignalType.Intel_Standard, false, true, 17));
-                        mi.AddSignal(mi.NewSignal("TotalNumberOfPacketsBAM", string.Empty, 24, 8, CANSignalType.Intel_Standard, false, true, 32));
-                        mi.AddSignal(mi.NewSignal("TotalNumberOfPacketsEoMA", string.Empty, 24, 8, CANSignalType.Intel_Standard, false, true, 19));
-                        mi.AddSignal(mi.NewSignal("TotalNumberOfPackets", string.Empty, 24, 8, CANSignalType.Intel_Standard, false, true, 16));
-                        mi.AddSignal(mi.NewSignal("MaximumNumberOfPackets", string.Empty, 32, 8, CANSignalType.Intel_Standard, false, true, 16));
+                        mi.AddSignal(mi.NewSignal("ConnectionAbortReason", string.Empty, 8, 8, CANSignalType.Intel_Standard, false, true, (long)TPCMControlByte.Abort));
+                        mi.AddSignal(mi.NewSignal("TotalMessageSizeBAM", string.Empty, 8, 16, CANSignalType.Intel_Standard, false, true, (long)TPCMControlByte.BAM));
+                        mi.AddSignal(mi.NewSignal("TotalMessageSizeEoMA", string.Empty, 8, 16, CANSignalType.Intel_Standard, false, true, (long)TPCMControlByte.EoMA));
+                        mi.AddSignal(mi.NewSignal("NumberOfPacketsThatCanBeSent", string.Empty, 8, 8, CANSignalType.Intel_Standard, false, true, (long)TPCMControlByte.CTS));
+                        mi.AddSignal(mi.NewSignal("TotalMessageSize", string.Empty, 8, 16, CANSignalType.Intel_Standard, false, true, (long)TPCMControlByte.RTS));
+                        mi.AddSignal(mi.NewSignal("NextPacketNumberToBeSent", string.Empty, 16, 8, CANSignalType.Intel_Standard, false, true, (long)TPCMControlByte.CTS));
+                        mi.AddSignal(mi.NewSignal("TotalNumberOfPacketsBAM", string.Empty, 24, 8, CANSignalType.Intel_Standard, false, true, (long)TPCMControlByte.BAM));
+                        mi.AddSignal(mi.NewSignal("TotalNumberOfPacketsEoMA", string.Empty, 24, 8, CANSignalType.Intel_Standard, false, true, (long)TPCMControlByte.EoMA));
+                        mi.AddSignal(mi.NewSignal("TotalNumberOfPackets", string.Empty, 24, 8, CANSignalType.Intel_Standard, false, true, (long)TPCMControlByte.RTS));
+                        mi.AddSignal(mi.NewSignal("MaximumNumberOfPackets", string.Empty, 32, 8, CANSignalType.Intel_Standard, false, true, (long)TPCMControlByte.RTS));
                         // Bytes 5..7 carry the PGN being transported, whatever the control value.
                         mi.AddSignal(mi.NewSignal("PGNumber", string.Empty, 40, 24, CANSignalType.Intel_Standard, false, false, 0));
                         return mi;
