@@ -192,12 +192,12 @@ namespace torneTec.BusCodingLib.FlexRay
                                                      busLPDU.UpdateBitSignal, 0, (ushort)busLPDU.LPDUNumBytes, sb);
                     }
                     //-- Get Static-MUX-PDUs
-                    foreach (MuxStatSubPDU muxPDU2 in muxPDU.StaticMuxPDUs)
+                    foreach (MuxStatSubPDU staticSubPdu in muxPDU.StaticMuxPDUs)
                     {
-                        sb.AppendLine("STATIC MUX LPDU: " + muxPDU2.BusPDU.LPDUName);
-                        BusSignal.HasOverlappingBits(muxPDU2.BusPDU.GetAllSignals(true),
-                                                     muxPDU2.BusPDU.UpdateBitSignal, 0,
-                                                     (ushort)muxPDU2.BusPDU.LPDUNumBytes, sb);
+                        sb.AppendLine("STATIC MUX LPDU: " + staticSubPdu.BusPDU.LPDUName);
+                        BusSignal.HasOverlappingBits(staticSubPdu.BusPDU.GetAllSignals(true),
+                                                     staticSubPdu.BusPDU.UpdateBitSignal, 0,
+                                                     (ushort)staticSubPdu.BusPDU.LPDUNumBytes, sb);
                     }
                 }
                 // Plain PDUs are listed after every mux PDU of the frame.
@@ -606,8 +606,8 @@ namespace torneTec.BusCodingLib.FlexRay
             {
                 // frame PDU settings:
                 string frameTypePduRef   = flxClusterDescr.GetFRAMEType_PDU_PDUTypeREF(frameTypeID, framePDURef);
-                bool GetFRAMEType_PDU_IS_HIGHLOWBYTEORDER = flxClusterDescr.GetFRAMEType_PDU_IS_HIGHLOWBYTEORDER(frameTypeID, framePDURef);
-                uint GetFRAMEType_PDU_BITPOSITION = flxClusterDescr.GetFRAMEType_PDU_BITPOSITION(frameTypeID, framePDURef); 
+                bool pduInstIsHighLowByteOrder = flxClusterDescr.GetFRAMEType_PDU_IS_HIGHLOWBYTEORDER(frameTypeID, framePDURef);
+                uint pduInstStartBit = flxClusterDescr.GetFRAMEType_PDU_BITPOSITION(frameTypeID, framePDURef); 
 
                 //-- DETERMINE IF SIMPLE SIGNAL or PDU
 
@@ -615,7 +615,7 @@ namespace torneTec.BusCodingLib.FlexRay
                 {
                     //-- MUX PDU: STATIC or DYNAMIC
                     // Get static settings:
-                    string pduRef         = flxClusterDescr.GetPDUType_SHORTNAME(frameTypePduRef);
+                    string muxPduName     = flxClusterDescr.GetPDUType_SHORTNAME(frameTypePduRef);
                     uint   totalByteLength = flxClusterDescr.GetPDUType_BYTELENGTH(frameTypePduRef);
                     string switchName     = flxClusterDescr.GetMUXPDUType_SWITCH_SHORTNAME(frameTypePduRef);
                     bool   switchHigh_Low = flxClusterDescr.GetMUXPDUType_SWITCH_ISHIGHLOWBYTEORDER(frameTypePduRef);
@@ -624,18 +624,18 @@ namespace torneTec.BusCodingLib.FlexRay
 
 
                     BitCountingType bitCount_SwitchData = flxClusterDescr.GetBitCountingForDataInPDU_AUX(switchHigh_Low);
-                    BitCountingType BITCOUNT_DATA = flxClusterDescr.GetBitCountingForDataInPDU_AUX(GetFRAMEType_PDU_IS_HIGHLOWBYTEORDER);
+                    BitCountingType BITCOUNT_DATA = flxClusterDescr.GetBitCountingForDataInPDU_AUX(pduInstIsHighLowByteOrder);
 
                     IBusSignal pduUpdateBitSignal = setupPDUUpdateBitSignal(flxClusterDescr, frameTypeID, framePDURef, frameTypePduRef);
 
                     // The mux PDU's bit length in the frame is 8 times its byte length, e.g. 8
                     // bytes give 64 bits.
-                    IMuxPDU muxPDU = mpdu.AddMuxPDU(pduRef, totalByteLength,
+                    IMuxPDU muxPDU = mpdu.AddMuxPDU(muxPduName, totalByteLength,
                                                     switchName, switchBitPosition, (byte) switchBitLength,
                                                     switchHigh_Low, CLUSTER_IS_HIGHLOWBITORDER, bitCount_SwitchData,
-                                                    GetFRAMEType_PDU_BITPOSITION,
+                                                    pduInstStartBit,
                                                     8 * totalByteLength,
-                                                    GetFRAMEType_PDU_IS_HIGHLOWBYTEORDER, BITCOUNT_DATA,
+                                                    pduInstIsHighLowByteOrder, BITCOUNT_DATA,
                                                     pduUpdateBitSignal);
 
                     // Dynamic part:
@@ -666,7 +666,7 @@ namespace torneTec.BusCodingLib.FlexRay
                         // Switched PDUs never get an update bit here; it stays null.
                         IBusSignal pduUpdateBit  = null;
 
-                        string       subPDURef           = flxClusterDescr.GetPDUType_SHORTNAME(switchedPduRef);
+                        string       subPduName          = flxClusterDescr.GetPDUType_SHORTNAME(switchedPduRef);
                         uint          subPDUByteLength   = flxClusterDescr.GetPDUType_BYTELENGTH(switchedPduRef);
                         signals = setupBusSignals(flxClusterDescr, switchedPduRef);
 
@@ -674,12 +674,12 @@ namespace torneTec.BusCodingLib.FlexRay
                         {
                             first = false;
                             // Byte length is cast to byte, so lengths above 255 would wrap.
-                            muxPDU.AddFirstDynamicMuxPDU(subPDURef, (byte)subPDUByteLength, switchCode, signals.ToArray(),
+                            muxPDU.AddFirstDynamicMuxPDU(subPduName, (byte)subPDUByteLength, switchCode, signals.ToArray(),
                                                          pduUpdateBit, mpduDynamicParts);
                         }
                         else
                         {
-                            muxPDU.AddDynamicMuxPDU(subPDURef, (byte)subPDUByteLength, switchCode, signals.ToArray(),
+                            muxPDU.AddDynamicMuxPDU(subPduName, (byte)subPDUByteLength, switchCode, signals.ToArray(),
                                 pduUpdateBit, false);
                         }
                     }
@@ -701,18 +701,18 @@ namespace torneTec.BusCodingLib.FlexRay
 
                             BitCountingType bitCount_Data = flxClusterDescr.GetBitCountingForDataInPDU_AUX(isHigh_Low);
 
-                            MPDUSegment dynamicPart = new MPDUSegment("STAT_SEG_" + num,
+                            MPDUSegment staticPart = new MPDUSegment("STAT_SEG_" + num,
                                                                       CLUSTER_IS_HIGHLOWBITORDER,
                                                                       bitPosition, bitLength, isHigh_Low, bitCount_Data);
-                            mpduStaticParts.Add(dynamicPart);
+                            mpduStaticParts.Add(staticPart);
                             num++;
                         }
 
-                        string       subPDURef          = flxClusterDescr.GetPDUType_SHORTNAME(pduTypeRef);
+                        string       subPduName         = flxClusterDescr.GetPDUType_SHORTNAME(pduTypeRef);
                         uint subPDUByteLength= flxClusterDescr.GetPDUType_BYTELENGTH(pduTypeRef);
                         List<IBusSignal> signals = setupBusSignals(flxClusterDescr, pduTypeRef);
                         // The static part gets no update bit.
-                        muxPDU.AddStaticMuxPDU(subPDURef, (byte)subPDUByteLength,
+                        muxPDU.AddStaticMuxPDU(subPduName, (byte)subPDUByteLength,
                                                signals.ToArray(), null, mpduStaticParts);
                     }
                 }
@@ -720,15 +720,15 @@ namespace torneTec.BusCodingLib.FlexRay
                 {
                     //-- SIMPLE SIGNAL
                     // Get all per PDU or per signal settings:
-                    BitCountingType BITCOUNT_DATA = flxClusterDescr.GetBitCountingForDataInPDU_AUX(GetFRAMEType_PDU_IS_HIGHLOWBYTEORDER);
+                    BitCountingType BITCOUNT_DATA = flxClusterDescr.GetBitCountingForDataInPDU_AUX(pduInstIsHighLowByteOrder);
                     IBusSignal pduUpdateBitSignal = setupPDUUpdateBitSignal(flxClusterDescr, frameTypeID, framePDURef, frameTypePduRef);
                     List<IBusSignal> signals = setupBusSignals(flxClusterDescr, frameTypePduRef);
 
                     mpdu.AddPDU(flxClusterDescr.GetPDUType_SHORTNAME(frameTypePduRef),
                                 CLUSTER_IS_HIGHLOWBITORDER, (byte)flxClusterDescr.GetPDUType_BYTELENGTH(frameTypePduRef),
                                 signals.ToArray(), pduUpdateBitSignal,
-                                GetFRAMEType_PDU_BITPOSITION,
-                                GetFRAMEType_PDU_IS_HIGHLOWBYTEORDER, BITCOUNT_DATA);
+                                pduInstStartBit,
+                                pduInstIsHighLowByteOrder, BITCOUNT_DATA);
                 }
             }
             return mpdu;
@@ -739,10 +739,10 @@ namespace torneTec.BusCodingLib.FlexRay
         /// the later one is only reported.
         /// </summary>
         private static Dictionary<string, IMPDU> CreateMPDUs(IFlexRayClusterDescription flxClusterDescr,
-                                                             List<IFlxAbsSchedulingTiming> trigger)
+                                                             List<IFlxAbsSchedulingTiming> absSchedTimings)
         {
             Dictionary<string, IMPDU> mpdus = new Dictionary<string, IMPDU>();
-            foreach (IFlxAbsSchedulingTiming absSchedTiming in trigger)
+            foreach (IFlxAbsSchedulingTiming absSchedTiming in absSchedTimings)
             {
                 IMPDU mpdu = CreateMPDU(flxClusterDescr, absSchedTiming.UniqueAbsSchedTimingID,
                                         absSchedTiming.FrameRefID);
@@ -753,7 +753,7 @@ namespace torneTec.BusCodingLib.FlexRay
                 else
                 {
                     BusCodingMessages.WriteLine("[FlxChannel::CreateMPDUs] mpdu already exists: " +
-                                                (string)mpdu.UniqueFrameTriggeringID);
+                                                mpdu.UniqueFrameTriggeringID);
                 }
             }
             return mpdus;

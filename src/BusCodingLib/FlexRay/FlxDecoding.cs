@@ -341,8 +341,8 @@ namespace torneTec.BusCodingLib.FlexRay
     {
       IFlxAbsSchedulingTiming trig = GetAbsSchedulingTiming(uniqueAbsSchedTimingID);
       // Any channel type other than A is looked up as channel B.
-      bool sChannelA = trig.ChannelType == FlxChannelType.A;
-      IFlxChannel flxChannel = GetChannel(sChannelA);
+      bool isChannelA = trig.ChannelType == FlxChannelType.A;
+      IFlxChannel flxChannel = GetChannel(isChannelA);
       if (flxChannel != null)
       {
         return flxChannel.GetMPDU(uniqueAbsSchedTimingID);
@@ -352,8 +352,7 @@ namespace torneTec.BusCodingLib.FlexRay
 
     private string GetFrameID(string uniqueAbsSchedTimingID)
     {
-      IFlxAbsSchedulingTiming trigger = GetAbsSchedulingTiming(uniqueAbsSchedTimingID);
-      return trigger.FrameRefID;
+      return GetAbsSchedulingTiming(uniqueAbsSchedTimingID).FrameRefID;
     }
 
     private uint GetKey(ushort slotId, byte cycle, bool channelA)

@@ -37,8 +37,8 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             System.Xml.Serialization.XmlSerializer.GetXmlSerializerAssemblyName(typeof(FIBEX));
             // The whole document is deserialized into memory at once and kept, so that
             // ShallowCopyForOtherCluster can index another cluster of it.
-            XmlSerializer fxmls = new XmlSerializer(typeof(FIBEX));
-            fibexXML = (FIBEX)fxmls.Deserialize(sr);
+            XmlSerializer serializer = new XmlSerializer(typeof(FIBEX));
+            fibexXML = (FIBEX)serializer.Deserialize(sr);
             sr.Close();
 
             clusterDict = new Dictionary<string, CLUSTERTYPE2>();
@@ -94,8 +94,8 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
 
             // Reading in the FIBEX file into memory. 
             System.Xml.Serialization.XmlSerializer.GetXmlSerializerAssemblyName(typeof(FIBEX));
-            XmlSerializer fxmls = new XmlSerializer(typeof(FIBEX));
-            fibexXML = (FIBEX)fxmls.Deserialize(sr);
+            XmlSerializer serializer = new XmlSerializer(typeof(FIBEX));
+            fibexXML = (FIBEX)serializer.Deserialize(sr);
             sr.Close();
 
             clusterDict = new Dictionary<string, CLUSTERTYPE2>();
@@ -195,7 +195,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
 
         #region Methods for pdus ----------------------------------------------
         /// <summary>
-        /// Bit counting direction of motorollla byte order principle.
+        /// Bit counting direction of Motorola byte order principle.
         /// </summary>
         /// <returns>BitCountingType.MonotoneMSB if bit counting is monotone MSB,
         /// BitCountingType.SawtoothMSB if sawtooth MSB or
@@ -211,7 +211,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             CLUSTERTYPE2 cluster = clusterDict[clusterID];
 
             BITCOUNTINGPOLICY bitCountingDirection = cluster.BITCOUNTINGPOLICY;
-            bool bo =
+            bool isHighLowBitOrder =
                 GetCLUSTERType_IS_HIGHLOWBITORDER();
 
             // Mapping: SAWTOOTH with high-low bit order gives SawtoothMSB, SAWTOOTH without it
@@ -219,7 +219,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             // otherwise.
             if (BITCOUNTINGPOLICY.SAWTOOTH == bitCountingDirection)
             {
-                if (bo)
+                if (isHighLowBitOrder)
                 {
                     return BitCountingType.SawtoothMSB;
                 }
@@ -231,7 +231,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
 
             // Any policy other than SAWTOOTH is treated as monotone; no Unknown value is ever
             // returned.
-            if (bo)
+            if (isHighLowBitOrder)
             {
                 return BitCountingType.MonotoneMSB;
             }
@@ -245,7 +245,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// <summary>
         /// Bit counting direction of Intel byte order principle.
         /// </summary>
-        /// <returns>BitCountingType.MonotonLSB or BitCountingType.SawtoothLSB
+        /// <returns>BitCountingType.MonotoneLSB or BitCountingType.SawtoothLSB
         /// </returns>
         public BitCountingType GetBitCountingForDataInPDU_AUX(bool isHighLowByteOrder)
         {
@@ -317,16 +317,14 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
             // the accessor below only logs the read of STATICSLOT.
             CLUSTERTYPE2 cluster = clusterDict[clusterID];
 
-            float cycMicSec = cluster.MACROTICK;
+            float macrotickMicSec = cluster.MACROTICK;
 
-            ushort slotsCycle = GetCLUSTERType_STATICSLOT();
+            ushort staticSlotMacroticks = GetCLUSTERType_STATICSLOT();
 
             // The product is rounded to int and then truncated to 16 bits in an unchecked
             // context. Example: MACROTICK 1.375 and STATICSLOT 24 give 33, while 1000 and 100 give
             // 100000, which becomes 34464.
-            ushort slotMicSec = (ushort)(int)Math.Round(cycMicSec * slotsCycle);
-
-            return slotMicSec;
+            return (ushort)(int)Math.Round(macrotickMicSec * staticSlotMacroticks);
         }
 
 
@@ -409,9 +407,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
 
             CLUSTERTYPE2 cluster = clusterDict[clusterID];
 
-            bool bo = cluster.ISHIGHLOWBITORDER;
-
-            return (bo);
+            return cluster.ISHIGHLOWBITORDER;
         }
 
 
@@ -529,9 +525,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         {
             // Only ECUs with at least one connector on a channel of the selected cluster are
             // listed, since init indexes no others.
-            List<string> listRefs = new List<string>(ecuTypeDict.Keys);
-
-            return listRefs;
+            return new List<string>(ecuTypeDict.Keys);
         }
 
 
@@ -677,14 +671,14 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
 
         /// <summary>
         /// Method used to find the highest used slotID of the
-        /// <i>CHANNELS/CHANNEL/FramreTriggerings/ID</i> element.
+        /// <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID</i> element.
         /// </summary>
         /// <param name="channelID">The attribute is accessed 
         /// through the attribute value of reference attribute <i>ID</i> of the 
-        /// <i>CHANNELS/CHANNEL/FramreTriggerings/ID</i> element.</param>
+        /// <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID</i> element.</param>
         /// <returns>
         /// Returns the highest used slot base on the data listed in the
-        /// <i>CHANNEL//FramreTriggerings/ID</i> element.
+        /// <i>CHANNEL//FRAME-TRIGGERINGS/ID</i> element.
         /// </returns>
         public ushort GetCHANNEL_FRAMETRIGGERINGType_MaxUsedSlot(string channelID)
         {
@@ -744,11 +738,11 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// element.</param>
         /// <param name="channelID">The wild card attribute is accessed 
         /// through the attribute value of reference attribute <i>ID</i> of the 
-        /// <i>CHANNELS/CHANNEL/FramreTriggerings/ID</i> element.</param>
+        /// <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID</i> element.</param>
         /// <param name="timingIndex">Index specifying the timing entry of the framer
         /// triggering.</param>
         /// <returns>
-        /// True if the timing <i>CHANNELS/CHANNEL/FramreTriggerings/ID[@TIMINGS[timingIndex]</i>
+        /// True if the timing <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID[@TIMINGS[timingIndex]</i>
         /// uses a cycle counter, false otherwise.
         /// </returns>
         public bool GetFRAMETRIGGERINGType_ABSSCHEDULINGTIMING_USES_CYCLECOUNTER(
@@ -790,11 +784,11 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// element.</param>
         /// <param name="channelID">The wild card attribute is accessed 
         /// through the attribute value of reference attribute <i>ID</i> of the 
-        /// <i>CHANNELS/CHANNEL/FramreTriggerings/ID</i> element.</param>
+        /// <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID</i> element.</param>
         /// <param name="timingIndex">Index specifying the timing entry of the framer
         /// triggering.</param>
         /// <returns>
-        /// Value of attribute <i>CHANNELS/CHANNEL/FramreTriggerings/ID[@TIMINGS[timingIndex]/CycleCounter</i>.
+        /// Value of attribute <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID[@TIMINGS[timingIndex]/CycleCounter</i>.
         /// </returns>
         public short GetFRAMETRIGGERINGType_ABSSCHEDULINGTIMING_CYCLECOUNTER(
             string idRef,
@@ -833,11 +827,11 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// element.</param>
         /// <param name="channelID">The wild card attribute is accessed 
         /// through the attribute value of reference attribute <i>ID</i> of the 
-        /// <i>CHANNELS/CHANNEL/FramreTriggerings/ID</i> element.</param>
+        /// <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID</i> element.</param>
         /// <param name="timingIndex">Index specifying the timing entry of the framer
         /// triggering.</param>
         /// <returns>
-        /// Value of attribute <i>CHANNELS/CHANNEL/FramreTriggerings/ID[@TIMINGS[timingIndex]/BaseCycle</i>.
+        /// Value of attribute <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID[@TIMINGS[timingIndex]/BaseCycle</i>.
         /// </returns>
         public short GetFRAMETRIGGERINGType_ABSSCHEDULINGTIMING_BASECYCLE(
             string idRef,
@@ -875,11 +869,11 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// element.</param>
         /// <param name="channelID">The wild card attribute is accessed 
         /// through the attribute value of reference attribute <i>ID</i> of the 
-        /// <i>CHANNELS/CHANNEL/FramreTriggerings/ID</i> element.</param>
+        /// <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID</i> element.</param>
         /// <param name="timingIndex">Index specifying the timing entry of the framer
         /// triggering.</param>
         /// <returns>
-        /// Value of attribute <i>CHANNELS/CHANNEL/FramreTriggerings/ID[@TIMINGS[timingIndex]/CycleRepetition</i>.
+        /// Value of attribute <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID[@TIMINGS[timingIndex]/CycleRepetition</i>.
         /// </returns>
         public short GetFRAMETRIGGERINGType_ABSSCHEDULINGTIMING_CYCLEREPETITION(
             string idRef,
@@ -917,11 +911,11 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// element.</param>
         /// <param name="channelID">The wild card attribute is accessed 
         /// through the attribute value of reference attribute <i>ID</i> of the 
-        /// <i>CHANNELS/CHANNEL/FramreTriggerings/ID</i> element.</param>
+        /// <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID</i> element.</param>
         /// <param name="timingIndex">Index specifying the timing entry of the framer
         /// triggering.</param>
         /// <returns>
-        /// Value of attribute <i>CHANNELS/CHANNEL/FramreTriggerings/ID[@TIMINGS[timingIndex]/SlotID</i>.
+        /// Value of attribute <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID[@TIMINGS[timingIndex]/SlotID</i>.
         /// </returns>
         public ushort GetFRAMETRIGGERINGType_ABSSCHEDULINGTIMING_SLOTID(
             string idRef,
@@ -960,7 +954,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// element.</param>
         /// <param name="channelID">The wild card attribute is accessed 
         /// through the attribute value of reference attribute <i>ID</i> of the 
-        /// <i>CHANNELS/CHANNEL/FramreTriggerings/ID</i> element.</param>
+        /// <i>CHANNELS/CHANNEL/FRAME-TRIGGERINGS/ID</i> element.</param>
         /// <returns>
         /// Returns the number of transmission for framTrigger with 
         /// schedulingType ABSOLUTE.
@@ -4077,14 +4071,14 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         /// </summary>
         private void init(FIBEX fibexXML)
         {
-            List<string> refPortKeys = new List<string>();
+            List<string> clusterChannelIDs = new List<string>();
 
             // Only channels referenced by the selected cluster are kept; every filter below
             // depends on this list.
             foreach (CHANNELREF currRef in
                 clusterDict[clusterID].CHANNELREFS)
             {
-                refPortKeys.Add(currRef.IDREF);
+                clusterChannelIDs.Add(currRef.IDREF);
             }
 
             ecuPortDict = new Dictionary<string, ECUPORTTYPE>();
@@ -4103,7 +4097,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
                     {
                         // An ECU is taken in only when one of its connectors sits on a channel of
                         // the selected cluster.
-                        if (refPortKeys.Contains(connector.CHANNELREF.IDREF))
+                        if (clusterChannelIDs.Contains(connector.CHANNELREF.IDREF))
                         {
                             // An ECU with several connectors on the cluster is added once; its
                             // controllers are added in the same step so they are not added twice.
@@ -4182,7 +4176,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
                 foreach (CHANNELTYPE2 channel in
                     fibexXML.ELEMENTS.CHANNELS.CHANNEL.OfType<CHANNELTYPE2>())
                 {
-                    if (refPortKeys.Contains(channel.ID))
+                    if (clusterChannelIDs.Contains(channel.ID))
                     {
                         channelDict.Add(channel.ID, channel);
 
@@ -4375,8 +4369,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         private static FlxChannelType Fibex2FlxChannelEnum(
             CHANNELTYPEFLEXRAYCHANNELNAME flxChannel)
         {
-            CHANNELTYPEFLEXRAYCHANNELNAME tmp = flxChannel;
-            switch (tmp)
+            switch (flxChannel)
             {
                 // A maps to A; B and any other value map to B.
                 case CHANNELTYPEFLEXRAYCHANNELNAME.A:
@@ -4402,8 +4395,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         private static BusCoding.BusCodingDataType Fibex2BusCodingEnum(
             CODEDTYPEBASEDATATYPE baseDT)
         {
-            CODEDTYPEBASEDATATYPE tmp = baseDT;
-            switch (tmp)
+            switch (baseDT)
             {
                 // Each FIBEX base type maps to the bus type of the same width and signedness;
                 // A_INT8 becomes SBYTE and A_UINT8 BYTE.
@@ -4627,7 +4619,7 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
         {
             // The copy shares the parsed FIBEX objects with this instance; its lookups are built
             // anew for the cluster at the given index (document order, as in the constructor).
-            Fibex_3_FlexRayClusterDescription db =
+            Fibex_3_FlexRayClusterDescription copy =
                 new Fibex_3_FlexRayClusterDescription()
                 {
                     fibexXMLFileName =
@@ -4637,8 +4629,8 @@ namespace torneTec.BusCodingLib.FlexRay.Fibex3
                     clusterID = fibexXML.ELEMENTS.CLUSTERS.CLUSTER[cluster].ID,
                     fibexXML = fibexXML,
                 };
-            db.init(fibexXML);
-            return db;
+            copy.init(fibexXML);
+            return copy;
         }
         #endregion ------------------------------------------------------------
 
