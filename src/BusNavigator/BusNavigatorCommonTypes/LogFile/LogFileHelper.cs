@@ -778,7 +778,7 @@ public class LogFileHelper
             return logfileCookie;
         }
 
-        if (CheckIsFileOfType(srcFile, ".csv"))
+        if (CheckIsFileOfType(srcFile, LogFileConstants.FileExtensionCsv))
         {
             try
             {
@@ -801,7 +801,7 @@ public class LogFileHelper
                     LogFileCookie.LogFileCookieErrorEnum.COULD_NOT_READ_LOGFILE);
             }
         }
-        else if (CheckIsFileOfType(srcFile, ".pcapng"))
+        else if (CheckIsFileOfType(srcFile, LogFileConstants.FileExtensionPcapng))
         {
             BinaryReader reader = null;
             try
@@ -837,7 +837,7 @@ public class LogFileHelper
                 reader?.Close();
             }
         }
-        else if (CheckIsFileOfType(srcFile, ".mf4"))
+        else if (CheckIsFileOfType(srcFile, LogFileConstants.FileExtensionMf4))
         {
             Mf4Reader mf4LogFileReader = null;
             var errorMessageService = BusNavigatorServiceProvider.GetService<IErrorMessageService>();
@@ -872,7 +872,7 @@ public class LogFileHelper
                 mf4LogFileReader?.Dispose();
             }
         }
-        else if (CheckIsFileOfType(srcFile, ".asc"))
+        else if (CheckIsFileOfType(srcFile, LogFileConstants.FileExtensionAsc))
         {
             try
             {
@@ -922,7 +922,7 @@ public class LogFileHelper
     public static LogFileCookie CreateWriteCookie(string logFilePath, bool append, LogFileBusType busType,
         IEthernetAdapterCapabilities ethAdapterCapabilities)
     {
-        if (CheckIsFileOfType(logFilePath, ".csv"))
+        if (CheckIsFileOfType(logFilePath, LogFileConstants.FileExtensionCsv))
         {
             LogFileCookie logFileCookie =
                 CreateWriteCookie(logFilePath, append, LogFileVersion.BNV_30, busType);
@@ -961,19 +961,19 @@ public class LogFileHelper
             return logFileCookie;
         }
 
-        if (CheckIsFileOfType(logFilePath, ".mf4"))
+        if (CheckIsFileOfType(logFilePath, LogFileConstants.FileExtensionMf4))
         {
             return CheckWriteAccess(CreateWriteCookie(logFilePath, append, LogFileVersion.MF4_10, busType));
         }
 
-        if (CheckIsFileOfType(logFilePath, ".pcapng"))
+        if (CheckIsFileOfType(logFilePath, LogFileConstants.FileExtensionPcapng))
         {
             var logFileCookie = CreateWriteCookie(logFilePath, append, LogFileVersion.PCAPNG_10, busType);
             logFileCookie.EthAdapterCapabilities = ethAdapterCapabilities;
             return CheckWriteAccess(logFileCookie);
         }
 
-        if (CheckIsFileOfType(logFilePath, ".asc"))
+        if (CheckIsFileOfType(logFilePath, LogFileConstants.FileExtensionAsc))
         {
             return CheckWriteAccess(CreateWriteCookie(logFilePath, append, LogFileVersion.ASC_HEX_BASED_ABS_TIME,
                 busType));
@@ -1088,7 +1088,7 @@ public class LogFileHelper
         }
     }
 
-    private static bool IsDirectoryWriteable(FileAttributes fileAttributes)
+    private static bool IsReadOnly(FileAttributes fileAttributes)
     {
         return (fileAttributes & FileAttributes.ReadOnly) != 0;
     }
@@ -1184,14 +1184,14 @@ public class LogFileHelper
         {
             try
             {
-                using StreamReader writer = new(writeCookie.LogFilePath, Encoding.UTF8);
-                var writCookieCopy = writeCookie.getCopy();
-                if (!LogFileAnalyser.AnalyseLogfileCSV(writer, writeCookie))
+                using StreamReader reader = new(writeCookie.LogFilePath, Encoding.UTF8);
+                var writeCookieCopy = writeCookie.getCopy();
+                if (!LogFileAnalyser.AnalyseLogfileCSV(reader, writeCookie))
                 {
                     return false;
                 }
 
-                if (!CheckCsvVersionAndBusTypeMatches(ref writeCookie, writCookieCopy))
+                if (!CheckCsvVersionAndBusTypeMatches(ref writeCookie, writeCookieCopy))
                 {
                     return false;
                 }
@@ -1699,7 +1699,7 @@ public class LogFileHelper
                         //reading beginning of block
                         if (interf.ReadInterfaceDescription(reader, totalBlockLength, ref optionsLength) != 0)
                         {
-                            if (interf.LinkLayerType == 1 || interf.LinkLayerType == 0)
+                            if (interf.LinkLayerType == LinkLayerTypeEthernet || interf.LinkLayerType == LinkLayerTypeLoopback)
                             {
                                 pcapngManager.Interfaces.Add(interf.InterfaceIdent, interf);
                                 ++numOfInterfaces;
@@ -1776,11 +1776,11 @@ public class LogFileHelper
                             }
 
                             // Simple packets have no timestamps, so zeros are used throughout.
-                            var testRawFrame = AssembleRawFrame(packetData!, packetData.Length,
+                            var rawFrame = AssembleRawFrame(packetData!, packetData.Length,
                                 frameType, 0U, 0.0, 0.0, 0U);
                             readCookie.SectionInfos[0].NumFrames++;
                             container = new GenericLogFileLineContainer(new ETHDatagram(
-                                testRawFrame, 1, 0.0, 0.0, 0.0, readCookie.SectionInfos[0].NumFrames));
+                                rawFrame, 1, 0.0, 0.0, 0.0, readCookie.SectionInfos[0].NumFrames));
                             yield return container;
                         }
                         else // interface not readable
@@ -1869,16 +1869,16 @@ public class LogFileHelper
                             {
                                 switch (optionCode)
                                 {
-                                    case 0:
-                                    case 1:
-                                    case 2988:
-                                    case 2989:
-                                    case 19372:
-                                    case 19372 + 1:
+                                    case EndOfOpt:
+                                    case Comment:
+                                    case CustomUtf8Copy:
+                                    case CustomBinaryCopy:
+                                    case CustomUtf8NonCopy:
+                                    case CustomBinaryNonCopy:
                                     {
                                         // All listed codes except 19373 are skipped whole, padding
                                         // included.
-                                        if (optionCode != 19372 + 1)
+                                        if (optionCode != CustomBinaryNonCopy)
                                         {
                                             if (!Block.AdvanceStream(reader, optionLength + optionPad))
                                             {
@@ -1910,36 +1910,36 @@ public class LogFileHelper
 
                                         switch (optionSubCode)
                                         {
-                                            case 1004:
+                                            case CustomEpbFrameType:
                                                 // Read the EthernetApiFrameType from the 4 bytes of the direction option
                                                 frameType = (EthernetApiFrameType)(byte)reader.ReadInt32();
                                                 optionsLength -= 4;
                                                 continue;
-                                            case 1001:
+                                            case CustomEpbBusType:
                                                 reader.ReadInt32();
                                                 optionsLength -= 4;
                                                 continue;
-                                            case 1002:
+                                            case CustomEpbSyncTime:
                                                 rawSyncTimeStamp = reader.ReadDouble();
                                                 optionsLength -= 8;
                                                 continue;
-                                            case 1003:
+                                            case CustomEpbDeltaTime:
                                                 deltaTime = reader.ReadDouble();
                                                 optionsLength -= 8;
                                                 continue;
-                                            case 1005:
+                                            case CustomEpbFlags:
                                                 flags = reader.ReadUInt32();
                                                 optionsLength -= 4;
                                                 continue;
-                                            case 1007:
+                                            case CustomEpbReserved:
                                                 reserved = reader.ReadUInt32();
                                                 optionsLength -= 4;
                                                 continue;
-                                            case 1006:
+                                            case CustomEpbControllerTimestamp:
                                                 controllerTimestamp = reader.ReadDouble();
                                                 optionsLength -= 8;
                                                 continue;
-                                            case 1009:
+                                            case CustomEpbApplicationTimestamp:
                                                 customApplicationTimestamp = reader.ReadDouble();
                                                 recordJustForTimeSyncFound = true;
                                                 optionsLength -= 8;
@@ -2033,12 +2033,12 @@ public class LogFileHelper
                                     frameType, flags, customApplicationTimestamp,
                                     controllerTimestamp, reserved);
                                 readCookie.SectionInfos[0].NumFrames++;
-                                var canDatagram = new ETHDatagram(rawFrame, 1, rawSyncTimeStamp,
+                                var ethDatagram = new ETHDatagram(rawFrame, 1, rawSyncTimeStamp,
                                     customApplicationTimestamp, deltaTime,
                                     readCookie.SectionInfos[0].NumFrames);
                                 container = new GenericLogFileLineContainer(LogFileBusType.Ethernet)
                                 {
-                                    EthDatagram = canDatagram
+                                    EthDatagram = ethDatagram
                                 };
                                 yield return container;
                             }
@@ -2115,7 +2115,7 @@ public class LogFileHelper
                         if (section.PcapngTornetecMajorVersion != -1 &&
                             section.PcapngTornetecMinorVersion != -1 &&
                             section.PcapngTornetecMajorVersion > 0 &&
-                            section.PcapngTornetecMajorVersion != 1)
+                            section.PcapngTornetecMajorVersion != PcapNgTornetecMajorVersion)
                         {
                             readCookie.AddErrorMessage(
                                 "Failed to read the PCAPNG file. This version of ControlDesk supports " +
@@ -2157,11 +2157,11 @@ public class LogFileHelper
                 case PcapngBlockType.TornetecCustomBlock:
                     if (numOfSections == 1 && numOfInterfaces >= 1)
                     {
-                        var torneTecCustomBlockEventCode = reader.ReadInt32();
+                        var privateEnterpriseNumber = reader.ReadInt32();
                         optionsLength -= 4;
-                        // Only custom blocks with event code 50025 are read as monitoring events;
-                        // others are skipped whole.
-                        if (torneTecCustomBlockEventCode == 50025)
+                        // Only custom blocks with private enterprise number 50025 are read as
+                        // monitoring events; others are skipped whole.
+                        if (privateEnterpriseNumber == Definitions.PrivateEnterpriseNumber)
                         {
                             var type = MonitoringEventType.Unknown;
                             short optCode = 0;
@@ -2169,7 +2169,7 @@ public class LogFileHelper
                             short optPad = 0;
                             var applicationTimeStamp = 0.0;
                             var syncTimeStampAsDouble = 0.0;
-                            var epochTimestamp = 0L;
+                            var onlineDateTimeTicks = 0L;
 
                             // the options are not required. Proceed the parsing until there nothing left to parse (return value == 0)
                             while (Options.ReadOption(reader, ref optionsLength, ref optCode, ref optLen,
@@ -2177,13 +2177,13 @@ public class LogFileHelper
                             {
                                 switch (optCode)
                                 {
-                                    case 0:
-                                    case 2988:
-                                    case 2989:
-                                    case 19372:
-                                    case 19372 + 1:
+                                    case EndOfOpt:
+                                    case CustomUtf8Copy:
+                                    case CustomBinaryCopy:
+                                    case CustomUtf8NonCopy:
+                                    case CustomBinaryNonCopy:
                                     {
-                                        if (optCode != 19372 + 1)
+                                        if (optCode != CustomBinaryNonCopy)
                                         {
                                             if (!Block.AdvanceStream(reader, optLen + optPad))
                                             {
@@ -2213,20 +2213,20 @@ public class LogFileHelper
 
                                         switch (optionSubCode)
                                         {
-                                            case 1103:
+                                            case CustomDcbMonevMonitoringEventType:
                                                 type = (MonitoringEventType)(int)reader.ReadInt64();
                                                 optionsLength -= 8;
                                                 continue;
-                                            case 1101:
+                                            case CustomDcbMonevTargettime:
                                                 applicationTimeStamp = reader.ReadDouble();
                                                 optionsLength -= 8;
                                                 continue;
-                                            case 1102:
+                                            case CustomDcbMonevSynctime:
                                                 syncTimeStampAsDouble = reader.ReadDouble();
                                                 optionsLength -= 8;
                                                 continue;
-                                            case 1105:
-                                                epochTimestamp = reader.ReadInt64();
+                                            case CustomDcbMonevOnlineDateTime:
+                                                onlineDateTimeTicks = reader.ReadInt64();
                                                 optionsLength -= 8;
                                                 continue;
                                             default:
@@ -2263,8 +2263,8 @@ public class LogFileHelper
                                 yield break; //EOF
                             }
 
-                            // epochTimestamp is used as DateTime ticks.
-                            DateTime dateTime = new(epochTimestamp);
+                            // onlineDateTimeTicks is used as DateTime ticks.
+                            DateTime dateTime = new(onlineDateTimeTicks);
                             if (migrateTimeStamp)
                             {
                                 dateTime = dateTime.ToUniversalTime();
@@ -2401,7 +2401,7 @@ public class LogFileHelper
             return cookie;
         }
 
-        if (CheckIsFileOfType(srcFile, ".csv"))
+        if (CheckIsFileOfType(srcFile, LogFileConstants.FileExtensionCsv))
         {
             return cookie;
         }
@@ -2436,7 +2436,7 @@ public class LogFileHelper
         var expectEthernetFramesWithFcs = false;
         if (interfaceDescriptionBlock.FCSLength.HasValue)
         {
-            if (interfaceDescriptionBlock.LinkLayerType == 1)
+            if (interfaceDescriptionBlock.LinkLayerType == LinkLayerTypeEthernet)
             {
                 if (interfaceDescriptionBlock.FCSLength.GetValueOrDefault() == 32)
                 {
@@ -2458,7 +2458,7 @@ public class LogFileHelper
         }
         else
         {
-            if (interfaceDescriptionBlock.LinkLayerType == 1)
+            if (interfaceDescriptionBlock.LinkLayerType == LinkLayerTypeEthernet)
             {
                 frameType = EthernetApiFrameType.EthernetFrameWithoutFcs;
             }

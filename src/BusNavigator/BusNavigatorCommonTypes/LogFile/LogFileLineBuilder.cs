@@ -73,7 +73,7 @@ internal class LogFileLineBuilder
                 {
                     // Busload is only appended when present, with two decimals in invariant
                     // culture, so "Busload: 12.50" is read back regardless of the current culture.
-                    lineString += ", Busload: " + ((double)canBusStatus.BusLoad.Value).ToString("F2", CultureInfo.InvariantCulture);
+                    lineString += ", Busload: " + canBusStatus.BusLoad.Value.ToString("F2", CultureInfo.InvariantCulture);
                 }
 
                 return lineString;
@@ -103,24 +103,24 @@ internal class LogFileLineBuilder
             formatByte = "{0}";
         }
 
-        StringBuilder csvLine = new StringBuilder();
+        StringBuilder ascLine = new StringBuilder();
 
-        csvLine.Append(timestamp + " ");
+        ascLine.Append(timestamp + " ");
 
         // CAN FD layout: "CANFD", channel, direction, id, BRS, ESI, DLC, decimal length, payload,
         // message duration, bit count and the hex flags (EDL 0x1000, BRS 0x2000), as the parser reads it.
         if (busType == LogFileBusType.CANFD || (busType == LogFileBusType.CAN && isCanFd))
         {
-            csvLine.Append("CANFD " + string.Format(formatHex, canUniqueID) + (directionRx ? " Rx " : " Tx "));
-            csvLine.Append(string.Format(formatHex + (extendedID ? "x " : " "), frameID));
-            csvLine.Append($"{(isFast ? 1 : 0)} 0 " + string.Format(formatHex, Array.FindIndex(LogFileConstants.CanFdDataLengths, length => length >= dataLength)) + $" {dataLength} ");
+            ascLine.Append("CANFD " + string.Format(formatHex, canUniqueID) + (directionRx ? " Rx " : " Tx "));
+            ascLine.Append(string.Format(formatHex + (extendedID ? "x " : " "), frameID));
+            ascLine.Append($"{(isFast ? 1 : 0)} 0 " + string.Format(formatHex, Array.FindIndex(LogFileConstants.CanFdDataLengths, length => length >= dataLength)) + $" {dataLength} ");
             for (int currentPayloadIdx = 0; currentPayloadIdx < Math.Min(dataLength, payload.Length); currentPayloadIdx++)
             {
-                csvLine.Append(string.Format(formatByte + " ", payload[currentPayloadIdx]));
+                ascLine.Append(string.Format(formatByte + " ", payload[currentPayloadIdx]));
             }
 
-            csvLine.Append($"0 0 {(isCanFd ? 0x1000 : 0) | (isFast ? 0x2000 : 0):X} 0 0 0 0 0");
-            return csvLine.ToString();
+            ascLine.Append($"0 0 {(isCanFd ? 0x1000 : 0) | (isFast ? 0x2000 : 0):X} 0 0 0 0 0");
+            return ascLine.ToString();
         }
 
         // The C1 number is only printed for CAN
@@ -128,7 +128,7 @@ internal class LogFileLineBuilder
         {
             // CAN channels follow the hex or decimal number format, so channel 10 becomes "A" in
             // hex mode.
-            csvLine.Append(string.Format(formatHex + " ", canUniqueID));
+            ascLine.Append(string.Format(formatHex + " ", canUniqueID));
         }
 
         // The L0 number is only printed for LIN
@@ -136,37 +136,37 @@ internal class LogFileLineBuilder
         {
             // LIN channels are always written in decimal with an "L" prefix, independent of the
             // version.
-            csvLine.Append($"L{canUniqueID} ");
+            ascLine.Append($"L{canUniqueID} ");
         }
 
         if (extendedID)
         {
-            csvLine.Append(string.Format(formatHex + "x ", frameID));
+            ascLine.Append(string.Format(formatHex + "x ", frameID));
         }
         else
         {
-            csvLine.Append(string.Format(formatHex + " ", frameID));
+            ascLine.Append(string.Format(formatHex + " ", frameID));
         }
 
         // Message direction
         if (directionRx)
         {
-            csvLine.Append("Rx ");
+            ascLine.Append("Rx ");
         }
         else
         {
-            csvLine.Append("Tx ");
+            ascLine.Append("Tx ");
         }
 
         if (busType == LogFileBusType.CAN)
         {
             // "d" marks a data frame; the ASC parser rejects CAN lines whose fifth column is not
             // "d".
-            csvLine.Append("d ");
+            ascLine.Append("d ");
         }
 
         // Length of Payload
-        csvLine.Append($"{dataLength} ");
+        ascLine.Append($"{dataLength} ");
 
         // Payload of message
         var count = Math.Min(dataLength, payload.Length);
@@ -177,18 +177,18 @@ internal class LogFileLineBuilder
             // All but the last byte get a trailing space so the line does not end in a blank.
             for (int currentPayloadIdx = 0; currentPayloadIdx < count - 1; currentPayloadIdx++)
             {
-                csvLine.Append(string.Format(formatByte + " ", payload[currentPayloadIdx]));
+                ascLine.Append(string.Format(formatByte + " ", payload[currentPayloadIdx]));
             }
-            csvLine.Append(string.Format(formatByte, payload[count - 1]));
+            ascLine.Append(string.Format(formatByte, payload[count - 1]));
         }
 
         if (busType == LogFileBusType.LIN)
         {
             // The checksum follows the hex or decimal setting, matching the payload bytes.
-            csvLine.Append(string.Format(" checksum = " + formatHex, checksum));
+            ascLine.Append(string.Format(" checksum = " + formatHex, checksum));
         }
 
-        return csvLine.ToString();
+        return ascLine.ToString();
     }
 
     /// <summary>

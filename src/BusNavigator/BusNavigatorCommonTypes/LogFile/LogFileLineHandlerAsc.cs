@@ -24,7 +24,7 @@ internal static class LogFileLineHandlerAsc
     /// <summary>
     /// Regex for ASC LIN Static Infos
     /// </summary>
-    private static readonly Regex LinStaticsticEventRegex = new Regex(@"([0-9]+(?:\.[0-9]*))? LINMM Event DSEventId = (?:0x)?([A-Fa-f0-9]{1,3}) DSSubEventId = (?:0x)?([A-Fa-f0-9]{1,3})", RegexOptions.Compiled);
+    private static readonly Regex LinEventRegex = new Regex(@"([0-9]+(?:\.[0-9]*))? LINMM Event DSEventId = (?:0x)?([A-Fa-f0-9]{1,3}) DSSubEventId = (?:0x)?([A-Fa-f0-9]{1,3})", RegexOptions.Compiled);
 
     /// <summary>
     /// Parses the ASC log file line to the destination <see cref="ILogFileLineContainer"/>.
@@ -119,7 +119,7 @@ internal static class LogFileLineHandlerAsc
                 {
                     // Only a single event per line is accepted; other comment lines are reported
                     // as ValidEvent and ignored.
-                    var matches = LinStaticsticEventRegex.Matches(logFileLine);
+                    var matches = LinEventRegex.Matches(logFileLine);
                     if (matches.Count == 1)
                     {
                         var match = matches[0];

@@ -108,8 +108,8 @@ public class ReplayFilterFactory
 
             // The previous predicate is captured in a local so that the new lambda chains to it
             // rather than to itself, which would recurse forever.
-            Predicate<IGenericLogFileLineContainer> lockpredicate = predicate;
-            predicate = a => lockpredicate.Invoke(a)
+            Predicate<IGenericLogFileLineContainer> previousPredicate = predicate;
+            predicate = a => previousPredicate.Invoke(a)
                              || (directionPredicate.Invoke(a) && uniqueIdPredicate.Invoke(a)
                                                               && frameIdPredicate.Invoke(a));
         }

@@ -17,17 +17,17 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.BusStatistic
             // The header comes before the payload, so the comment prefix, the timestamp and the
             // wall-clock time all precede the "Statistic" identifier. A missing timestamp is
             // written as 0.
-            string ascHeader = GetAscHeader(model.Timestamp.Value ?? 0, timeProvider.Invoke());
+            string csvHeader = GetAscHeader(model.Timestamp.Value ?? 0, timeProvider.Invoke());
             string payload = GetLogfileLinePayloadCan(model);
-            return ascHeader + payload;
+            return csvHeader + payload;
         }
         internal static string GetLogfileLineAsc(BusStatisticValueModelLin model, Func<DateTime> timeProvider)
         {
             // This is the same layout as the CAN overload. Only the payload differs, so both bus
             // types share one header format.
-            string ascHeader = GetAscHeader(model.Timestamp.Value ?? 0, timeProvider.Invoke());
+            string csvHeader = GetAscHeader(model.Timestamp.Value ?? 0, timeProvider.Invoke());
             string payload = GetLogfileLinePayloadLin(model);
-            return ascHeader + payload;
+            return csvHeader + payload;
         }
 
         /// <summary>
@@ -54,15 +54,15 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.BusStatistic
         {
             // The CSV line has one more leading column than the ASC line, and it has no comment
             // prefix.
-            string ascHeader = GetCsvHeader(model.Timestamp.Value ?? 0, timeProvider.Invoke());
+            string csvHeader = GetCsvHeader(model.Timestamp.Value ?? 0, timeProvider.Invoke());
             string payload = GetLogfileLinePayloadCan(model);
-            return ascHeader + payload;
+            return csvHeader + payload;
         }
         internal static string GetLogfileLineCsv(BusStatisticValueModelLin model, Func<DateTime> timeProvider)
         {
-            string ascHeader = GetCsvHeader(model.Timestamp.Value ?? 0, timeProvider.Invoke());
+            string csvHeader = GetCsvHeader(model.Timestamp.Value ?? 0, timeProvider.Invoke());
             string payload = GetLogfileLinePayloadLin(model);
-            return ascHeader + payload;
+            return csvHeader + payload;
         }
         private static string GetCsvHeader(double timestamp, DateTime dateTime)
         {

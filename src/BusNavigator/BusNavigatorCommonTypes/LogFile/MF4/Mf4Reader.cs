@@ -37,14 +37,14 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 			LogFileBusType determinedBusType = LogFileBusType.CAN;
 			cookie.BusType = determinedBusType;
 
-			using (CanReaderWrapper busy = new CanReaderWrapper (cookie.LogFilePath)) {
-				while (busy.IsRecordAvailable ()) {
-					if (busy.IsDataFrame () && Utils.IsCanFd (busy.GetDataFrame ())) {
+			using (CanReaderWrapper scanReader = new CanReaderWrapper (cookie.LogFilePath)) {
+				while (scanReader.IsRecordAvailable ()) {
+					if (scanReader.IsDataFrame () && Utils.IsCanFd (scanReader.GetDataFrame ())) {
 						cookie.BusType = determinedBusType;
 						cookie.HasCANFDFrames = true;
 						break;
 					}
-					busy.MoveToNextRecord ();
+					scanReader.MoveToNextRecord ();
 				}
 				return determinedBusType;
 			}
@@ -101,11 +101,11 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 
 		private static double ConvertTimestampFromNanosecondsToSeconds (MF4Access.CanDataFrame dataFrame) {
 			// Nanoseconds to seconds, e.g. 1500000000 becomes 1.5.
-			return Convert.ToDouble (dataFrame.timestamp * 1e-9);
+			return dataFrame.timestamp * 1e-9;
 		}
 
 		private static double ConvertTimestampFromNanosecondsToSeconds (MF4Access.CanErrorFrame errorFrame) {
-			return Convert.ToDouble (errorFrame.timestamp * 1e-9);
+			return errorFrame.timestamp * 1e-9;
 		}
 
 		/// <summary>

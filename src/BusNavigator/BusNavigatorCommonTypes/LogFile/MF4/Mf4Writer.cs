@@ -46,8 +46,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 					
 					// The data length is taken from the payload byte count, not from the
 					// datagram's DLC; it throws above 255 bytes.
-					byte dataLength = GetDataLengthFromPayload (datagram);
-					dataFrame.dataLength = dataLength;
+					dataFrame.dataLength = GetDataLengthFromPayload (datagram);
 
 					// The FD format is recognised only by Slow or Fast bit rate switch values.
 					bool isFdFormat = datagram.BitRateSwitch == BitRateSwitch.Slow ||
@@ -62,14 +61,10 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.MF4 {
 					}
 
 					dataFrame.IDE = datagram.IdFormat is IdFormat.Extended or IdFormat.FDExtended;
-					MF4Access.VectorUInt8 payload = ConvertByteArrayToVectorUInt8 (datagram.RawBytes);
-					dataFrame.payload = payload;
-					ulong timestamp = ConvertTimestampFromSecondsToNanoseconds (datagram.ApplicationTimestamp);
-					dataFrame.timestamp = timestamp;
+					dataFrame.payload = ConvertByteArrayToVectorUInt8 (datagram.RawBytes);
+					dataFrame.timestamp = ConvertTimestampFromSecondsToNanoseconds (datagram.ApplicationTimestamp);
 					dataFrame.busChannel = (uint)datagram.ControllerId;
-					MF4Access.CANEventType eventType = GetCanEventType (datagram);
-
-					writer.WriteCanFrame (eventType, false, dataFrame);
+					writer.WriteCanFrame (GetCanEventType (datagram), false, dataFrame);
 				}
 			}
 		}
