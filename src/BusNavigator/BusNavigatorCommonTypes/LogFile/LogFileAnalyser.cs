@@ -721,7 +721,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
             // BinaryReader reads little-endian, so these constants match a pcapng file written in
             // little-endian order. A file written in the other byte order fails the marker check.
             var header = br.ReadInt32();
-            if (header != 0x0A0D0D0A) // is not TCP SHB (Section Header Block)
+            if (header != (int)PCAPNG.Definitions.PcapngBlockType.SectionHeaderBlock) // is not PCAPNG SHB (Section Header Block)
             {
                 cookie.AddErrorMessage(Resource.TheFileDoesNotStartWithCorrectSectionHeader, LogFileCookie.LogFileCookieErrorEnum.UNRECOGNIZED_LOGFILEFORMAT);
                 var errorMessageService = BusNavigatorServiceProvider.GetService<IErrorMessageService>();
@@ -733,7 +733,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
             var blockLength = br.ReadInt32();
 
             var marker = br.ReadInt32();
-            if (marker != 0x1A2B3C4D) // is not pcapng marker
+            if (marker != PCAPNG.Definitions.ByteOrderMagic) // is not pcapng marker
             {
                 cookie.AddErrorMessage(Resource.TheFileDoesNotContainTheByteOrderMarkInTheCorrectPosition, LogFileCookie.LogFileCookieErrorEnum.UNRECOGNIZED_LOGFILEFORMAT);
                 var errorMessageService = BusNavigatorServiceProvider.GetService<IErrorMessageService>();
@@ -744,7 +744,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
             // Only pcapng version 1.0 is accepted. The major and minor versions are checked
             // separately, so the message says which one failed.
             var majorVersion = br.ReadInt16();
-            if (majorVersion != 1)
+            if (majorVersion != PCAPNG.Definitions.PcapNgMajorVersion)
             {
                 cookie.AddErrorMessage(String.Format(Resource.UnsupportedPcapngVersion, "major"), LogFileCookie.LogFileCookieErrorEnum.NO_READ_FOR_LOGFILEVERSION);
                 var errorMessageService = BusNavigatorServiceProvider.GetService<IErrorMessageService>();
@@ -753,7 +753,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
             }
 
             var minorVersion = br.ReadInt16();
-            if (minorVersion != 0)
+            if (minorVersion != PCAPNG.Definitions.PcapNgMinorVersion)
             {
                 cookie.AddErrorMessage(String.Format(Resource.UnsupportedPcapngVersion, "minor"), LogFileCookie.LogFileCookieErrorEnum.NO_READ_FOR_LOGFILEVERSION);
                 var errorMessageService = BusNavigatorServiceProvider.GetService<IErrorMessageService>();

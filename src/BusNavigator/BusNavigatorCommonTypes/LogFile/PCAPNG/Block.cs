@@ -379,7 +379,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             // The length covers the PEN and the custom code (8 bytes) as well as the payload.
             written += WriteInt16(streamWriter, (Int16)(payloadSize + sizeof(Int32) + sizeof(Int32)));
             written += WriteInt32(streamWriter, Definitions.PrivateEnterpriseNumber);
-            written += WriteInt32(streamWriter, (Int32)(customOptionCode));
+            written += WriteInt32(streamWriter, customOptionCode);
             written += WriteByteArray(streamWriter, value);
 
             return written;
@@ -420,7 +420,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             written += WriteInt16(streamWriter, optionCode);
             written += WriteInt16(streamWriter, sizeof(Int32) + sizeof(Int32) + sizeof(double));
             written += WriteInt32(streamWriter, Definitions.PrivateEnterpriseNumber);
-            written += WriteInt32(streamWriter, (Int32)(customOptionCode));
+            written += WriteInt32(streamWriter, customOptionCode);
             written += WriteDouble(streamWriter, value);
 
             return written;
@@ -460,7 +460,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             written += WriteInt16(streamWriter, optionCode);
             written += WriteInt16(streamWriter, sizeof(Int32) + sizeof(Int32) + sizeof(float));
             written += WriteInt32(streamWriter, Definitions.PrivateEnterpriseNumber);
-            written += WriteInt32(streamWriter, (Int32)(customOptionCode));
+            written += WriteInt32(streamWriter, customOptionCode);
             written += WriteSingle(streamWriter, value);
 
             return written;
@@ -545,7 +545,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             written += WriteInt16(streamWriter, optionCode);
             written += WriteInt16(streamWriter, sizeof(Int32) + sizeof(Int32) + sizeof(Int32));
             written += WriteInt32(streamWriter, Definitions.PrivateEnterpriseNumber);
-            written += WriteInt32(streamWriter, (Int32)(customOptionCode));
+            written += WriteInt32(streamWriter, customOptionCode);
             written += WriteInt32(streamWriter, value);
 
             return written;
@@ -567,7 +567,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             written += WriteInt16(streamWriter, optionCode);
             written += WriteInt16(streamWriter, sizeof(Int32) + sizeof(Int32) + sizeof(Int32));
             written += WriteInt32(streamWriter, Definitions.PrivateEnterpriseNumber);
-            written += WriteInt32(streamWriter, (Int32)(customOptionCode));
+            written += WriteInt32(streamWriter, customOptionCode);
             written += WriteUInt32(streamWriter, value);
 
             return written;
@@ -607,7 +607,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             written += WriteInt16(streamWriter, optionCode);
             written += WriteInt16(streamWriter, sizeof(Int32) + sizeof(Int32) + sizeof(Int64));
             written += WriteInt32(streamWriter, Definitions.PrivateEnterpriseNumber);
-            written += WriteInt32(streamWriter, (Int32)(customOptionCode));
+            written += WriteInt32(streamWriter, customOptionCode);
             written += WriteInt64(streamWriter, value);
 
             return written;
@@ -629,7 +629,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             written += WriteInt16(streamWriter, optionCode);
             written += WriteInt16(streamWriter, sizeof(Int32) + sizeof(Int32) + sizeof(Int64));
             written += WriteInt32(streamWriter, Definitions.PrivateEnterpriseNumber);
-            written += WriteInt32(streamWriter, (Int32)(customOptionCode));
+            written += WriteInt32(streamWriter, customOptionCode);
             written += WriteUInt64(streamWriter, value);
 
             return written;
@@ -644,7 +644,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
         {
             int written = 0;
             // Code 0 with length 0 ends an option list and takes 4 bytes.
-            written += WriteInt16(streamWriter, 0);
+            written += WriteInt16(streamWriter, Definitions.EndOfOpt);
             written += WriteInt16(streamWriter, 0);
 
             return written;
@@ -693,7 +693,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             // custom code that follow, unlike the other custom options.
             written += WriteInt16(streamWriter, payloadSize);
             written += WriteInt32(streamWriter, Definitions.PrivateEnterpriseNumber);
-            written += WriteInt32(streamWriter, (Int32)(customOptionCode));
+            written += WriteInt32(streamWriter, customOptionCode);
             written += WriteByteArray(streamWriter, valueArray);
 
             return written;

@@ -33,7 +33,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             // Block header
             written += WriteInt32(streamWriter, (int)Definitions.PcapngBlockType.TornetecCustomBlock);
             written += WriteInt32(streamWriter, 0); // placeholder for the block total length
-            written += WriteInt32(streamWriter, (int)Definitions.PrivateEnterpriseNumber);
+            written += WriteInt32(streamWriter, Definitions.PrivateEnterpriseNumber);
 
             // write "monitoring event"
             written += WriteCustomOptionDouble(streamWriter, Definitions.CustomBinaryNonCopy, Definitions.CustomDcbMonevTargettime, frame.EventContainer.TargetTime);

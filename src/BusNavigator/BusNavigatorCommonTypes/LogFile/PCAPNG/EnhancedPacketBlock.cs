@@ -33,7 +33,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             // Block header
             written += WriteInt32(streamWriter, (int)Definitions.PcapngBlockType.EnhancedPacketBlock);
             written += WriteInt32(streamWriter, 0); // placeholder for the block total length
-            written += WriteInt32(streamWriter, 0); // interface ID
+            written += WriteInt32(streamWriter, Definitions.InterfaceId); // interface ID
 
             // Time stamp
             Data.ETHDatagram ethFrame = frame.EthDatagram;

@@ -133,7 +133,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             int bytesRead = 0;
             Int16 optionCode = 0;
             Int16 payloadLen = 0;
-            Int16 saveBytes = 0;
+            Int16 optionPadding = 0;
             int customOptionCode = 0;
 
             BlockTotalLength = blockTotalLength;
@@ -153,10 +153,10 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
 
             // The remaining count is saved so the number of bytes consumed by options can be added
             // to the total afterwards.
-            int tmpBytesToRead = bytesToRead;
+            int optionBytesStart = bytesToRead;
 
             // read all possible options, more Options can be added here.
-            while (0 != Options.ReadOption(streamReader, ref bytesToRead, ref optionCode, ref payloadLen, ref saveBytes))
+            while (0 != Options.ReadOption(streamReader, ref bytesToRead, ref optionCode, ref payloadLen, ref optionPadding))
             {
                 switch (optionCode)
                 {
@@ -175,8 +175,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
                     case Definitions.IfTsoffset:
                         // Options that are not used here are skipped along with their padding, so
                         // the stream stays aligned.
-                        streamReader.ReadBytes(payloadLen + saveBytes);
-                        bytesToRead -= (payloadLen + saveBytes);
+                        streamReader.ReadBytes(payloadLen + optionPadding);
+                        bytesToRead -= (payloadLen + optionPadding);
                         break;
 
                     case Definitions.CustomBinaryNonCopy:
@@ -185,51 +185,51 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
                         // read is not used.
                         if (4 < Options.ReadCustomOption(streamReader, ref bytesToRead, ref payloadLen, ref customOptionCode))
                         {
-                            streamReader.ReadBytes(payloadLen + saveBytes);
-                            bytesToRead -= (payloadLen + saveBytes);
+                            streamReader.ReadBytes(payloadLen + optionPadding);
+                            bytesToRead -= (payloadLen + optionPadding);
                         }
                         else
                         {
-                            streamReader.ReadBytes(payloadLen + saveBytes);
-                            bytesToRead -= (payloadLen + saveBytes);
+                            streamReader.ReadBytes(payloadLen + optionPadding);
+                            bytesToRead -= (payloadLen + optionPadding);
                         }
                         break;
 
                     case Definitions.CustomBinaryCopy:
                     case Definitions.CustomUtf8NonCopy:
                     case Definitions.CustomUtf8Copy:
-                        streamReader.ReadBytes(payloadLen + saveBytes);
-                        bytesToRead -= (payloadLen + saveBytes);
+                        streamReader.ReadBytes(payloadLen + optionPadding);
+                        bytesToRead -= (payloadLen + optionPadding);
                         break;
 
                     case Definitions.IfFcslen: //13
                         // Only the first payload byte is read. This assumes a 1-byte payload,
-                        // where saveBytes covers the 3 padding bytes.
+                        // where optionPadding covers the 3 padding bytes.
                         FCSLength = streamReader.ReadByte();
-                        if (0 != saveBytes)
+                        if (0 != optionPadding)
                         {
-                            streamReader.ReadBytes(saveBytes);  //padding for 32 bit
+                            streamReader.ReadBytes(optionPadding);  //padding for 32 bit
                         }
-                        bytesToRead -= (payloadLen + saveBytes);
+                        bytesToRead -= (payloadLen + optionPadding);
                         break;
 
                     case Definitions.IfTsresol: //9
                         TimeResolution = streamReader.ReadSByte();
-                        if (0 != saveBytes)
+                        if (0 != optionPadding)
                         {
-                            streamReader.ReadBytes(saveBytes);  //padding for 32 bit
+                            streamReader.ReadBytes(optionPadding);  //padding for 32 bit
                         }
-                        bytesToRead -= (payloadLen + saveBytes);
+                        bytesToRead -= (payloadLen + optionPadding);
                         break;
 
                     default:
                         //now read all remaining bytes
-                        streamReader.ReadBytes(payloadLen + saveBytes);
-                        bytesToRead -= (payloadLen + saveBytes);
+                        streamReader.ReadBytes(payloadLen + optionPadding);
+                        bytesToRead -= (payloadLen + optionPadding);
                         break;
                 }
             }
-            bytesRead += (tmpBytesToRead - bytesToRead);
+            bytesRead += (optionBytesStart - bytesToRead);
 
             // if bytesToRead != 0 , read all remaining bytes
             streamReader.ReadBytes(bytesToRead);

@@ -26,11 +26,11 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
       ulong timestampOffset = 6666666666ul;
       //headerInformation 
       //Block Type
-      blockLength += Block.WriteInt32(streamWriter, 5);
+      blockLength += Block.WriteInt32(streamWriter, (int)Definitions.PcapngBlockType.InterfaceStatisticsBlock);
       //Block Total Length
       blockLength += Block.WriteInt32(streamWriter, 0);
       //Interface ID
-      blockLength += Block.WriteInt32(streamWriter, 0);
+      blockLength += Block.WriteInt32(streamWriter, Definitions.InterfaceId);
 
       //blockBdy
       byte[] timestamp = BitConverter.GetBytes(referenceTime + timestampOffset * 100000000ul);

@@ -47,7 +47,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
       {
         // The first 4 bytes are consumed whether or not they match, so the caller must skip only
         // the reduced optionLength.
-        if (streamReader.ReadInt32() == 50025)
+        if (streamReader.ReadInt32() == Definitions.PrivateEnterpriseNumber)
         {
           bytesToRead -= 4;
           optionLength -= 4;

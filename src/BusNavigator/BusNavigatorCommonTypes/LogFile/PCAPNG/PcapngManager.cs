@@ -89,16 +89,16 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
           ByteCounter+=WriteSectionHeader(writer);
 
           //write all other blocks for each frame
-          bool isFirstIteration = false;
+          bool interfaceDescriptionWritten = false;
           foreach (IGenericLogFileLineContainer frame in frameItems)
           {
             //abort if requested
             token.ThrowIfCancellationRequested();
 
             //set interface description depending on found frame type, when first iteration finishes
-            if (!isFirstIteration)
+            if (!interfaceDescriptionWritten)
             {
-              isFirstIteration = true;
+              interfaceDescriptionWritten = true;
               // The interface description is written inside the loop, so an empty frame sequence
               // produces a file with only a section header. A zero length means no frame type was
               // available, and the write then stops with an error.
@@ -197,9 +197,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
 
     private int WriteSectionHeader(BinaryWriter streamWriter)
     {
-      int blockLength = 0;
-      blockLength += SectionHeaderBlock.Write(streamWriter);
-      return blockLength;
+      return SectionHeaderBlock.Write(streamWriter);
     }
     
     public void Dispose()
@@ -221,16 +219,12 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
     #region private functions
     private int WriteInterfaceDescription(BinaryWriter streamWriter)
     {
-      int blockLength = 0;
-      blockLength+=InterfaceDescriptionBlock.Write(streamWriter, FrameType);
-      return blockLength;
+      return InterfaceDescriptionBlock.Write(streamWriter, FrameType);
     }
 
     private int WriteEnhancedPacketBlock(IGenericLogFileLineContainer frame, BinaryWriter streamWriter)
     {
-      int blockLength = 0;
-      blockLength += EnhancedPacketBlock.Write(streamWriter, frame, ReferenceTime, true);//path where external one is used
-      return blockLength;
+      return EnhancedPacketBlock.Write(streamWriter, frame, ReferenceTime, true);//path where external one is used
     }
 
     /// <summary>

@@ -40,33 +40,33 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
     {
       int blockLength = 0;
       //Block Type
-      blockLength += Block.WriteInt32(streamWriter, 0x0A0D0D0A);
+      blockLength += Block.WriteInt32(streamWriter, (int)Definitions.PcapngBlockType.SectionHeaderBlock);
       //Block Total Length
       blockLength += Block.WriteInt32(streamWriter, 0);
       //Byte Order Magic
-      blockLength += Block.WriteInt32(streamWriter, 0x1A2B3C4D);
+      blockLength += Block.WriteInt32(streamWriter, Definitions.ByteOrderMagic);
 
       //Block Body
       //Flow 
       //Mayor Version
-      blockLength += Block.WriteInt16(streamWriter, 1);
+      blockLength += Block.WriteInt16(streamWriter, Definitions.PcapNgMajorVersion);
       //Minor Version
-      blockLength += Block.WriteInt16(streamWriter, 0);
+      blockLength += Block.WriteInt16(streamWriter, Definitions.PcapNgMinorVersion);
       //Section Length
-      blockLength += Block.WriteUInt64(streamWriter, UInt64.MaxValue);
+      blockLength += Block.WriteUInt64(streamWriter, Definitions.SectionLengthUndefined);
 
       //write options
       //Comment: "OS"
       string OsInformation = GetOsInformation();
       // Option codes used: 3 for OS, 4 for user application, 2 for hardware.
-      blockLength += Block.WriteOptionString(streamWriter, 3, OsInformation);
+      blockLength += Block.WriteOptionString(streamWriter, Definitions.ShbOs, OsInformation);
       //1 User Appl which is name of DLL
-      blockLength += Block.WriteOptionString(streamWriter, 4, Definitions.UserAppl);
+      blockLength += Block.WriteOptionString(streamWriter, Definitions.ShbUsrAppl, Definitions.UserAppl);
       //Comment: Hardware Name
       string ProcessorInformation = GetProcessorInformation();
-      blockLength += Block.WriteOptionString(streamWriter, 2, ProcessorInformation);
+      blockLength += Block.WriteOptionString(streamWriter, Definitions.ShbHardware, ProcessorInformation);
       //Free(custom, not standardized) option "1"
-      blockLength += Block.WriteCustomOptionVersion(streamWriter, 1, 0); 
+      blockLength += Block.WriteCustomOptionVersion(streamWriter, Definitions.PcapNgTornetecMajorVersion, Definitions.PcapNgTornetecMinorVersion); 
 
       //End Of Options
       blockLength += Block.WriteOptionEndOfOpt(streamWriter);      
@@ -103,7 +103,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
       bytesToRead -= 4;
       // Only the native byte order is accepted; a byte-swapped magic value is rejected, not
       // converted.
-      if (ByteOrderMagic != 0x1A2B3C4D)
+      if (ByteOrderMagic != Definitions.ByteOrderMagic)
       {
         return -1;
       }
@@ -129,18 +129,18 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
         {
           // These four codes are custom option codes; only 19373 is searched for the version
           // entry.
-          case 2988:
-          case 2989:
-          case 19372:
-          case 19373:
+          case Definitions.CustomUtf8Copy:
+          case Definitions.CustomBinaryCopy:
+          case Definitions.CustomUtf8NonCopy:
+          case Definitions.CustomBinaryNonCopy:
             //Read custom option for "tornetec"
-            if (optionCode == 19373)
+            if (optionCode == Definitions.CustomBinaryNonCopy)
             {
               // A return above 4 means the custom identifier matched and the custom option code
               // was read.
               if (Options.ReadCustomOption(streamReader, ref bytesToRead, ref optionLength, ref customOptionCode) > 4)
               {
-                if (customOptionCode == 1010)
+                if (customOptionCode == Definitions.CustomEpbTornetecPcapngVersion)
                 {
                   //pcapng tornetec version field found
                   //16 bits: major number
@@ -173,7 +173,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             }
             break;
           //User application
-          case 4:
+          case Definitions.ShbUsrAppl:
             byte[] userAppl = streamReader.ReadBytes(optionLength + optionPadding);
             if (userAppl.Length > 0)
             {
@@ -182,10 +182,10 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             }
             bytesToRead -= (optionLength + optionPadding);
             break;
-          case 0:    //not supported for now -> 
-          case 1:    //not supported for now -> 
-          case 2:    //not supported for now -> 
-          case 3:    //not supported for now -> 
+          case Definitions.EndOfOpt:    //not supported for now -> 
+          case Definitions.Comment:    //not supported for now -> 
+          case Definitions.ShbHardware:    //not supported for now -> 
+          case Definitions.ShbOs:    //not supported for now -> 
             streamReader.ReadBytes(optionLength + optionPadding);
             bytesToRead -= (optionLength + optionPadding);
             break;
