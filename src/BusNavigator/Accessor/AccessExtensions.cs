@@ -151,8 +151,7 @@ namespace torneTec.BusNavigator.Accessor
         public static string GetKeyPathString(this IBnNode bnObject, IBnNode root = null, string delimiter = AccessExtensions.KEY_PATH_DELIMITER)
         {
             var sb = new StringBuilder();
-            string[] strings = bnObject.GetKeyPath(root).ToArray();
-            foreach (var x in strings)
+            foreach (var x in bnObject.GetKeyPath(root).ToArray())
             {
                 sb.Append(x);
                 // A delimiter follows every key, trailing one included: keys "a","b" give "a/b/";

@@ -13,10 +13,9 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
         /// </summary>
         public static T GetService<T>()
         {
-            BusNavigatorServiceProvider serviceProvider = new();
             // When nothing is registered, a reference-type T yields null. For a value-type T the
             // cast throws instead.
-            return ((T)serviceProvider.TryGetService(typeof(T)));
+            return (T)new BusNavigatorServiceProvider().TryGetService(typeof(T));
         }
 
         /// <summary>

@@ -313,10 +313,10 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
             }
 
             // detach all items which time stamps are greater than aTimeLimit from this linked list
-            TimeSortedLinkedListItem firstItemOfRemove = tail;   // run through the list from tail
+            TimeSortedLinkedListItem scanItem = tail;   // run through the list from tail
             // Tracks the oldest item seen that is still above the limit. It becomes the head of
             // what this list keeps.
-            TimeSortedLinkedListItem lastItemOfNewList = tail;  // to follow even for last changed item
+            TimeSortedLinkedListItem firstKeptItem = tail;  // to follow even for last changed item
 
             // check on head nearly never happens...
 
@@ -328,27 +328,27 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
             }
 
             // for an empty list that may take some steps...
-            int iterRemoveCount = 0;
+            int keptCount = 0;
             // A limit below head's stamp has already returned an empty list, so at least the head
             // is at or below the limit and this loop ends before passing head.
-            while (firstItemOfRemove != null)
+            while (scanItem != null)
             {
                 // Scan from the tail; items above the limit stay in this list. The loop breaks at
                 // the first item at or below the limit.
-                if (!(firstItemOfRemove.TimeStamp > aTimeLimit))
+                if (!(scanItem.TimeStamp > aTimeLimit))
                 {
                     break;
                 }
-                iterRemoveCount++;
+                keptCount++;
                 
-                lastItemOfNewList = firstItemOfRemove;
-                firstItemOfRemove = firstItemOfRemove.Predecessor;
+                firstKeptItem = scanItem;
+                scanItem = scanItem.Predecessor;
             }
 
             // No step was taken, so even the tail is at or below the limit and every item expires.
             // Copy shares the same item nodes, and Clear only resets this list's fields. The nodes
             // therefore pass to the returned list unchanged.
-            if (iterRemoveCount == 0)
+            if (keptCount == 0)
             {
                 // all items expired, because aTimeLimit is not before the tail's TimeStamp
                 ITimeSortedLinkedList copy = Copy();
@@ -356,7 +356,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
                 Clear();   
                 return copy;
             }
-            else if (lastItemOfNewList == head)
+            else if (firstKeptItem == head)
             {
                 // one element expired. It has to be the head, so
                 // we have to create a new head (but head must be the
@@ -366,25 +366,25 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
             }
             else
             {
-                // The list is split at lastItemOfNewList. The returned list gets head up to
-                // lastItemOfNewList.Predecessor, which are the items at or below the limit. This
-                // list keeps lastItemOfNewList up to tail. Example: stamps 1,2,3,4 with limit 2.
-                // The loop visits 4 and 3, so iterRemoveCount is 2. The result holds 1,2 with
+                // The list is split at firstKeptItem. The returned list gets head up to
+                // firstKeptItem.Predecessor, which are the items at or below the limit. This
+                // list keeps firstKeptItem up to tail. Example: stamps 1,2,3,4 with limit 2.
+                // The loop visits 4 and 3, so keptCount is 2. The result holds 1,2 with
                 // count 2, and this list holds 3,4 with count 2.
                 TimeSortedLinkedList result = new TimeSortedLinkedList();
                 
                 // destroy double linked structure and assign all items of
                 // the list, that are not expired to the new list result
                 result.head = this.head;
-                result.tail = lastItemOfNewList.Predecessor; 
-                result.count = count - iterRemoveCount;
+                result.tail = firstKeptItem.Predecessor; 
+                result.count = count - keptCount;
                 // This list now holds only the kept items. Its Add statistics start over.
-                count = iterRemoveCount;
+                count = keptCount;
                 addCount = 0;
                 addIterCount = 0;
 
                 // just to be sure, a destroy the items in the other list by deleting predecessors
-                head = lastItemOfNewList;
+                head = firstKeptItem;
                 // Cut the link in both directions at the boundary, so walking either list ends at
                 // its own end. The successor must be cleared through head.Predecessor before
                 // Predecessor is set to null.

@@ -22,13 +22,11 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.BusCoding
             {
                 if (isSegment)
                 {
-                    SEGStartBit s = new SEGStartBit(frameStartBit, bitLen, isHighLowByteOrder, bitCounting, isHighLowBitOrder);
-                    frameStartBit = s.StartBitNorm;
+                    frameStartBit = new SEGStartBit(frameStartBit, bitLen, isHighLowByteOrder, bitCounting, isHighLowBitOrder).StartBitNorm;
                 }
                 else
                 {
-                    PDUStartBit p = new PDUStartBit(frameStartBit, bitLen, isHighLowByteOrder, bitCounting, isHighLowBitOrder);
-                    frameStartBit = p.StartBitNorm;
+                    frameStartBit = new PDUStartBit(frameStartBit, bitLen, isHighLowByteOrder, bitCounting, isHighLowBitOrder).StartBitNorm;
                 }                
                 // Spans bitLen bits from the normalised start. Example: start 8 with length 4
                 // covers frame bits 8 to 11. A bitLen of 0 wraps the upper bound below the lower

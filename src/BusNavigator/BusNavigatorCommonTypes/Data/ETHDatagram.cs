@@ -195,7 +195,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Data {
             set {
                 // Grows or shrinks the store whenever the header length has changed since the last
                 // set. The header length must be set before the data.
-                if ((rawData == null) || ((uint)Header.RawDataLength != rawData.Length)) {
+                if ((rawData == null) || (Header.RawDataLength != rawData.Length)) {
                     rawData = new byte[(int)Header.RawDataLength];
                 }
 

@@ -149,7 +149,7 @@ public class MonitoringEvent : IMonitoringEvent, ITimeStamp
         logFileLine = logFileLine.Trim(LogFileConstants.LogFileLineSeparators);
         string[] lineItems = logFileLine.Split(LogFileConstants.LogFileColSeparator);
         double syncTime_, targetTime_;
-        short logFileHeaderOutset = 0;
+        short columnShift = 0;
 
         // Comment lines written by LogFileLineASC start with "// ", so the first column holds only
         // the prefix and the target time is in the second column.
@@ -167,7 +167,7 @@ public class MonitoringEvent : IMonitoringEvent, ITimeStamp
                                 out targetTime_);
                 // The first column held the time, so every index below moves down by one. For
                 // example, the keyword is read from index 3 instead of 4.
-                logFileHeaderOutset = -1;
+                columnShift = -1;
             }
 
             // ASC-style lines carry no sync time, so it is set to 0 rather than left as NaN.
@@ -188,9 +188,9 @@ public class MonitoringEvent : IMonitoringEvent, ITimeStamp
         }
 
         // With the offset of -1 this needs five columns; otherwise it needs six.
-        if (lineItems.Length >= 6 + logFileHeaderOutset)
+        if (lineItems.Length >= 6 + columnShift)
         {
-            if (lineItems[4 + logFileHeaderOutset] == LogFileConstants.LogFileEventKeywordV20_V30)
+            if (lineItems[4 + columnShift] == LogFileConstants.LogFileEventKeywordV20_V30)
             {
                 MonitoringEvent monitoringEvent = new()
                 {
@@ -198,7 +198,7 @@ public class MonitoringEvent : IMonitoringEvent, ITimeStamp
                     targetTime = targetTime_
                 };
 
-                switch (lineItems[5 + logFileHeaderOutset])
+                switch (lineItems[5 + columnShift])
                 {
                     case DaqStartKeyword:
                     case MeasurementStartKeyword:
@@ -213,9 +213,9 @@ public class MonitoringEvent : IMonitoringEvent, ITimeStamp
                         break;
                     case MonitorStartKeyword:
                         monitoringEvent.eventType = MonitoringEventType.MonitorStart;
-                        if (lineItems.Length >= 7 + logFileHeaderOutset)
+                        if (lineItems.Length >= 7 + columnShift)
                         {
-                            monitoringEvent.platformTypeDescription = lineItems[6 + logFileHeaderOutset];
+                            monitoringEvent.platformTypeDescription = lineItems[6 + columnShift];
                         }
                         break;
                     case MonitorStopKeyword:
@@ -234,7 +234,7 @@ public class MonitoringEvent : IMonitoringEvent, ITimeStamp
                 }
 
                 // As in V20, a malformed date or time column makes ParseExact throw.
-                monitoringEvent.onlineDateTime = DateTime.ParseExact(lineItems[2 + logFileHeaderOutset] + " " + lineItems[3 + logFileHeaderOutset], TimeFormat + " " + DateFormat, CultureInfo.InvariantCulture);
+                monitoringEvent.onlineDateTime = DateTime.ParseExact(lineItems[2 + columnShift] + " " + lineItems[3 + columnShift], TimeFormat + " " + DateFormat, CultureInfo.InvariantCulture);
 
                 return monitoringEvent;
             }

@@ -100,13 +100,13 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Behavior
             }
             else
             {
-                string selectedText;
+                string textWithoutSelection;
                 // A selection is replaced by the typed text. The candidate is the text with the
                 // selection removed and the input inserted at SelectionStart. For example, "abcd"
                 // with "bc" selected at start 1 and "x" typed gives "axd".
-                if (TreatSelectedText(out selectedText) && selectedText != null)
+                if (TreatSelectedText(out textWithoutSelection) && textWithoutSelection != null)
                 {
-                    text = selectedText.Insert(AssociatedObject.SelectionStart, e.Text);
+                    text = textWithoutSelection.Insert(AssociatedObject.SelectionStart, e.Text);
                 }
                 else
                 {

@@ -27,22 +27,22 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Dialogs
 
         public static void SetDialogSetting(Window window)
         {
-            var hwnd = new WindowInteropHelper(window);
-            var value = (long)GetWindowLong(hwnd.Handle, GwlStyle);
+            var interopHelper = new WindowInteropHelper(window);
+            var value = (long)GetWindowLong(interopHelper.Handle, GwlStyle);
 
             // This clears only the maximize and minimize boxes, so the close button stays. The
             // window handle is zero until the window's source exists, so call this from Loaded or
             // later.
-            SetWindowLong(hwnd.Handle, GwlStyle, (int)(value & ~WsMaximizebox & ~WsMinimizebox));
+            SetWindowLong(interopHelper.Handle, GwlStyle, (int)(value & ~WsMaximizebox & ~WsMinimizebox));
         }
 
         public static void SetMinimalDialogSettings(Window window)
         {
-            var hwnd = new WindowInteropHelper(window);
-            var value = (long)GetWindowLong(hwnd.Handle, GwlStyle);
+            var interopHelper = new WindowInteropHelper(window);
+            var value = (long)GetWindowLong(interopHelper.Handle, GwlStyle);
 
             // Removing the system menu hides all caption buttons, including close.
-            SetWindowLong(hwnd.Handle, GwlStyle, (int)(value & ~WsSysMenu));
+            SetWindowLong(interopHelper.Handle, GwlStyle, (int)(value & ~WsSysMenu));
         }
 
         /// <summary>

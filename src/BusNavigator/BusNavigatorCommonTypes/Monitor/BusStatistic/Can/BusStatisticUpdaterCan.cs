@@ -52,7 +52,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Can
         {
             // An update without bus status leaves the controller state and error counters without
             // a value.
-            BusStatisticValueModelCan updatedModel = new BusStatisticValueModelCan
+            return new BusStatisticValueModelCan
             {
                 Timestamp = currentModel.Timestamp.GetUpdate(updateModel.TargetTime),
                 BusloadAverage = currentModel.BusloadAverage.GetUpdate(busloadCalculator.BusloadAverage),
@@ -72,10 +72,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.Monitor.BusStatistic.Can
                 RxExtFdFrames = currentModel.RxExtFdFrames.GetUpdate(currentModel.RxExtFdFrames.Value.GetValueOrDefault() + updateModel.BusStatisticPart.RxExtFdFrames.GetValueOrDefault()),
                 TxExtFdFrames = currentModel.TxExtFdFrames.GetUpdate(currentModel.TxExtFdFrames.Value.GetValueOrDefault() + updateModel.BusStatisticPart.TxExtFdFrames.GetValueOrDefault()),
 
-                TotalFrames = currentModel.TotalFrames.GetUpdate((uint)(currentModel.TotalFrames.Value.GetValueOrDefault() + updateModel.GetTotalFrameCount())),
+                TotalFrames = currentModel.TotalFrames.GetUpdate(currentModel.TotalFrames.Value.GetValueOrDefault() + updateModel.GetTotalFrameCount()),
             };
-
-            return updatedModel;
         }
     }
 }

@@ -241,7 +241,7 @@ public sealed class ImportExportViewModel : BaseViewModel
     private void ReadFromModel()
     {
         SelectableItems = new ObservableCollection<SelectableItemViewModel>(
-            model.GetViewModelItems().OrderBy(items => items.ItemModel.Name)
+            model.GetViewModelItems().OrderBy(item => item.ItemModel.Name)
         );
 
         OverwriteIfExists = model.OverwriteIfExists;
@@ -249,11 +249,11 @@ public sealed class ImportExportViewModel : BaseViewModel
 
     private void WriteToModel()
     {
-        foreach (var items in SelectableItems)
+        foreach (var item in SelectableItems)
         {
             // Selection is written back per Guid, so each item's Guid must identify it in the
             // model.
-            model.SetSelected(items.ItemModel.Guid, items.IsSelected);
+            model.SetSelected(item.ItemModel.Guid, item.IsSelected);
         }
 
         model.OverwriteIfExists = OverwriteIfExists;
