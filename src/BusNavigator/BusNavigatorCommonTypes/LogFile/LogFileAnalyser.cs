@@ -259,8 +259,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
 
                         // Section indexes are zero-based, while sectionAmount was already
                         // incremented for this header.
-                        var foo = new LogFileSectionInfo(sectionAmount - 1, LogFileVersion.BNV_10, cookie.BusType, numFrames, sectionLength, (ulong)position, date, time, -1, -1);
-                        cookie.SetSectionInfo(foo);
+                        cookie.SetSectionInfo(new LogFileSectionInfo(sectionAmount - 1, LogFileVersion.BNV_10, cookie.BusType, numFrames, sectionLength, (ulong)position, date, time, -1, -1));
                     }
                     else if (LogFileVersion.BNV_20 == cookie.Version && vData.Length == LogFileConstants.LogFileSectionInfoV20V30.Length * 2)
                     {
@@ -275,8 +274,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                         date = vData[9];
                         time = vData[11];
 
-                        var foo = new LogFileSectionInfo(sectionAmount - 1, LogFileVersion.BNV_20, cookie.BusType, numFrames, sectionLength, (ulong)position, date, time, -1, -1);
-                        cookie.SetSectionInfo(foo);
+                        cookie.SetSectionInfo(new LogFileSectionInfo(sectionAmount - 1, LogFileVersion.BNV_20, cookie.BusType, numFrames, sectionLength, (ulong)position, date, time, -1, -1));
                     }
                     else if (LogFileVersion.BNV_CD_37 == cookie.Version && vData.Length == LogFileConstants.LogFileSectionInfoCD37.Length * 2)
                     {
@@ -291,8 +289,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                         date = vData[7];
                         time = vData[9];
 
-                        var foo = new LogFileSectionInfo(sectionAmount - 1, LogFileVersion.BNV_CD_37, cookie.BusType, numFrames, sectionLength, (ulong)position, date, time, -1, -1);
-                        cookie.SetSectionInfo(foo);
+                        cookie.SetSectionInfo(new LogFileSectionInfo(sectionAmount - 1, LogFileVersion.BNV_CD_37, cookie.BusType, numFrames, sectionLength, (ulong)position, date, time, -1, -1));
                     }
                     else if (LogFileVersion.BNV_30 == cookie.Version && vData.Length == LogFileConstants.LogFileSectionInfoV20V30.Length * 2)
                     {
@@ -307,8 +304,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                         date = vData[9];
                         time = vData[11];
 
-                        var foo = new LogFileSectionInfo(sectionAmount - 1, LogFileVersion.BNV_30, cookie.BusType, numFrames, sectionLength, (ulong)position, date, time, -1, -1);
-                        cookie.SetSectionInfo(foo);
+                        cookie.SetSectionInfo(new LogFileSectionInfo(sectionAmount - 1, LogFileVersion.BNV_30, cookie.BusType, numFrames, sectionLength, (ulong)position, date, time, -1, -1));
                     }
 
                     if (sectionLength > 0)
@@ -351,17 +347,17 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
 
                     if (LogFileHelper.SetToSessionData(sr, i, cookie))
                     {
-                        double fValue = -1;
-                        double lValue = -1;
-                        long position1 = -1;
-                        long position2 = -1;
+                        double maxTime = -1;
+                        double minTime = -1;
+                        long minPos = -1;
+                        long maxPos = -1;
 
                         // The first timestamp is searched from two bytes before the section's data
-                        // position, looking at up to 32 entries. Only lValue is taken from the
+                        // position, looking at up to 32 entries. Only minTime is taken from the
                         // result.
-                        if (LogFileHelper.GetTimeStamps(sr, cookie, i, true, (long)cookie.SectionInfos[i].CurrentPosition - 2, 32, ref lValue, ref fValue, ref position1, ref position2).Count > 0)
+                        if (LogFileHelper.GetTimeStamps(sr, cookie, i, true, (long)cookie.SectionInfos[i].CurrentPosition - 2, 32, ref minTime, ref maxTime, ref minPos, ref maxPos).Count > 0)
                         {
-                            cookie.SectionInfos[i].FirstTimeStamp = lValue;
+                            cookie.SectionInfos[i].FirstTimeStamp = minTime;
                         }
                         else
                         {
@@ -383,15 +379,15 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                     }
                     if (LogFileHelper.SetToSessionEnd(sr, sectionIndex, cookie))
                     {
-                        double fValue = -1;
-                        double lValue = -1;
-                        long position1 = -1;
-                        long position2 = -1;
+                        double maxTime = -1;
+                        double minTime = -1;
+                        long minPos = -1;
+                        long maxPos = -1;
                         // The last timestamp is searched from two bytes after the section end
-                        // position, and only fValue is taken from the result.
-                        if (LogFileHelper.GetTimeStamps(sr, cookie, sectionIndex, false, (long)cookie.SectionInfos[sectionIndex].CurrentPosition + 2, 32, ref lValue, ref fValue, ref position1, ref position2).Count > 0)
+                        // position, and only maxTime is taken from the result.
+                        if (LogFileHelper.GetTimeStamps(sr, cookie, sectionIndex, false, (long)cookie.SectionInfos[sectionIndex].CurrentPosition + 2, 32, ref minTime, ref maxTime, ref minPos, ref maxPos).Count > 0)
                         {
-                            cookie.SectionInfos[sectionIndex].LastTimeStamp = fValue;
+                            cookie.SectionInfos[sectionIndex].LastTimeStamp = maxTime;
                         }
                         else
                         {
@@ -569,8 +565,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                             if (s.Contains("checksum"))
                             {
                                 cookie.BusType = LogFileBusType.LIN;
-                                var testTemp = LogFileHelper.ParseLine(s, cookie, lineContainer, timing);
-                                if (testTemp == LogFileLineType.Valid)
+                                var lineType = LogFileHelper.ParseLine(s, cookie, lineContainer, timing);
+                                if (lineType == LogFileLineType.Valid)
                                 {
                                     startTime = lineContainer.ApplicationTime;
                                     isMessageFound = true;
@@ -584,8 +580,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                             else if (aTokens[4].Equals("d"))
                             {
                                 cookie.BusType = LogFileBusType.CAN;
-                                var testTemp = LogFileHelper.ParseLine(s, cookie, lineContainer, timing);
-                                if (testTemp == LogFileLineType.Valid)
+                                var lineType = LogFileHelper.ParseLine(s, cookie, lineContainer, timing);
+                                if (lineType == LogFileLineType.Valid)
                                 {
                                     startTime = lineContainer.ApplicationTime;
                                     isMessageFound = true;
@@ -600,8 +596,8 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
                             else if (aTokens[1].Equals("CANFD") ) // CANFD Bus Type
                             {
                                 cookie.BusType = LogFileBusType.CANFD;
-                                var testTemp = LogFileHelper.ParseLine(s, cookie, lineContainer, timing);
-                                if (testTemp == LogFileLineType.Valid)
+                                var lineType = LogFileHelper.ParseLine(s, cookie, lineContainer, timing);
+                                if (lineType == LogFileLineType.Valid)
                                 {
                                     startTime = lineContainer.ApplicationTime;
                                     isMessageFound = true;
@@ -670,14 +666,14 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile
 
             if (isMessageFound)
             {
-                double fValue = -1;
-                double lValue = -1;
-                long position1 = -1;
-                long position2 = -1;
-                if (LogFileHelper.GetTimeStamps(sr, cookie, 0, false, sr.BaseStream.Position, 32, ref lValue, ref fValue, ref position1, ref position2).Count > 0)
+                double maxTime = -1;
+                double minTime = -1;
+                long minPos = -1;
+                long maxPos = -1;
+                if (LogFileHelper.GetTimeStamps(sr, cookie, 0, false, sr.BaseStream.Position, 32, ref minTime, ref maxTime, ref minPos, ref maxPos).Count > 0)
                 {
-                    endTime = fValue;
-                    newLogFileSectionInfo.LastTimeStamp = fValue;
+                    endTime = maxTime;
+                    newLogFileSectionInfo.LastTimeStamp = maxTime;
                 }
                 else
                 {
