@@ -2104,7 +2104,7 @@ public class LogFileHelper
                         switch (section.UserAppl)
                         {
                             // Files from the legacy writer get their event timestamps converted to
-                            // UTC at 2061.
+                            // UTC.
                             case LegacyVersion:
                                 migrateTimeStamp = true;
                                 break;

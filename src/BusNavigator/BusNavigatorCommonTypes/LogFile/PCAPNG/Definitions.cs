@@ -96,12 +96,12 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
         public const Int32 InterfaceId = 0x00000000;
 
         /// <summary>
-        /// This value is the so-called major version number of the PCAP NG Spec which is written into the SBH within the corresponding file
+        /// This value is the so-called major version number of the PCAP NG Spec which is written into the SHB within the corresponding file
         /// </summary>
         public const Int16 PcapNgMajorVersion = 1;
 
         /// <summary>
-        /// This value is the so-called minor version number of the PCAP NG Spec which is written into the SBH within the corresponding file
+        /// This value is the so-called minor version number of the PCAP NG Spec which is written into the SHB within the corresponding file
         /// </summary>
         public const Int16 PcapNgMinorVersion = 0;
 
