@@ -135,16 +135,16 @@ namespace torneTec.BusCodingLib
         /// </summary>
         public static bool canIDMatchesTPCM(uint canID)
         {
-            ushort miPGN = J1939Utility.genericPgnFromCanID(canID);
+            uint miPGN = J1939Utility.genericPgnFromCanID(canID);
 
-            return (miPGN == (ushort)PGNEnum.TPCM);
+            return (miPGN == (uint)PGNEnum.TPCM);
         }
 
         public static bool canIDMatchesTPDT(uint canID)
         {
-            ushort miPGN = J1939Utility.genericPgnFromCanID(canID);
+            uint miPGN = J1939Utility.genericPgnFromCanID(canID);
 
-            return (miPGN == (ushort)PGNEnum.TPDT);
+            return (miPGN == (uint)PGNEnum.TPDT);
         }
 
         #endregion
@@ -185,9 +185,9 @@ namespace torneTec.BusCodingLib
         /// the same start bit and length share those bits, and the last argument tells them apart.
         /// Here that value matches the ControlByte or Function value the signal belongs to.
         /// </summary>
-        private static IBusLPDU getByGenericPGN(ushort pgnInt16)
+        private static IBusLPDU getByGenericPGN(uint genericPgn)
         {
-            switch ((PGNEnum)pgnInt16)
+            switch ((PGNEnum)genericPgn)
             {
                 case PGNEnum.ACKM:
                     {

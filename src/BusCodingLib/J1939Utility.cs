@@ -26,7 +26,7 @@ namespace torneTec.BusCodingLib
         /// Returns the PGN without its destination for PDU1 formats. For example, both 0x18EA00FE
         /// and 0x18EA21FE give 0xEA00.
         /// </summary>
-        public static ushort genericPgnFromCanID(uint canID)
+        public static uint genericPgnFromCanID(uint canID)
         {
             uint pgn = 0;
             byte source = 0;
@@ -42,15 +42,14 @@ namespace torneTec.BusCodingLib
                 pgn &= 0x3ff00u;
             }
 
-            // The cast keeps only the low 16 bits. Both data page bits are therefore dropped, and
-            // PGNs that differ only in their data page compare equal.
-            return (ushort)pgn;
+            // Both data page bits stay, so PGNs that differ only in their data page differ here too.
+            return pgn;
         }
 
         public static bool canIDsHaveEqualPGN(uint canID1, uint canID2)
         {
-            ushort pgn1 = J1939Utility.genericPgnFromCanID(canID1);
-            ushort pgn2 = J1939Utility.genericPgnFromCanID(canID2);
+            uint pgn1 = J1939Utility.genericPgnFromCanID(canID1);
+            uint pgn2 = J1939Utility.genericPgnFromCanID(canID2);
 
             return (pgn1 == pgn2);
         }

@@ -38,9 +38,12 @@ namespace BusNavigator.Tests.BusCoding
             uint pgn = 0; byte sa = 0, ps = 0, pf = 0, prio = 0, dp = 0;
             J1939Utility.SplitCanID(0x19EA21FE, ref pgn, ref sa, ref ps, ref pf, ref prio, ref dp);
             Assert.Equal((0x1EA21u, (byte)0xFE, (byte)0x21, (byte)0xEA, (byte)6, (byte)1), (pgn, sa, ps, pf, prio, dp));
-            Assert.Equal((ushort)0xEA00, J1939Utility.genericPgnFromCanID(0x18EA21FE));
+            Assert.Equal(0xEA00u, J1939Utility.genericPgnFromCanID(0x18EA21FE));
+            Assert.Equal(0x1EA00u, J1939Utility.genericPgnFromCanID(0x19EA21FE));
             Assert.True(J1939Utility.canIDsHaveEqualPGN(0x18EA21FE, 0x0CEA00FE));
             Assert.False(J1939Utility.canIDsHaveEqualPGN(0x18FEF100, 0x18FEF200));
+            Assert.False(J1939Utility.canIDsHaveEqualPGN(0x18ECFF00, 0x19ECFF00));
+            Assert.Null(J1939BaseMessageDefinitions.getByCanID(0x19ECFF00));
 
             J1939Utility.TrySplitJ1939CanId(0x18EA21FE, out sa, out pgn, out prio, out PduFormat format, out uint da);
             Assert.Equal(((byte)0xFE, 0xEA00u, (byte)6, PduFormat.PDU1, 0x21u), (sa, pgn, prio, format, da));
