@@ -39,6 +39,8 @@ namespace BusNavigator.Tests.LogFiles
             Assert.Equal(60, lin[0].LINChecksum);
             Assert.Equal(new[] { LogFileConstants.MagicFrameIdForLINEvent, 1, 2 }, new[] { lin[1].FrameID, lin[1].LINEvent, lin[1].LINSubEvent });
             Assert.Equal(new[] { 35, 16 }, Read(Sample("lin.asc")).Select(r => r.FrameID));
+            var legacyLin = Read(Write("legacy.asc", "date Mon Mar 4 09:05:07 2024", "base hex  timestamps absolute", "no internal events logged", "1.004000 l8 150 Rx d 4 4d 52 34 10 checksum = 3c"))[0];
+            Assert.Equal((8u, 0x150, 4u, (byte)0x10, (byte)0x3c), (legacyLin.CANUniqueID, legacyLin.FrameID, legacyLin.DataLength, legacyLin.Payload[3], legacyLin.LINChecksum));
 
             var fd = Read(Sample("canfd.asc"));
             Assert.All(fd, r => Assert.True(r.IsCanFD));

@@ -395,11 +395,11 @@ internal static class LogFileLineHandlerAsc
             else if (cookie.AscFileVersion >= new Version(7, 0, 0))
             {
                 // From ASC version 7.0 the LIN channel is decimal even in hex files.
-                destination.CANUniqueID = uint.Parse(lineColumns[1].TrimStart('L'), NumberFormatInfo.InvariantInfo);
+                destination.CANUniqueID = uint.Parse(lineColumns[1].TrimStart('L', 'l'), NumberFormatInfo.InvariantInfo);
             }
             else
             {
-                destination.CANUniqueID = uint.Parse(lineColumns[1].TrimStart('L'), numStyle, NumberFormatInfo.InvariantInfo);
+                destination.CANUniqueID = uint.Parse(lineColumns[1].TrimStart('L', 'l'), numStyle, NumberFormatInfo.InvariantInfo);
             }
 
             destination.ExtendedID = false;
@@ -414,16 +414,18 @@ internal static class LogFileLineHandlerAsc
                 return LogFileLineType.ValidEvent;
             }
 
-            destination.DataLength = byte.Parse(lineColumns[4], numStyle, NumberFormatInfo.InvariantInfo);
+            // The length follows the direction, or the "d" marker where a line carries one.
+            int lengthColumn = lineColumns[4] == "d" ? 5 : 4;
+            destination.DataLength = byte.Parse(lineColumns[lengthColumn], numStyle, NumberFormatInfo.InvariantInfo);
             for (int payloadIdx = 0; payloadIdx < destination.DataLength; payloadIdx++)
             {
-                destination.Payload[payloadIdx] = byte.Parse(lineColumns[payloadIdx + 5], numStyle, NumberFormatInfo.InvariantInfo);
+                destination.Payload[payloadIdx] = byte.Parse(lineColumns[payloadIdx + lengthColumn + 1], numStyle, NumberFormatInfo.InvariantInfo);
             }
 
             destination.LINChecksum = 0;
             // The checksum keyword is searched after the payload; its value sits two tokens later,
             // past "=".
-            for (uint columnIdx = (uint)(destination.DataLength + 5); columnIdx < lineColumns.Length; columnIdx++)
+            for (uint columnIdx = (uint)(destination.DataLength + lengthColumn + 1); columnIdx < lineColumns.Length; columnIdx++)
             {
                 if (lineColumns[columnIdx].Contains("checksum"))
                 {
