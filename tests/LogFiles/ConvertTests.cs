@@ -86,13 +86,15 @@ namespace BusNavigator.Tests.LogFiles
         }
 
         // The replay sorter sorts the first chunk and fine-sorts later items; an item older than the buffer
-        // head but newer than the last emitted one is kept, older ones are dropped with one warning.
+        // head but newer than the last emitted one is kept, older ones are dropped with one warning, and
+        // neither dropped items nor null elements end the replay before the source does.
         [Fact]
         public void SortsForReplay()
         {
             IEnumerable<IGenericLogFileLineContainer> Source()
             {
                 var date = DateTime.Now;
+                yield return null;
                 for (var i = 0; i < 1000000; i++)
                 {
                     yield return new GenericLogFileLineContainer(new MonitoringEvent(0, 1000000 - i, date, null, MonitoringEventType.SyncStart));
@@ -102,13 +104,22 @@ namespace BusNavigator.Tests.LogFiles
                 {
                     yield return new GenericLogFileLineContainer(new MonitoringEvent(0, t, date, null, MonitoringEventType.SyncStart));
                 }
+
+                var late = new GenericLogFileLineContainer(new MonitoringEvent(0, 0, date, null, MonitoringEventType.SyncStart));
+                for (var i = 0; i < 1000000; i++)
+                {
+                    yield return late;
+                }
+
+                yield return new GenericLogFileLineContainer(new MonitoringEvent(0, 3000000, date, null, MonitoringEventType.SyncStart));
             }
 
             var sorterType = typeof(LogFileHelper).Assembly.GetType("torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.LogFileReplaySorter");
             var sorter = Activator.CreateInstance(sorterType, Source());
             var sorted = ((IEnumerable<IGenericLogFileLineContainer>)sorterType.GetMethod("FetchAndProcessItems").Invoke(sorter, null)).Select(r => r.ApplicationTime).ToList();
             Assert.Equal(new[] { 1, 1.5, 2, 3 }, sorted.Take(4));
-            Assert.Equal(1000002, sorted.Count);
+            Assert.Equal(1000003, sorted.Count);
+            Assert.Equal(3000000, sorted.Last());
             Assert.Single(Errors.Messages, m => m.Code == torneTec.BusNavigator.Services.ErrorService.ErrorCode.LogFileEditor_DataInFileIsNotMonotonic);
         }
     }

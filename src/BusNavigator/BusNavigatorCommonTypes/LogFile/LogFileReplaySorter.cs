@@ -58,17 +58,18 @@ internal class LogFileReplaySorter
     /// <returns>An enumerator of <see cref="IGenericLogFileLineContainer"/>.</returns>
     public IEnumerable<IGenericLogFileLineContainer> FetchAndProcessItems()
     {
-        // Every pass pulls at most one new item and always emits the buffer head, so the buffer
-        // drains once the source ends.
+        // Every pass pulls items until one is kept or the source ends, and always emits the
+        // buffer head, so the buffer drains only once the source ends.
         while (this.buffer.Any())
         {
-            if (this.TryGetNextItem(out IGenericLogFileLineContainer? fetchedItem))
+            while (this.TryGetNextItem(out IGenericLogFileLineContainer? fetchedItem))
             {
                 // An item older than the last emitted one can no longer be placed before
                 // already-emitted output, so it is dropped. Only the first such drop is reported.
                 if (this.enumerator.Current?.ApplicationTime >= this.lastEmittedTime)
                 {
                     this.InsertIntoSortedBufferFromBehind(fetchedItem!);
+                    break;
                 }
                 else if (this.firstTimeFrameDiscard)
                 {
@@ -102,20 +103,17 @@ internal class LogFileReplaySorter
 
         if (this.enumerator != null)
         {
-            if (this.enumerator.MoveNext())
+            // Null elements are skipped; only the end of the source returns false.
+            while (this.enumerator.MoveNext())
             {
-                // A null element returns false just like the end of the source, so the caller
-                // treats it as nothing fetched.
                 if (this.enumerator.Current != null)
                 {
                     logFileLine = this.enumerator.Current;
                     return true;
                 }
             }
-            else
-            {
-                this.enumerator.Dispose();
-            }
+
+            this.enumerator.Dispose();
         }
 
         return false;
