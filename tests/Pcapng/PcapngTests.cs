@@ -207,7 +207,7 @@ public class PcapngTests : LogFileTestBase
         Next(Definitions.PcapngBlockType.InterfaceDescriptionBlock, sizes[1]);
         var idb = new InterfaceDescriptionBlock(1, 0);
         idb.ReadInterfaceDescription(r, length, ref rest);
-        Assert.Equal((1, 8, (byte)0), (idb.LinkLayerType, idb.TimeResolution, idb.FCSLength.Value));
+        Assert.Equal((1, 8, (byte)0, 1), (idb.LinkLayerType, idb.TimeResolution, idb.FCSLength.Value, idb.BlockIdent));
         Assert.Equal(start + length, ms.Position);
 
         Next(Definitions.PcapngBlockType.EnhancedPacketBlock, sizes[2]);
@@ -242,6 +242,17 @@ public class PcapngTests : LogFileTestBase
         Next(Definitions.PcapngBlockType.InterfaceStatisticsBlock, sizes[4]);
         Assert.True(Block.AdvanceStream(r, rest));
         Assert.Equal(0, Block.Read(r, ref type, ref length)); // end of stream
+
+        // Strings go out as their UTF-8 bytes ("µs" is 3), padded to 4; a custom string option's
+        // length also counts the PEN and the custom code.
+        var options = new MemoryStream();
+        var ow = new BinaryWriter(options);
+        Assert.Equal((4, 4L), (Block.WriteString(ow, "µs"), options.Length));
+        Assert.Equal(16, Block.WriteCustomOptionString(ow, Definitions.CustomUtf8NonCopy, Definitions.CustomDcbMonevVersion, "µs"));
+        options.Position = 4;
+        rest = 16;
+        Options.ReadOption(new BinaryReader(options), ref rest, ref code, ref len, ref pad);
+        Assert.Equal((Definitions.CustomUtf8NonCopy, (short)11, (short)1), (code, len, pad));
     }
 
     [Fact]

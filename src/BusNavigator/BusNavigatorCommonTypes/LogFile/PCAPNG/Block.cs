@@ -32,7 +32,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
         public Block(int blockIdent)
         {
             BlockType = Definitions.PcapngBlockType.UnknownBlockType;
-            BlockIdent = 0;
+            BlockIdent = blockIdent;
             BlockTotalLength = 0;
         }
 
@@ -316,7 +316,10 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
         /// <returns>The number of bytes written</returns>
         public static int WriteString(BinaryWriter streamWriter, string value)
         {
-            int len = value.Length;
+            // The string is written as its UTF-8 bytes, with no length prefix; the size and the
+            // padding count those bytes.
+            byte[] valueArray = Encoding.UTF8.GetBytes(value);
+            int len = valueArray.Length;
             int padding = len % 4;
             if (padding != 0)
             {
@@ -324,10 +327,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             }
             int returnSize = len + padding;
 
-            // BinaryWriter.Write(string) writes a length prefix followed by the encoded bytes.
-            // Because of this, the returned size, which is based on value.Length, can differ from
-            // the number of bytes actually written.
-            streamWriter.Write(value);
+            streamWriter.Write(valueArray);
             for (int i = 0; i < padding; i++)
             {
                 WriteUByte(streamWriter, 0);
@@ -686,11 +686,11 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.LogFile.PCAPNG
             int written = WriteInt16(streamWriter, optionCode);
 
             Encoding enc = Encoding.UTF8;
-            Int16 payloadSize = (Int16)enc.GetByteCount(value);
+            // The length counts the PEN and the custom code (4 bytes each) as well as the string
+            // bytes, as in the other custom options.
+            Int16 payloadSize = (Int16)(sizeof(Int32) + sizeof(Int32) + enc.GetByteCount(value));
             byte[] valueArray = enc.GetBytes(value);
 
-            // This length field counts only the string bytes and leaves out the 8 bytes of PEN and
-            // custom code that follow, unlike the other custom options.
             written += WriteInt16(streamWriter, payloadSize);
             written += WriteInt32(streamWriter, Definitions.PrivateEnterpriseNumber);
             written += WriteInt32(streamWriter, customOptionCode);
