@@ -111,16 +111,19 @@ namespace BusNavigator.Tests.CommonTypes
             Assert.Equal(6, list.Count);
 
             var copy = list.Copy();
+            list.Add(new Stamp(4.5));
+            Assert.Equal(new[] { 1.0, 2, 2, 3, 4, 5 }, Times(copy));
             Assert.Equal(6, copy.Count);
+            Assert.Equal(new[] { 1.0, 2, 2, 3, 4, 4.5, 5 }, Times(list));
 
             var removed = list.Remove(2);
             Assert.Equal(new[] { 1.0, 2, 2 }, Times(removed));
-            Assert.Equal(new[] { 3.0, 4, 5 }, Times(list));
-            Assert.Equal((3, 3), (removed.Count, list.Count));
+            Assert.Equal(new[] { 3.0, 4, 4.5, 5 }, Times(list));
+            Assert.Equal((3, 4), (removed.Count, list.Count));
             Assert.Equal(0, list.Remove(0.5).Count);
 
             var all = list.Remove(10);
-            Assert.Equal(new[] { 3.0, 4, 5 }, Times(all));
+            Assert.Equal(new[] { 3.0, 4, 4.5, 5 }, Times(all));
             Assert.Equal(0, list.Count);
 
             all.Clear();

@@ -286,17 +286,16 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
         /// </summary>
         public ITimeSortedLinkedList Copy()
         {
-            // The copy refers to the same item nodes and the same enumerator position as this
-            // list; no item is duplicated.
-            return new TimeSortedLinkedList()
+            // The copy gets nodes of its own for the same items, so adding to either list leaves
+            // the other one intact.
+            TimeSortedLinkedList copy = new TimeSortedLinkedList();
+            for (TimeSortedLinkedListItem node = head; node != null; node = node.Successor)
             {
-                head = this.head,
-                tail = this.tail,
-                succForEnumerator = this.succForEnumerator,
-                count = this.count,
-                addIterCount = this.addIterCount,
-                addCount = this.addCount
-            };
+                copy.Add((ITimeStamp)node.Item);
+            }
+            copy.addIterCount = this.addIterCount;
+            copy.addCount = this.addCount;
+            return copy;
         }
 
 
@@ -346,8 +345,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
             }
 
             // No step was taken, so even the tail is at or below the limit and every item expires.
-            // Copy shares the same item nodes, and Clear only resets this list's fields. The nodes
-            // therefore pass to the returned list unchanged.
+            // The copy holds every item, and Clear empties this list.
             if (keptCount == 0)
             {
                 // all items expired, because aTimeLimit is not before the tail's TimeStamp
