@@ -123,6 +123,14 @@ namespace BusNavigator.Tests.CommonTypes
                 Assert.Equal(2, list.Count);
                 Assert.NotEmpty(threads);
                 Assert.All(threads, t => Assert.Same(context.Thread, t));
+
+                // Two removals in a row on the list's own thread: each event sees the list as it
+                // was right after that removal.
+                var countsAtEvent = new List<int>();
+                list.ListChanged += (s, e) => countsAtEvent.Add(list.Count);
+                context.Send(_ => { list.RemoveAt(0); list.RemoveAt(0); }, null);
+                context.Send(_ => { }, null);
+                Assert.Equal(new[] { 1, 0 }, countsAtEvent);
             }
         }
     }

@@ -46,8 +46,9 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes.WPF.Binding
             }
             else
             {
-                // Each change is queued separately and keeps its own event args.
-                this.synchronizationContext.Post(new SendOrPostCallback(_ => BaseListChanged(e)), null);
+                // Send waits for the handlers on the captured thread, so each change is seen while
+                // the list still matches its event args.
+                this.synchronizationContext.Send(new SendOrPostCallback(_ => BaseListChanged(e)), null);
             }
         }
 
