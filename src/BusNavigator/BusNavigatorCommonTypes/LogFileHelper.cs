@@ -959,16 +959,16 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
             sr.BaseStream.Seek(0, SeekOrigin.End);
             sr.DiscardBufferedData();
             numChars = (UInt64)sr.BaseStream.Position;
-            // estimate the number of frames from the file size
+            // estimate the number of frames from the file size; FlexRay takes the CAN estimate,
+            // as a zero estimate makes SetToSessionTimestamp refuse every later start time
             switch (cookie.BusType)
             {
                 case LogFileBusType.CAN:
+                case LogFileBusType.FlexRay:
                     numFrames = (UInt64)(numChars * 0.017);
                     break;
                 case LogFileBusType.LIN:
                     numFrames = (UInt64)(numChars * 0.02);
-                    break;
-                case LogFileBusType.FlexRay:
                     break;
             }
             // The search starts at the last byte and reads backward, so the final complete line
