@@ -3438,7 +3438,7 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
                         destination.LINEvent = 0;
                         destination.LINSubEvent = 0;
                         // controller id is prefixed with 'L'
-                        destination.CANUniqueID = UInt32.Parse(elems[1].TrimStart(new char[] { 'L' }), fmt, NumberFormatInfo.InvariantInfo);
+                        destination.CANUniqueID = UInt32.Parse(elems[1].TrimStart(new char[] { 'L', 'l' }), fmt, NumberFormatInfo.InvariantInfo);
                         destination.ExtendedID = false;
                         // just skip if parsing fails below
                         int id = -1;
@@ -3451,17 +3451,18 @@ namespace torneTec.BusNavigator.BusNavigatorCommonTypes
                         {
                             return LogFileLineType.ValidEvent;
                         }
-                        // The LIN layout has no "d" column, so the length is field 4 and the data
-                        // starts at field 5.
-                        destination.DataLength = Byte.Parse(elems[4], fmt, NumberFormatInfo.InvariantInfo);
+                        // The length is field 4, or field 5 where a "d" column comes first; the
+                        // data follows it.
+                        int lengthField = elems[4] == "d" ? 5 : 4;
+                        destination.DataLength = Byte.Parse(elems[lengthField], fmt, NumberFormatInfo.InvariantInfo);
                         for (int i = 0; i < destination.DataLength; i++)
                         {
-                            destination.Payload[i] = Byte.Parse(elems[5 + i], fmt, NumberFormatInfo.InvariantInfo);
+                            destination.Payload[i] = Byte.Parse(elems[lengthField + 1 + i], fmt, NumberFormatInfo.InvariantInfo);
                         }
                         destination.LINChecksum = 0;
                         // The checksum value is two fields after the word "checksum", skipping the
                         // "=" between them. If the word is absent, the checksum stays 0.
-                        for (int i = destination.DataLength + 5; i < elems.Length; i++)
+                        for (int i = destination.DataLength + lengthField + 1; i < elems.Length; i++)
                         {
                             // ... checksum = 0x55
                             if (elems[i].Contains("checksum"))
